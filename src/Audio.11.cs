@@ -6,7 +6,7 @@ namespace OBNERIX
     /// <summary>
     /// Summary description for Audio.
     /// </summary>
-    public class Audio : Form
+    public partial class Audio : Form
     {
         private BufferDescription g_dscMusicSettings = null;
         private BufferDescription g_dscSpeechSettings = null;

@@ -8,7 +8,6 @@
  * rewinds, creates or releases a buffer.
  */
 using System.Windows.Forms;
-using Microsoft.DirectX;
 using Microsoft.DirectX.DirectSound;
 
 namespace OBNERIX {

@@ -1,7 +1,6 @@
 namespace OBNERIX {
 	using System;
 	using System.Windows.Forms;
-	using Microsoft.DirectX;
 	using Microsoft.DirectX.DirectSound;
 	public partial class Audio : System.Windows.Forms.Form {
 		#region // Audio

@@ -14,15 +14,15 @@ namespace OBNERIX
     /// <param name="impulse">Impulse Speed</param>
     public void SetFederationImpulse(float impulse)
     {
-      if (player == Captain.DS9 || player == Captain.McKinley)
+      if (player == (int)Ships.DS9 || player == (int)Ships.Mckinley)
       {
-        screen = Screen.Farpoint;
+        screen = (int)Screen.Error;
         audio.SpeechOpen("System\\Status_Unavailable.wav");
         audio.SpeechPlay();
         while (audio.SpeechPlaying()) { Application.DoEvents(); }
       }
       #region Captain.KirkDefiant
-      if (player == Captain.KirkDefiant)
+      if (player == (int)Ships.Defiant)
       {
         if (defiant.GetPower() > 0)
         {
@@ -34,14 +34,14 @@ namespace OBNERIX
         }
         if (defiant.GetPower() == 0)
         {
-          screen = Screen.Farpoint;
+          screen = (int)Screen.Error;
           audio.SpeechOpen("System\\Power_Off_Line.wav");
           audio.SpeechPlay();
           while (audio.SpeechPlaying()) { Application.DoEvents(); }
         }
         if (defiant.GetPowerRepairTime() > 0)
         {
-          screen = Screen.Farpoint;
+          screen = (int)Screen.Error;
           audio.SpeechOpen("System\\Power_Off_Line.wav");
           audio.SpeechPlay();
           while (audio.SpeechPlaying()) { Application.DoEvents(); }
@@ -49,7 +49,7 @@ namespace OBNERIX
       }
       #endregion
       #region Captain.PicardEnterprise
-      if (player == Captain.PicardEnterprise)
+      if (player == (int)Ships.Enterprise)
       {
         if (enterprise.GetPower() > 0)
         {
@@ -61,14 +61,14 @@ namespace OBNERIX
         }
         if (enterprise.GetPower() == 0)
         {
-          screen = Screen.Farpoint;
+          screen = (int)Screen.Error;
           audio.SpeechOpen("System\\Power_Off_Line.wav");
           audio.SpeechPlay();
           while (audio.SpeechPlaying()) { Application.DoEvents(); }
         }
         if (enterprise.GetPowerRepairTime() > 0)
         {
-          screen = Screen.Farpoint;
+          screen = (int)Screen.Error;
           audio.SpeechOpen("System\\Power_Off_Line.wav");
           audio.SpeechPlay();
           while (audio.SpeechPlaying()) { Application.DoEvents(); }
@@ -76,7 +76,7 @@ namespace OBNERIX
       }
       #endregion
       #region Captain.BakMonarchy
-      if (player == Captain.BakMonarchy)
+      if (player == (int)Ships.Monarchy)
       {
         if (monarchy.GetPower() > 0)
         {
@@ -88,14 +88,14 @@ namespace OBNERIX
         }
         if (monarchy.GetPower() == 0)
         {
-          screen = Screen.Farpoint;
+          screen = (int)Screen.Error;
           audio.SpeechOpen("System\\Power_Off_Line.wav");
           audio.SpeechPlay();
           while (audio.SpeechPlaying()) { Application.DoEvents(); }
         }
         if (monarchy.GetPowerRepairTime() > 0)
         {
-          screen = Screen.Farpoint;
+          screen = (int)Screen.Error;
           audio.SpeechOpen("System\\Power_Off_Line.wav");
           audio.SpeechPlay();
           while (audio.SpeechPlaying()) { Application.DoEvents(); }
@@ -103,7 +103,7 @@ namespace OBNERIX
       }
       #endregion
       #region Captain.RensalierSeleya
-      if (player == Captain.RensalierSeleya)
+      if (player == (int)Ships.Seleya)
       {
         if (seleya.GetPower() > 0)
         {
@@ -115,14 +115,14 @@ namespace OBNERIX
         }
         if (seleya.GetPower() == 0)
         {
-          screen = Screen.Farpoint;
+          screen = (int)Screen.Error;
           audio.SpeechOpen("System\\Power_Off_Line.wav");
           audio.SpeechPlay();
           while (audio.SpeechPlaying()) { Application.DoEvents(); }
         }
         if (seleya.GetPowerRepairTime() > 0)
         {
-          screen = Screen.Farpoint;
+          screen = (int)Screen.Error;
           audio.SpeechOpen("System\\Power_Off_Line.wav");
           audio.SpeechPlay();
           while (audio.SpeechPlaying()) { Application.DoEvents(); }
@@ -130,7 +130,7 @@ namespace OBNERIX
       }
       #endregion
       #region Captain.PicardSovereign
-      if (player == Captain.PicardSovereign)
+      if (player == (int)Ships.Sovereign)
       {
         if (sovereign.GetPower() > 0)
         {
@@ -142,14 +142,14 @@ namespace OBNERIX
         }
         if (sovereign.GetPower() == 0)
         {
-          screen = Screen.Farpoint;
+          screen = (int)Screen.Error;
           audio.SpeechOpen("System\\Power_Off_Line.wav");
           audio.SpeechPlay();
           while (audio.SpeechPlaying()) { Application.DoEvents(); }
         }
         if (sovereign.GetPowerRepairTime() > 0)
         {
-          screen = Screen.Farpoint;
+          screen = (int)Screen.Error;
           audio.SpeechOpen("System\\Power_Off_Line.wav");
           audio.SpeechPlay();
           while (audio.SpeechPlaying()) { Application.DoEvents(); }
@@ -163,88 +163,88 @@ namespace OBNERIX
     /// <param name="ship">Federation Ship</param>
     public void SetFederationVessel(int ship)
     {
-      if (ship == Captain.DS9 && !ds9.GetKilled())
+      if (ship == (int)Ships.DS9 && !ds9.GetKilled())
       {
-        player = Captain.DS9;
+        player = (int)Ships.DS9;
         UpdateFederationAlert();
       }
-      if (ship == Captain.DS9 && ds9.GetKilled())
+      if (ship == (int)Ships.DS9 && ds9.GetKilled())
       {
         audio.SpeechOpen("System\\Status_Destroyed.wav");
         audio.SpeechPlay();
         while (audio.SpeechPlaying()) { Application.DoEvents(); }
       }
-      if (ship == Captain.McKinley && !mckinley.GetKilled())
+      if (ship == (int)Ships.Mckinley && !mckinley.GetKilled())
       {
-        player = Captain.McKinley;
+        player = (int)Ships.Mckinley;
         UpdateFederationAlert();
       }
-      if (ship == Captain.McKinley && mckinley.GetKilled())
+      if (ship == (int)Ships.Mckinley && mckinley.GetKilled())
       {
         audio.SpeechOpen("System\\Status_Destroyed.wav");
         audio.SpeechPlay();
         while (audio.SpeechPlaying()) { Application.DoEvents(); }
       }
-      if (ship == Captain.KirkDefiant && !defiant.GetKilled())
+      if (ship == (int)Ships.Defiant && !defiant.GetKilled())
       {
-        player = Captain.KirkDefiant;
+        player = (int)Ships.Defiant;
         UpdateFederationAlert();
       }
-      if (ship == Captain.KirkDefiant && defiant.GetKilled())
+      if (ship == (int)Ships.Defiant && defiant.GetKilled())
       {
         audio.SpeechOpen("System\\Status_Destroyed.wav");
         audio.SpeechPlay();
         while (audio.SpeechPlaying()) { Application.DoEvents(); }
       }
-      if (ship == Captain.PicardEnterprise && !enterprise.GetKilled())
+      if (ship == (int)Ships.Enterprise && !enterprise.GetKilled())
       {
-        player = Captain.PicardEnterprise;
+        player = (int)Ships.Enterprise;
         UpdateFederationAlert();
       }
-      if (ship == Captain.PicardEnterprise && enterprise.GetKilled())
+      if (ship == (int)Ships.Enterprise && enterprise.GetKilled())
       {
         audio.SpeechOpen("System\\Status_Destroyed.wav");
         audio.SpeechPlay();
         while (audio.SpeechPlaying()) { Application.DoEvents(); }
       }
-      if (ship == Captain.BakMonarchy && !monarchy.GetKilled())
+      if (ship == (int)Ships.Monarchy && !monarchy.GetKilled())
       {
-        player = Captain.BakMonarchy;
+        player = (int)Ships.Monarchy;
         UpdateFederationAlert();
       }
-      if (ship == Captain.BakMonarchy && monarchy.GetKilled())
+      if (ship == (int)Ships.Monarchy && monarchy.GetKilled())
       {
         audio.SpeechOpen("System\\Status_Destroyed.wav");
         audio.SpeechPlay();
         while (audio.SpeechPlaying()) { Application.DoEvents(); }
       }
-      if (ship == Captain.RensalierSeleya && !seleya.GetKilled())
+      if (ship == (int)Ships.Seleya && !seleya.GetKilled())
       {
-        player = Captain.RensalierSeleya;
+        player = (int)Ships.Seleya;
         UpdateFederationAlert();
       }
-      if (ship == Captain.RensalierSeleya && seleya.GetKilled())
+      if (ship == (int)Ships.Seleya && seleya.GetKilled())
       {
         audio.SpeechOpen("System\\Status_Destroyed.wav");
         audio.SpeechPlay();
         while (audio.SpeechPlaying()) { Application.DoEvents(); }
       }
-      if (ship == Captain.PicardSovereign && !sovereign.GetKilled())
+      if (ship == (int)Ships.Sovereign && !sovereign.GetKilled())
       {
-        player = Captain.PicardSovereign;
+        player = (int)Ships.Sovereign;
         UpdateFederationAlert();
       }
-      if (ship == Captain.PicardSovereign && sovereign.GetKilled())
+      if (ship == (int)Ships.Sovereign && sovereign.GetKilled())
       {
         audio.SpeechOpen("System\\Status_Destroyed.wav");
         audio.SpeechPlay();
         while (audio.SpeechPlaying()) { Application.DoEvents(); }
       }
-      if (status == StatusReport.On)
+      if (status == 1)
       {
         SpeakStatusReport(player);
       }
-      if (status == StatusReport.Off)
+      if (status == 0)
       {
         SpeakName(player, false);
         ExitScreen();
@@ -255,7 +255,7 @@ namespace OBNERIX
     /// <param name="ship">Ships That Can Be Damaged By Tractor Beam</param>
     public void SetFederationMobility(int ship)
     {
-      if (ship == Captain.DS9)
+      if (ship == (int)Ships.DS9)
       {
         ds9.SetInTractorBeam(true);
         SpeakName(ship, false);
@@ -263,8 +263,8 @@ namespace OBNERIX
         audio.SpeechPlay();
         while (audio.SpeechPlaying()) { Application.DoEvents(); }
       }
-      if (ship != Captain.DS9) { ds9.SetInTractorBeam(false); }
-      if (ship == Captain.McKinley)
+      if (ship != (int)Ships.DS9) { ds9.SetInTractorBeam(false); }
+      if (ship == (int)Ships.Mckinley)
       {
         mckinley.SetInTractorBeam(true);
         SpeakName(ship, false);
@@ -272,72 +272,72 @@ namespace OBNERIX
         audio.SpeechPlay();
         while (audio.SpeechPlaying()) { Application.DoEvents(); }
       }
-      if (ship != Captain.McKinley) { mckinley.SetInTractorBeam(false); }
-      if (ship == Captain.KirkDefiant)
+      if (ship != (int)Ships.Mckinley) { mckinley.SetInTractorBeam(false); }
+      if (ship == (int)Ships.Defiant)
       {
-        defiant.SetWarp(Impulse.Stop);
+        defiant.SetWarp(0);
         defiant.SetInTractorBeam(true);
         SpeakName(ship, false);
         audio.SpeechOpen("System\\Status_In_Tractor_Beam.wav");
         audio.SpeechPlay();
         while (audio.SpeechPlaying()) { Application.DoEvents(); }
       }
-      if (ship != Captain.KirkDefiant) { defiant.SetInTractorBeam(false); }
-      if (ship == Captain.PicardEnterprise)
+      if (ship != (int)Ships.Defiant) { defiant.SetInTractorBeam(false); }
+      if (ship == (int)Ships.Enterprise)
       {
-        enterprise.SetWarp(Impulse.Stop);
+        enterprise.SetWarp(0);
         enterprise.SetInTractorBeam(true);
         SpeakName(ship, false);
         audio.SpeechOpen("System\\Status_In_Tractor_Beam.wav");
         audio.SpeechPlay();
         while (audio.SpeechPlaying()) { Application.DoEvents(); }
       }
-      if (ship != Captain.PicardEnterprise) { enterprise.SetInTractorBeam(false); }
-      if (ship == Captain.BakMonarchy)
+      if (ship != (int)Ships.Enterprise) { enterprise.SetInTractorBeam(false); }
+      if (ship == (int)Ships.Monarchy)
       {
-        monarchy.SetWarp(Impulse.Stop);
+        monarchy.SetWarp(0);
         monarchy.SetInTractorBeam(true);
         SpeakName(ship, false);
         audio.SpeechOpen("System\\Status_In_Tractor_Beam.wav");
         audio.SpeechPlay();
         while (audio.SpeechPlaying()) { Application.DoEvents(); }
       }
-      if (ship != Captain.BakMonarchy) { monarchy.SetInTractorBeam(false); }
-      if (ship == Captain.RensalierSeleya)
+      if (ship != (int)Ships.Monarchy) { monarchy.SetInTractorBeam(false); }
+      if (ship == (int)Ships.Seleya)
       {
-        seleya.SetWarp(Impulse.Stop);
+        seleya.SetWarp(0);
         seleya.SetInTractorBeam(true);
         SpeakName(ship, false);
         audio.SpeechOpen("System\\Status_In_Tractor_Beam.wav");
         audio.SpeechPlay();
         while (audio.SpeechPlaying()) { Application.DoEvents(); }
       }
-      if (ship != Captain.RensalierSeleya) { seleya.SetInTractorBeam(false); }
-      if (ship == Captain.PicardSovereign)
+      if (ship != (int)Ships.Seleya) { seleya.SetInTractorBeam(false); }
+      if (ship == (int)Ships.Sovereign)
       {
-        sovereign.SetWarp(Impulse.Stop);
+        sovereign.SetWarp(0);
         sovereign.SetInTractorBeam(true);
         SpeakName(ship, false);
         audio.SpeechOpen("System\\Status_In_Tractor_Beam.wav");
         audio.SpeechPlay();
         while (audio.SpeechPlaying()) { Application.DoEvents(); }
       }
-      if (ship != Captain.PicardSovereign) { sovereign.SetInTractorBeam(false); }
+      if (ship != (int)Ships.Sovereign) { sovereign.SetInTractorBeam(false); }
     }
 
     /// <summary>Set Warp</summary>
     /// <param name="warp">Warp Factor</param>
     public void SetFederationWarp(float warp)
     {
-      if (player == Captain.DS9 || player == Captain.McKinley)
+      if (player == (int)Ships.DS9 || player == (int)Ships.Mckinley)
       {
-        screen = Screen.Farpoint;
+        screen = (int)Screen.Error;
         audio.SpeechOpen("System\\Status_Unavailable.wav");
         audio.SpeechPlay();
         while (audio.SpeechPlaying()) { Application.DoEvents(); }
       }
       #region Captain.KirkDefiant
-      if (player == Captain.KirkDefiant)
+      if (player == (int)Ships.Defiant)
       {
         if (defiant.GetPower() > 0)
         {
@@ -351,28 +351,28 @@ namespace OBNERIX
         }
         if (defiant.GetPower() == 0)
         {
-          screen = Screen.Farpoint;
+          screen = (int)Screen.Error;
           audio.SpeechOpen("System\\Power_Off_Line.wav");
           audio.SpeechPlay();
           while (audio.SpeechPlaying()) { Application.DoEvents(); }
         }
         if (defiant.GetPowerRepairTime() > 0)
         {
-          screen = Screen.Farpoint;
+          screen = (int)Screen.Error;
           audio.SpeechOpen("System\\Power_Off_Line.wav");
           audio.SpeechPlay();
           while (audio.SpeechPlaying()) { Application.DoEvents(); }
         }
         if (defiant.GetInTractorBeam())
         {
-          screen = Screen.Farpoint;
+          screen = (int)Screen.Error;
           audio.SpeechOpen("System\\Status_In_Tractor_Beam.wav");
           audio.SpeechPlay();
           while (audio.SpeechPlaying()) { Application.DoEvents(); }
         }
         if (defiant.GetWarpRepairTime() > 0)
         {
-          screen = Screen.Farpoint;
+          screen = (int)Screen.Error;
           audio.SpeechOpen("System\\Warp_Off_Line.wav");
           audio.SpeechPlay();
           while (audio.SpeechPlaying()) { Application.DoEvents(); }
@@ -380,7 +380,7 @@ namespace OBNERIX
       }
       #endregion
       #region Captain.PicardEnterprise
-      if (player == Captain.PicardEnterprise)
+      if (player == (int)Ships.Enterprise)
       {
         if (enterprise.GetPower() > 0)
         {
@@ -394,28 +394,28 @@ namespace OBNERIX
         }
         if (enterprise.GetPower() == 0)
         {
-          screen = Screen.Farpoint;
+          screen = (int)Screen.Error;
           audio.SpeechOpen("System\\Power_Off_Line.wav");
           audio.SpeechPlay();
           while (audio.SpeechPlaying()) { Application.DoEvents(); }
         }
         if (enterprise.GetPowerRepairTime() > 0)
         {
-          screen = Screen.Farpoint;
+          screen = (int)Screen.Error;
           audio.SpeechOpen("System\\Power_Off_Line.wav");
           audio.SpeechPlay();
           while (audio.SpeechPlaying()) { Application.DoEvents(); }
         }
         if (enterprise.GetInTractorBeam())
         {
-          screen = Screen.Farpoint;
+          screen = (int)Screen.Error;
           audio.SpeechOpen("System\\Status_In_Tractor_Beam.wav");
           audio.SpeechPlay();
           while (audio.SpeechPlaying()) { Application.DoEvents(); }
         }
         if (enterprise.GetWarpRepairTime() > 0)
         {
-          screen = Screen.Farpoint;
+          screen = (int)Screen.Error;
           audio.SpeechOpen("System\\Warp_Off_Line.wav");
           audio.SpeechPlay();
           while (audio.SpeechPlaying()) { Application.DoEvents(); }
@@ -423,7 +423,7 @@ namespace OBNERIX
       }
       #endregion
       #region Captain.BakMonarchy
-      if (player == Captain.BakMonarchy)
+      if (player == (int)Ships.Monarchy)
       {
         if (monarchy.GetPower() > 0)
         {
@@ -437,28 +437,28 @@ namespace OBNERIX
         }
         if (monarchy.GetPower() == 0)
         {
-          screen = Screen.Farpoint;
+          screen = (int)Screen.Error;
           audio.SpeechOpen("System\\Power_Off_Line.wav");
           audio.SpeechPlay();
           while (audio.SpeechPlaying()) { Application.DoEvents(); }
         }
         if (monarchy.GetPowerRepairTime() > 0)
         {
-          screen = Screen.Farpoint;
+          screen = (int)Screen.Error;
           audio.SpeechOpen("System\\Power_Off_Line.wav");
           audio.SpeechPlay();
           while (audio.SpeechPlaying()) { Application.DoEvents(); }
         }
         if (monarchy.GetInTractorBeam())
         {
-          screen = Screen.Farpoint;
+          screen = (int)Screen.Error;
           audio.SpeechOpen("System\\Status_In_Tractor_Beam.wav");
           audio.SpeechPlay();
           while (audio.SpeechPlaying()) { Application.DoEvents(); }
         }
         if (monarchy.GetWarpRepairTime() > 0)
         {
-          screen = Screen.Farpoint;
+          screen = (int)Screen.Error;
           audio.SpeechOpen("System\\Warp_Off_Line.wav");
           audio.SpeechPlay();
           while (audio.SpeechPlaying()) { Application.DoEvents(); }
@@ -466,7 +466,7 @@ namespace OBNERIX
       }
       #endregion
       #region Captain.RensalierSeleya
-      if (player == Captain.RensalierSeleya)
+      if (player == (int)Ships.Seleya)
       {
         if (seleya.GetPower() > 0)
         {
@@ -480,28 +480,28 @@ namespace OBNERIX
         }
         if (seleya.GetPower() == 0)
         {
-          screen = Screen.Farpoint;
+          screen = (int)Screen.Error;
           audio.SpeechOpen("System\\Power_Off_Line.wav");
           audio.SpeechPlay();
           while (audio.SpeechPlaying()) { Application.DoEvents(); }
         }
         if (seleya.GetPowerRepairTime() > 0)
         {
-          screen = Screen.Farpoint;
+          screen = (int)Screen.Error;
           audio.SpeechOpen("System\\Power_Off_Line.wav");
           audio.SpeechPlay();
           while (audio.SpeechPlaying()) { Application.DoEvents(); }
         }
         if (seleya.GetInTractorBeam())
         {
-          screen = Screen.Farpoint;
+          screen = (int)Screen.Error;
           audio.SpeechOpen("System\\Status_In_Tractor_Beam.wav");
           audio.SpeechPlay();
           while (audio.SpeechPlaying()) { Application.DoEvents(); }
         }
         if (seleya.GetWarpRepairTime() > 0)
         {
-          screen = Screen.Farpoint;
+          screen = (int)Screen.Error;
           audio.SpeechOpen("System\\Warp_Off_Line.wav");
           audio.SpeechPlay();
           while (audio.SpeechPlaying()) { Application.DoEvents(); }
@@ -509,7 +509,7 @@ namespace OBNERIX
       }
       #endregion
       #region Captain.PicardSovereign
-      if (player == Captain.PicardSovereign)
+      if (player == (int)Ships.Sovereign)
       {
         if (sovereign.GetPower() > 0)
         {
@@ -523,28 +523,28 @@ namespace OBNERIX
         }
         if (sovereign.GetPower() == 0)
         {
-          screen = Screen.Farpoint;
+          screen = (int)Screen.Error;
           audio.SpeechOpen("System\\Power_Off_Line.wav");
           audio.SpeechPlay();
           while (audio.SpeechPlaying()) { Application.DoEvents(); }
         }
         if (sovereign.GetPowerRepairTime() > 0)
         {
-          screen = Screen.Farpoint;
+          screen = (int)Screen.Error;
           audio.SpeechOpen("System\\Power_Off_Line.wav");
           audio.SpeechPlay();
           while (audio.SpeechPlaying()) { Application.DoEvents(); }
         }
         if (sovereign.GetInTractorBeam())
         {
-          screen = Screen.Farpoint;
+          screen = (int)Screen.Error;
           audio.SpeechOpen("System\\Status_In_Tractor_Beam.wav");
           audio.SpeechPlay();
           while (audio.SpeechPlaying()) { Application.DoEvents(); }
         }
         if (sovereign.GetWarpRepairTime() > 0)
         {
-          screen = Screen.Farpoint;
+          screen = (int)Screen.Error;
           audio.SpeechOpen("System\\Warp_Off_Line.wav");
           audio.SpeechPlay();
           while (audio.SpeechPlaying()) { Application.DoEvents(); }
@@ -606,7 +606,7 @@ namespace OBNERIX
       x2 = ds9.GetX();
       z2 = ds9.GetZ();
       dist = math.Distance(x1, 0, z1, x2, 0, z2);
-      if (player != Captain.DS9 && !ds9.GetKilled() && dist <= range)
+      if (player != (int)Ships.DS9 && !ds9.GetKilled() && dist <= range)
       {
         scanDS9 = true;
         scanShip = true;
@@ -615,7 +615,7 @@ namespace OBNERIX
       x2 = mckinley.GetX();
       z2 = mckinley.GetZ();
       dist = math.Distance(x1, 0, z1, x2, 0, z2);
-      if (player != Captain.McKinley && !mckinley.GetKilled() && dist <= range)
+      if (player != (int)Ships.Mckinley && !mckinley.GetKilled() && dist <= range)
       {
         scanMckinley = true;
         scanShip = true;
@@ -624,7 +624,7 @@ namespace OBNERIX
       x2 = defiant.GetX();
       z2 = defiant.GetZ();
       dist = math.Distance(x1, 0, z1, x2, 0, z2);
-      if (player != Captain.KirkDefiant && !defiant.GetKilled()
+      if (player != (int)Ships.Defiant && !defiant.GetKilled()
           && !defiant.GetCloak() && dist <= range)
       {
         scanDefiant = true;
@@ -634,7 +634,7 @@ namespace OBNERIX
       x2 = enterprise.GetX();
       z2 = enterprise.GetZ();
       dist = math.Distance(x1, 0, z1, x2, 0, z2);
-      if (player != Captain.PicardEnterprise && !enterprise.GetKilled() && dist <= range)
+      if (player != (int)Ships.Enterprise && !enterprise.GetKilled() && dist <= range)
       {
         scanEnterprise = true;
         scanShip = true;
@@ -643,7 +643,7 @@ namespace OBNERIX
       x2 = monarchy.GetX();
       z2 = monarchy.GetZ();
       dist = math.Distance(x1, 0, z1, x2, 0, z2);
-      if (player != Captain.BakMonarchy && !monarchy.GetKilled() && dist <= range)
+      if (player != (int)Ships.Monarchy && !monarchy.GetKilled() && dist <= range)
       {
         scanMonarchy = true;
         scanShip = true;
@@ -652,7 +652,7 @@ namespace OBNERIX
       x2 = seleya.GetX();
       z2 = seleya.GetZ();
       dist = math.Distance(x1, 0, z1, x2, 0, z2);
-      if (player != Captain.RensalierSeleya && !seleya.GetKilled() && dist <= range)
+      if (player != (int)Ships.Seleya && !seleya.GetKilled() && dist <= range)
       {
         scanSeleya = true;
         scanShip = true;
@@ -661,7 +661,7 @@ namespace OBNERIX
       x2 = sovereign.GetX();
       z2 = sovereign.GetZ();
       dist = math.Distance(x1, 0, z1, x2, 0, z2);
-      if (player != Captain.PicardSovereign && !sovereign.GetKilled() && dist <= range)
+      if (player != (int)Ships.Sovereign && !sovereign.GetKilled() && dist <= range)
       {
         scanSovereign = true;
         scanShip = true;
@@ -670,7 +670,7 @@ namespace OBNERIX
       x2 = borg.GetX();
       z2 = borg.GetZ();
       dist = math.Distance(x1, 0, z1, x2, 0, z2);
-      if (player != Captain.Borg && !borg.GetKilled() && dist <= range)
+      if (player != (int)Ships.Borg && !borg.GetKilled() && dist <= range)
       {
         scanBorg = true;
         scanEnemies = true;
@@ -680,7 +680,7 @@ namespace OBNERIX
       x2 = cardassia1.GetX();
       z2 = cardassia1.GetZ();
       dist = math.Distance(x1, 0, z1, x2, 0, z2);
-      if (player != Captain.Cardassia1 && !cardassia1.GetKilled() && dist <= range)
+      if (player != (int)Ships.Cardassia1 && !cardassia1.GetKilled() && dist <= range)
       {
         scanCardassia1 = true;
         scanEnemies = true;
@@ -690,7 +690,7 @@ namespace OBNERIX
       x2 = cardassia2.GetX();
       z2 = cardassia2.GetZ();
       dist = math.Distance(x1, 0, z1, x2, 0, z2);
-      if (player != Captain.Cardassia2 && !cardassia2.GetKilled() && dist <= range)
+      if (player != (int)Ships.Cardassia2 && !cardassia2.GetKilled() && dist <= range)
       {
         scanCardassia2 = true;
         scanEnemies = true;
@@ -700,7 +700,7 @@ namespace OBNERIX
       x2 = kraxon.GetX();
       z2 = kraxon.GetZ();
       dist = math.Distance(x1, 0, z1, x2, 0, z2);
-      if (player != Captain.Kraxon && !kraxon.GetKilled() && dist <= range)
+      if (player != (int)Ships.Kraxon && !kraxon.GetKilled() && dist <= range)
       {
         scanKraxon = true;
         scanEnemies = true;
@@ -710,7 +710,7 @@ namespace OBNERIX
       x2 = prakesh.GetX();
       z2 = prakesh.GetZ();
       dist = math.Distance(x1, 0, z1, x2, 0, z2);
-      if (player != Captain.Prakesh && !prakesh.GetKilled() && dist <= range)
+      if (player != (int)Ships.Prakesh && !prakesh.GetKilled() && dist <= range)
       {
         scanPrakesh = true;
         scanEnemies = true;
@@ -720,7 +720,7 @@ namespace OBNERIX
       x2 = ravinok.GetX();
       z2 = ravinok.GetZ();
       dist = math.Distance(x1, 0, z1, x2, 0, z2);
-      if (player != Captain.Ravinok && !ravinok.GetKilled() && dist <= range)
+      if (player != (int)Ships.Ravinok && !ravinok.GetKilled() && dist <= range)
       {
         scanRavinok = true;
         scanEnemies = true;
@@ -730,7 +730,7 @@ namespace OBNERIX
       x2 = reklar.GetX();
       z2 = reklar.GetZ();
       dist = math.Distance(x1, 0, z1, x2, 0, z2);
-      if (player != Captain.Reklar && !reklar.GetKilled() && dist <= range)
+      if (player != (int)Ships.Reklar && !reklar.GetKilled() && dist <= range)
       {
         scanReklar = true;
         scanEnemies = true;
@@ -740,7 +740,7 @@ namespace OBNERIX
       x2 = trager.GetX();
       z2 = trager.GetZ();
       dist = math.Distance(x1, 0, z1, x2, 0, z2);
-      if (player != Captain.Trager && !trager.GetKilled() && dist <= range)
+      if (player != (int)Ships.Trager && !trager.GetKilled() && dist <= range)
       {
         scanTrager = true;
         scanEnemies = true;
@@ -750,7 +750,7 @@ namespace OBNERIX
       x2 = qonos1.GetX();
       z2 = qonos1.GetZ();
       dist = math.Distance(x1, 0, z1, x2, 0, z2);
-      if (player != Captain.Qonos1 && !qonos1.GetKilled() && dist <= range)
+      if (player != (int)Ships.Qonos1 && !qonos1.GetKilled() && dist <= range)
       {
         scanQonos1 = true;
         scanEnemies = true;
@@ -760,7 +760,7 @@ namespace OBNERIX
       x2 = qonos2.GetX();
       z2 = qonos2.GetZ();
       dist = math.Distance(x1, 0, z1, x2, 0, z2);
-      if (player != Captain.Qonos2 && !qonos2.GetKilled() && dist <= range)
+      if (player != (int)Ships.Qonos2 && !qonos2.GetKilled() && dist <= range)
       {
         scanQonos2 = true;
         scanEnemies = true;
@@ -770,7 +770,7 @@ namespace OBNERIX
       x2 = bortas.GetX();
       z2 = bortas.GetZ();
       dist = math.Distance(x1, 0, z1, x2, 0, z2);
-      if (player != Captain.Bortas && !bortas.GetKilled()
+      if (player != (int)Ships.Bortas && !bortas.GetKilled()
           && !bortas.GetCloak() && dist <= range)
       {
         scanBortas = true;
@@ -781,7 +781,7 @@ namespace OBNERIX
       x2 = drovna.GetX();
       z2 = drovna.GetZ();
       dist = math.Distance(x1, 0, z1, x2, 0, z2);
-      if (player != Captain.Drovna && !drovna.GetKilled()
+      if (player != (int)Ships.Drovna && !drovna.GetKilled()
           && !drovna.GetCloak() && dist <= range)
       {
         scanDrovna = true;
@@ -792,7 +792,7 @@ namespace OBNERIX
       x2 = quvat.GetX();
       z2 = quvat.GetZ();
       dist = math.Distance(x1, 0, z1, x2, 0, z2);
-      if (player != Captain.Quvat && !quvat.GetKilled()
+      if (player != (int)Ships.Quvat && !quvat.GetKilled()
           && !quvat.GetCloak() && dist <= range)
       {
         scanQuvat = true;
@@ -803,7 +803,7 @@ namespace OBNERIX
       x2 = tohkaht.GetX();
       z2 = tohkaht.GetZ();
       dist = math.Distance(x1, 0, z1, x2, 0, z2);
-      if (player != Captain.Tohkaht && !tohkaht.GetKilled()
+      if (player != (int)Ships.Tohkaht && !tohkaht.GetKilled()
           && !tohkaht.GetCloak() && dist <= range)
       {
         scanTohkaht = true;
@@ -814,7 +814,7 @@ namespace OBNERIX
       x2 = vornak.GetX();
       z2 = vornak.GetZ();
       dist = math.Distance(x1, 0, z1, x2, 0, z2);
-      if (player != Captain.Vornak && !vornak.GetKilled()
+      if (player != (int)Ships.Vornak && !vornak.GetKilled()
           && !vornak.GetCloak() && dist <= range)
       {
         scanVornak = true;
@@ -825,7 +825,7 @@ namespace OBNERIX
       x2 = romulus1.GetX();
       z2 = romulus1.GetZ();
       dist = math.Distance(x1, 0, z1, x2, 0, z2);
-      if (player != Captain.Romulus1 && !romulus1.GetKilled() && dist <= range)
+      if (player != (int)Ships.Romulus1 && !romulus1.GetKilled() && dist <= range)
       {
         scanRomulus1 = true;
         scanEnemies = true;
@@ -835,7 +835,7 @@ namespace OBNERIX
       x2 = romulus2.GetX();
       z2 = romulus2.GetZ();
       dist = math.Distance(x1, 0, z1, x2, 0, z2);
-      if (player != Captain.Romulus2 && !romulus2.GetKilled() && dist <= range)
+      if (player != (int)Ships.Romulus2 && !romulus2.GetKilled() && dist <= range)
       {
         scanRomulus2 = true;
         scanEnemies = true;
@@ -845,7 +845,7 @@ namespace OBNERIX
       x2 = deranas.GetX();
       z2 = deranas.GetZ();
       dist = math.Distance(x1, 0, z1, x2, 0, z2);
-      if (player != Captain.Deranas && !deranas.GetKilled()
+      if (player != (int)Ships.Deranas && !deranas.GetKilled()
           && !deranas.GetCloak() && dist <= range)
       {
         scanDeranas = true;
@@ -856,7 +856,7 @@ namespace OBNERIX
       x2 = devoras.GetX();
       z2 = devoras.GetZ();
       dist = math.Distance(x1, 0, z1, x2, 0, z2);
-      if (player != Captain.Devoras && !devoras.GetKilled()
+      if (player != (int)Ships.Devoras && !devoras.GetKilled()
           && !devoras.GetCloak() && dist <= range)
       {
         scanDevoras = true;
@@ -867,7 +867,7 @@ namespace OBNERIX
       x2 = goraxus.GetX();
       z2 = goraxus.GetZ();
       dist = math.Distance(x1, 0, z1, x2, 0, z2);
-      if (player != Captain.Goraxus && !goraxus.GetKilled()
+      if (player != (int)Ships.Goraxus && !goraxus.GetKilled()
           && !goraxus.GetCloak() && dist <= range)
       {
         scanGoraxus = true;
@@ -878,7 +878,7 @@ namespace OBNERIX
       x2 = kazara.GetX();
       z2 = kazara.GetZ();
       dist = math.Distance(x1, 0, z1, x2, 0, z2);
-      if (player != Captain.Kazara && !kazara.GetKilled()
+      if (player != (int)Ships.Kazara && !kazara.GetKilled()
           && !kazara.GetCloak() && dist <= range)
       {
         scanKazara = true;
@@ -889,7 +889,7 @@ namespace OBNERIX
       x2 = terix.GetX();
       z2 = terix.GetZ();
       dist = math.Distance(x1, 0, z1, x2, 0, z2);
-      if (player != Captain.Terix && !terix.GetKilled()
+      if (player != (int)Ships.Terix && !terix.GetKilled()
           && !terix.GetCloak() && dist <= range)
       {
         scanTerix = true;
@@ -905,37 +905,37 @@ namespace OBNERIX
     public void EnemyMenu()
     {
       int tempPowerRepairTime = 0, tempSensorRepairTime = 0;
-      if (player == Captain.DS9)
+      if (player == (int)Ships.DS9)
       {
         tempPowerRepairTime = ds9.GetPowerRepairTime();
         tempSensorRepairTime = ds9.GetSensorRepairTime();
       }
-      if (player == Captain.McKinley)
+      if (player == (int)Ships.Mckinley)
       {
         tempPowerRepairTime = mckinley.GetPowerRepairTime();
         tempSensorRepairTime = mckinley.GetSensorRepairTime();
       }
-      if (player == Captain.KirkDefiant)
+      if (player == (int)Ships.Defiant)
       {
         tempPowerRepairTime = defiant.GetPowerRepairTime();
         tempSensorRepairTime = defiant.GetSensorRepairTime();
       }
-      if (player == Captain.PicardEnterprise)
+      if (player == (int)Ships.Enterprise)
       {
         tempPowerRepairTime = enterprise.GetPowerRepairTime();
         tempSensorRepairTime = enterprise.GetSensorRepairTime();
       }
-      if (player == Captain.BakMonarchy)
+      if (player == (int)Ships.Monarchy)
       {
         tempPowerRepairTime = monarchy.GetPowerRepairTime();
         tempSensorRepairTime = monarchy.GetSensorRepairTime();
       }
-      if (player == Captain.RensalierSeleya)
+      if (player == (int)Ships.Seleya)
       {
         tempPowerRepairTime = seleya.GetPowerRepairTime();
         tempSensorRepairTime = seleya.GetSensorRepairTime();
       }
-      if (player == Captain.PicardSovereign)
+      if (player == (int)Ships.Sovereign)
       {
         tempPowerRepairTime = sovereign.GetPowerRepairTime();
         tempSensorRepairTime = sovereign.GetSensorRepairTime();
@@ -951,20 +951,20 @@ namespace OBNERIX
       }
       if (tempPowerRepairTime == 0 && tempSensorRepairTime == 0 && scanEnemies)
       {
-        OpenScreen(Screen.TargetScan);
+        OpenScreen((int)Screen.Enemy);
         item = 0;
         SpeakScreen();
       }
       if (tempPowerRepairTime != 0)
       {
-        screen = Screen.Farpoint;
+        screen = (int)Screen.Error;
         audio.SpeechOpen("System\\Power_Off_Line.wav");
         audio.SpeechPlay();
         while (audio.SpeechPlaying()) { Application.DoEvents(); }
       }
       if (tempSensorRepairTime != 0)
       {
-        screen = Screen.Farpoint;
+        screen = (int)Screen.Error;
         audio.SpeechOpen("System\\Sensors_Off_Line.wav");
         audio.SpeechPlay();
         while (audio.SpeechPlaying()) { Application.DoEvents(); }
@@ -980,37 +980,37 @@ namespace OBNERIX
     {
       item = 0;
       int tempPowerRepairTime = 0, tempSensorRepairTime = 0;
-      if (player == Captain.DS9)
+      if (player == (int)Ships.DS9)
       {
         tempPowerRepairTime = ds9.GetPowerRepairTime();
         tempSensorRepairTime = ds9.GetSensorRepairTime();
       }
-      if (player == Captain.McKinley)
+      if (player == (int)Ships.Mckinley)
       {
         tempPowerRepairTime = mckinley.GetPowerRepairTime();
         tempSensorRepairTime = mckinley.GetSensorRepairTime();
       }
-      if (player == Captain.KirkDefiant)
+      if (player == (int)Ships.Defiant)
       {
         tempPowerRepairTime = defiant.GetPowerRepairTime();
         tempSensorRepairTime = defiant.GetSensorRepairTime();
       }
-      if (player == Captain.PicardEnterprise)
+      if (player == (int)Ships.Enterprise)
       {
         tempPowerRepairTime = enterprise.GetPowerRepairTime();
         tempSensorRepairTime = enterprise.GetSensorRepairTime();
       }
-      if (player == Captain.BakMonarchy)
+      if (player == (int)Ships.Monarchy)
       {
         tempPowerRepairTime = monarchy.GetPowerRepairTime();
         tempSensorRepairTime = monarchy.GetSensorRepairTime();
       }
-      if (player == Captain.RensalierSeleya)
+      if (player == (int)Ships.Seleya)
       {
         tempPowerRepairTime = seleya.GetPowerRepairTime();
         tempSensorRepairTime = seleya.GetSensorRepairTime();
       }
-      if (player == Captain.PicardSovereign)
+      if (player == (int)Ships.Sovereign)
       {
         tempPowerRepairTime = sovereign.GetPowerRepairTime();
         tempSensorRepairTime = sovereign.GetSensorRepairTime();
@@ -1026,20 +1026,20 @@ namespace OBNERIX
       }
       if (tempPowerRepairTime == 0 && tempSensorRepairTime == 0 && scanShip)
       {
-        OpenScreen(Screen.LongRangeSensors);
+        OpenScreen((int)Screen.LongRange);
         item = 0;
         SpeakScreen();
       }
       if (tempPowerRepairTime != 0)
       {
-        screen = Screen.Farpoint;
+        screen = (int)Screen.Error;
         audio.SpeechOpen("System\\Power_Off_Line.wav");
         audio.SpeechPlay();
         while (audio.SpeechPlaying()) { Application.DoEvents(); }
       }
       if (tempSensorRepairTime != 0)
       {
-        screen = Screen.Farpoint;
+        screen = (int)Screen.Error;
         audio.SpeechOpen("System\\Sensors_Off_Line.wav");
         audio.SpeechPlay();
         while (audio.SpeechPlaying()) { Application.DoEvents(); }

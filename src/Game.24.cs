@@ -1,4 +1,3 @@
-using DX = Microsoft.DirectX;
 using DS = Microsoft.DirectX.DirectSound;
 using System.Windows.Forms;
 
@@ -6,20 +5,6 @@ namespace OBNERIX
 {
 	public partial class Game : Form
 	{
-		private Audio audio;
-
-		private Federation ds9, mckinley, enterprise, monarchy, seleya, sovereign;
-		private Defiant defiant;
-		private Borg borg;
-		private Cardassian cardassia1, cardassia2, kraxon, prakesh, ravinok, reklar, trager;
-		private Klingon qonos1, qonos2, bortas, drovna, quvat, tohkaht, vornak;
-		private Romulan romulus1, romulus2, deranas, devoras, goraxus, kazara, terix;
-
-		private bool demo;
-		private int demoTime;
-		private int moves;
-
-		private float borgShields, cdnShields, csbShields, kgnShields, ksbShields, rmnShields, rsbShields;
 
 		public void UpdateEnemyShields() //update enemy shield levels
 		{

@@ -9,7 +9,6 @@
  */
 using System.Windows.Forms;
 using Microsoft.DirectX.DirectSound;
-using Microsoft.DirectX;
 
 
 namespace OBNERIX {

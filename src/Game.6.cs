@@ -8,7 +8,6 @@
  * lives on the ship objects, while the audio, math and yield fields are shared members of the
  * form.
  */
-using Microsoft.DirectX;
 using Microsoft.DirectX.DirectSound;
 using System.Windows.Forms;
 using System.Timers;
