@@ -72,7 +72,7 @@ namespace OBNERIX
                 }
             }
             
-            if (screen == 2)
+            else if (screen == 2)
             {
                 switch (key.KeyCode)
                 {
@@ -119,7 +119,7 @@ namespace OBNERIX
                 }
             }
 
-            if (screen == 9)
+            else if (screen == 9)
             {
                 switch (key.KeyCode)
                 {
@@ -156,7 +156,7 @@ namespace OBNERIX
             }
             
             //------ This function controls everyting that happens in the Tactical screen ------
-            if (screen == 3)
+            else if (screen == 3)
             {
                 switch (key.KeyCode)
                 {
@@ -229,7 +229,7 @@ namespace OBNERIX
                 }
             }
 
-            if (screen == 5)
+            else if (screen == 5)
             {
                 switch (key.KeyCode)
                 {
@@ -263,7 +263,7 @@ namespace OBNERIX
                 }
             }
             
-            if (screen == 6)
+            else if (screen == 6)
             {
                 switch (key.KeyCode)
                 {
@@ -299,7 +299,7 @@ namespace OBNERIX
                 }
             }
             
-            if (screen == 8)
+            else if (screen == 8)
             {
                 switch (key.KeyCode)
                 {
@@ -339,7 +339,7 @@ namespace OBNERIX
                 }
             }
 
-            if (screen == 10)
+            else if (screen == 10)
             {
                 switch (key.KeyCode)
                 {
@@ -388,7 +388,7 @@ namespace OBNERIX
                 }
             }
 
-            if (screen == 11)
+            else if (screen == 11)
             {
                 switch (key.KeyCode)
                 {
@@ -434,7 +434,7 @@ namespace OBNERIX
                 }
             }
 
-            if (screen == 12)
+            else if (screen == 12)
             {
                 if (key.KeyCode == Keys.Escape)
                 {
@@ -445,7 +445,7 @@ namespace OBNERIX
             }
 
             //------ This function controls everyting that happens in the Impulse screen ------
-            if (screen == 13)
+            else if (screen == 13)
             {
                 switch (key.KeyCode)
                 {
@@ -494,7 +494,7 @@ namespace OBNERIX
                 }
             }
             
-            if (screen == 14)
+            else if (screen == 14)
             {
                 switch (key.KeyCode)
                 {
@@ -528,7 +528,7 @@ namespace OBNERIX
                 }
             }
 
-            if (screen == 15)
+            else if (screen == 15)
             {
                 switch (key.KeyCode)
                 {
@@ -592,7 +592,7 @@ namespace OBNERIX
                 }
             }
 
-            if (screen == 16)
+            else if (screen == 16)
             {
                 switch (key.KeyCode)
                 {
@@ -629,7 +629,7 @@ namespace OBNERIX
                 }
             }
             
-            if (screen == 18)
+            else if (screen == 18)
             {
                 switch (key.KeyCode)
                 {
@@ -667,7 +667,7 @@ namespace OBNERIX
             }
 
             //------ This function controls everyting that happens in the QuitScreen screen ------
-            if (screen == 22)
+            else if (screen == 22)
             {
                 switch (key.KeyCode)
                 {
@@ -704,7 +704,7 @@ namespace OBNERIX
                 }
             }
             
-            if (screen == 19)
+            else if (screen == 19)
             {
                 switch (key.KeyCode)
                 {
@@ -738,7 +738,7 @@ namespace OBNERIX
                 }
             }
 
-            if (screen == 20)
+            else if (screen == 20)
             {
                 switch (key.KeyCode)
                 {
@@ -772,7 +772,7 @@ namespace OBNERIX
                 }
             }
 
-            if (screen == 21)
+            else if (screen == 21)
             {
                 switch (key.KeyCode)
                 {
@@ -807,7 +807,7 @@ namespace OBNERIX
             }
 
             //------ This function controls everyting that happens in the Restock screen ------
-            if (screen == 24)
+            else if (screen == 24)
             {
                 switch (key.KeyCode)
                 {
@@ -850,7 +850,7 @@ namespace OBNERIX
                 }
             }
 
-            if (screen == 25)
+            else if (screen == 25)
             {
                 switch (key.KeyCode)
                 {
@@ -884,7 +884,7 @@ namespace OBNERIX
                 }
             }
 
-            if (screen == 26)
+            else if (screen == 26)
             {
                 switch (key.KeyCode)
                 {
@@ -918,7 +918,7 @@ namespace OBNERIX
                 }
             }
 
-            if (screen == 27)
+            else if (screen == 27)
             {
                 switch (key.KeyCode)
                 {
@@ -952,7 +952,7 @@ namespace OBNERIX
                 }
             }
 
-            if (screen == 28)
+            else if (screen == 28)
             {
                 switch (key.KeyCode)
                 {
@@ -1001,7 +1001,7 @@ namespace OBNERIX
                 }
             }
 
-            if (screen == 29)
+            else if (screen == 29)
             {
                 switch (key.KeyCode)
                 {
@@ -1041,7 +1041,7 @@ namespace OBNERIX
                 }
             }
 
-            if (screen == 30)
+            else if (screen == 30)
             {
                 switch (key.KeyCode)
                 {
@@ -1115,7 +1115,7 @@ namespace OBNERIX
                 }
             }
 
-            if (screen == 31)
+            else if (screen == 31)
             {
                 switch (key.KeyCode)
                 {
@@ -1166,7 +1166,7 @@ namespace OBNERIX
                 }
             }
 
-            if (screen == 32)
+            else if (screen == 32)
             {
                 switch (key.KeyCode)
                 {
@@ -1200,7 +1200,7 @@ namespace OBNERIX
                 }
             }
 
-            if (screen == 33)
+            else if (screen == 33)
             {
                 switch (key.KeyCode)
                 {
@@ -1250,7 +1250,7 @@ namespace OBNERIX
             }
 
             //------ This function controls everyting that happens in the Warp screen ------
-            if (screen == 34)
+            else if (screen == 34)
             {
                 switch (key.KeyCode)
                 {
