@@ -73,6 +73,8 @@ namespace OBNERIX
 				borg.SetTractorBeamRepairTime(0);
 				borg.SetWarp(0);
 				borg.SetWarpRepairTime(0);
+				borg.SetX(x);
+				borg.SetZ(z);
 			}
 		
 			if (experience != 5)

@@ -107,7 +107,7 @@ namespace OBNERIX
 
 						audio.SoundPlay(6, false);
 
-						while (audio.SoundPlaying(5))
+						while (audio.SoundPlaying(6))
 							Application.DoEvents();
 
 						fire = math.RandomNumber(30, 60);
@@ -286,7 +286,7 @@ namespace OBNERIX
 
 						audio.SoundPlay(21, false);
 
-						while (audio.SoundPlaying(20))
+						while (audio.SoundPlaying(21))
 							Application.DoEvents();
 
 						fire = math.RandomNumber(30, 60);
@@ -382,7 +382,7 @@ namespace OBNERIX
 
 						audio.SoundPlay(21, false);
 
-						while (audio.SoundPlaying(20))
+						while (audio.SoundPlaying(21))
 							Application.DoEvents();
 
 						fire = math.RandomNumber(30, 60);
@@ -524,7 +524,7 @@ namespace OBNERIX
 
 						audio.SoundPlay(21, false);
 
-						while (audio.SoundPlaying(20))
+						while (audio.SoundPlaying(21))
 							Application.DoEvents();
 
 						fire = math.RandomNumber(30, 60);

@@ -44,7 +44,7 @@ namespace OBNERIX
 				cardassia2.SubtractShieldRepairTime(1);
 				SpeakShieldRepairs(13);
 			}
-			if((!cardassia2.GetKilled()) && (cardassia2.GetShields() < cdnShields) &&
+			if((!cardassia2.GetKilled()) && (cardassia2.GetShields() < csbShields) &&
 				(cardassia2.GetShieldRepairTime() == 0) && (cardassia2.GetPower() > n) && (cardassia2.GetPowerRepairTime() == 0))
 			{
 				cardassia2.AddShields(n);
@@ -137,7 +137,7 @@ namespace OBNERIX
 				qonos2.SubtractShieldRepairTime(1);
 				SpeakShieldRepairs(21);
 			}
-			if((!qonos2.GetKilled()) && (qonos2.GetShields() < kgnShields) &&
+			if((!qonos2.GetKilled()) && (qonos2.GetShields() < ksbShields) &&
 				(qonos2.GetShieldRepairTime() == 0) && (qonos2.GetPower() > n) && (qonos2.GetPowerRepairTime() == 0))
 			{
 				qonos2.AddShields(n);
@@ -230,7 +230,7 @@ namespace OBNERIX
 				romulus2.SubtractShieldRepairTime(1);
 				SpeakShieldRepairs(29);
 			}
-			if((!romulus2.GetKilled()) && (romulus2.GetShields() < rmnShields) &&
+			if((!romulus2.GetKilled()) && (romulus2.GetShields() < rsbShields) &&
 				(romulus2.GetShieldRepairTime() == 0) && (romulus2.GetPower() > n) && (romulus2.GetPowerRepairTime() == 0))
 			{
 				romulus2.AddShields(n);

@@ -155,7 +155,7 @@ namespace OBNERIX
 				audio.SpeechPlay();
 				while (audio.SpeechPlaying() == true) {Application.DoEvents();}				
 			}
-			if (ship == 33 && tohkaht.GetDisruptorRepairTime() == 0)
+			if (ship == 33 && kazara.GetDisruptorRepairTime() == 0)
 			{
 				SpeakName(ship,false);
 				audio.SpeechOpen("System\\Disruptors_Repaired.wav");

@@ -79,11 +79,11 @@ namespace OBNERIX
 			if (ship == 5)              { power = (int)math.Percentage(power,dftPower); }
 			if (ship >= 6 && ship <= 9) { power = (int)math.Percentage(power,fedPower); }
 			if (ship == 10)             { power = (int)math.Percentage(power,borgPower); }
-			if (ship == 12 || ship == 13) { power = (int)math.Percentage(power,sbPower); }
+			if (ship == 12 || ship == 13) { power = (int)math.Percentage(power,csbPower); }
 			if (ship >= 14 && ship <= 18) { power = (int)math.Percentage(power,cdnPower); }
-			if (ship == 20 || ship == 21) { power = (int)math.Percentage(power,sbPower); }
+			if (ship == 20 || ship == 21) { power = (int)math.Percentage(power,ksbPower); }
 			if (ship >= 22 && ship <= 26) { power = (int)math.Percentage(power,kgnPower); }
-			if (ship == 28 || ship == 29) { power = (int)math.Percentage(power,sbPower); }
+			if (ship == 28 || ship == 29) { power = (int)math.Percentage(power,rsbPower); }
 			if (ship >= 30 && ship <= 34) { power = (int)math.Percentage(power,rmnPower); }
 			audio.SpeakNumber(power.ToString());
 		}
