@@ -516,7 +516,7 @@ namespace OBNERIX
 			{
 				while(GetKilledState(targetShip))
 				{
-					targetShip = math.RandomNumber(1, 8);
+					targetShip = math.RandomNumber(3, 10);
 				}
 			}
 			return targetShip;
