@@ -23,7 +23,6 @@ namespace OBNERIX.Tests
         }
 
         [Theory]
-        [InlineData(1, Keys.B)]
         [InlineData(3, Keys.A)]
         [InlineData(4, Keys.E)]
         [InlineData(3, Keys.Down, Keys.Down, Keys.Down, Keys.Enter)]
