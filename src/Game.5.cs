@@ -198,7 +198,8 @@ public partial class Game : Form {
                     SpeakName(vessel, false);
                     
                     if (system == cloak) {
-                        dftCloak = 0; defiant.SetCloak(false);
+                        dftCloak = 0;
+                        defiant.SetCloak(false);
                         defiant.AddCloakRepairTime(repairTime);
                         
                         audio.SpeechOpen("System\\Cloak_Off_Line.wav");
@@ -229,7 +230,8 @@ public partial class Game : Form {
                     }
                     
                     if (system == power) {
-                        dftCloak = 0; defiant.SetCloak(false);
+                        dftCloak = 0;
+                        defiant.SetCloak(false);
                         defiant.SetPhasers(0);
                         defiant.SetPower(0);
                         defiant.SetPowerRepairTime(repairTime);
