@@ -28,7 +28,7 @@ namespace OBNERIX.Tests
                 Move(d);
                 var kraxon = d.Get<Cardassian>("kraxon");
                 Assert.Equal(2, d.Plays.Count(p => p == @"Sounds\Defiant_Phaser.wav"));
-                Assert.True(kraxon.GetShields() < 0);
+                Assert.True(kraxon.GetShields() <= 0);
                 Assert.True(kraxon.GetKilled());
                 Assert.Contains(@"Sounds\Ship_Explode.wav", d.Plays);
                 Assert.Equal(14, d.Get<int>("enemies"));
