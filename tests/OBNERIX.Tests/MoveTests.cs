@@ -1,0 +1,83 @@
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace OBNERIX.Tests
+{
+    /// <summary>Places vessels where a test needs them, by their own setters.</summary>
+    static class Space
+    {
+        static readonly string[] Enemies = { "cardassia1", "cardassia2", "kraxon", "prakesh", "ravinok", "reklar", "trager",
+            "qonos1", "qonos2", "bortas", "drovna", "quvat", "tohkaht", "vornak",
+            "romulus1", "romulus2", "deranas", "devoras", "goraxus", "kazara", "terix" };
+
+        /// <summary>Sends every enemy to the far corner, out of range of any fight for a few turns.</summary>
+        public static void Calm(Driver d)
+        {
+            foreach (var e in Enemies) Place(d, e, 200, 200);
+        }
+
+        public static Starship Place(Driver d, string ship, float x, float z)
+        {
+            var s = d.Get<Starship>(ship);
+            s.SetX(x);
+            s.SetZ(z);
+            return s;
+        }
+
+        /// <summary>True when the list holds the items one after another.</summary>
+        public static bool Says(this Driver d, params string[] clips)
+        {
+            var s = d.Speech;
+            var want = clips.Select(c => @"System\" + c + ".wav").ToList();
+            for (int i = 0; i + want.Count <= s.Count; i++)
+                if (s.Skip(i).Take(want.Count).SequenceEqual(want)) return true;
+            return false;
+        }
+    }
+
+    /// <summary>Ending the turn from the Move menu.</summary>
+    public class MoveTests
+    {
+        [Theory]
+        [InlineData(Keys.E, Keys.None)]
+        [InlineData(Keys.Down, Keys.Enter)]
+        public void EndingTheTurnMovesTheShipAndTheEnemiesAndAnnouncesTheShip(Keys first, Keys second)
+        {
+            using (var d = new Driver().Start())
+            {
+                Space.Calm(d);
+                Space.Place(d, "defiant", 38, 10);
+                d.Keys(Keys.H, Keys.C, Keys.Down, Keys.Down, Keys.Down, Keys.Down, Keys.Down, Keys.Down, Keys.Down, Keys.Enter);
+                d.Keys(Keys.H, Keys.W, Keys.D3, Keys.U, Keys.L);
+                Assert.True(d.Says("Starsystem_Federation_Space", "A", "01"));
+                d.Clear();
+                d.Keys(Keys.M, first, second);
+                Assert.Equal(new[] { @"System\Vessel_Defiant.wav", @"System\Menu_Main.wav" }, d.Speech.Skip(d.Speech.Count - 2));
+                // The Prakesh, placed far off on course 180, has turned towards the Federation: its Update ran.
+                Assert.NotEqual(180f, d.Get<Starship>("prakesh").GetCourse());
+                d.Clear();
+                d.Keys(Keys.U, Keys.L);
+                Assert.True(d.Says("Starsystem_Federation_Space", "B", "01"));
+            }
+        }
+
+        [Fact]
+        public void WithStatusReportsOnTheTurnReportsTheFirstSurvivingStarship()
+        {
+            using (var d = new Driver().Start())
+            {
+                Space.Calm(d);
+                d.Keys(Keys.S, Keys.Down, Keys.Down, Keys.Down, Keys.Enter, Keys.Escape);
+                d.Get<Starship>("defiant").SetShields(0);
+                d.Call("KillFederationVessel", 5);
+                d.Clear();
+                d.Keys(Keys.M, Keys.E);
+                Assert.Equal(6, d.Get<int>("player"));
+                var report = d.Speech.SkipWhile(s => s != @"System\Vessel_Enterprise.wav").ToList();
+                Assert.Contains(@"System\Status_Course.wav", report);
+                Assert.Contains(@"System\Status_Drifting.wav", report);
+            }
+        }
+    }
+}
