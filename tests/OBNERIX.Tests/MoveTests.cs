@@ -25,6 +25,16 @@ namespace OBNERIX.Tests
             return s;
         }
 
+        /// <summary>Docks the Defiant with DS9 by autopilot in one turn, the starbase placed alongside.</summary>
+        public static void DockWithDS9(Driver d)
+        {
+            Calm(d);
+            Place(d, "defiant", 30, 30);
+            Place(d, "ds9", 30, 30.5f);
+            d.Keys(Keys.H, Keys.A, Keys.B, Keys.D, Keys.M, Keys.E);
+            d.Clear();
+        }
+
         /// <summary>True when the list holds the items one after another.</summary>
         public static bool Says(this Driver d, params string[] clips)
         {
@@ -77,6 +87,20 @@ namespace OBNERIX.Tests
                 var report = d.Speech.SkipWhile(s => s != @"System\Vessel_Enterprise.wav").ToList();
                 Assert.Contains(@"System\Status_Course.wav", report);
                 Assert.Contains(@"System\Status_Drifting.wav", report);
+            }
+        }
+    
+        [Fact]
+        public void TheTurnUndocksFromADestroyedStarbase()
+        {
+            using (var d = new Driver().Start())
+            {
+                Space.DockWithDS9(d);
+                Assert.True(d.Get<Starship>("defiant").GetDocked());
+                d.Get<Starship>("ds9").SetShields(0);
+                d.Call("KillFederationVessel", 3);
+                d.Keys(Keys.M, Keys.E);
+                Assert.False(d.Get<Starship>("defiant").GetDocked());
             }
         }
     }
