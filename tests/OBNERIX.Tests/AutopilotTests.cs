@@ -25,8 +25,8 @@ namespace OBNERIX.Tests
             using (var d = new Driver().Start())
             {
                 Space.Calm(d);
-                Space.Place(d, "defiant", 30, 30);
-                Space.Place(d, target, 30, 42);
+                d.Place("defiant", 30, 30);
+                d.Place(target, 30, 42);
                 d.Keys(Keys.H, Keys.A, menu, key);
                 d.Clear();
                 MoveUntilDocked(d);
@@ -61,7 +61,7 @@ namespace OBNERIX.Tests
             using (var d = new Driver().Start())
             {
                 Space.Calm(d);
-                Space.Place(d, "defiant", 100, 100);
+                d.Place("defiant", 100, 100);
                 d.Keys(Keys.H, Keys.A, Keys.Y, key, Keys.M, Keys.E);
                 d.Clear();
                 d.Keys(Keys.U, Keys.L);
@@ -75,8 +75,8 @@ namespace OBNERIX.Tests
             using (var d = new Driver().Start())
             {
                 Space.Calm(d);
-                Space.Place(d, "defiant", 30, 30);
-                Space.Place(d, "prakesh", 38, 30);
+                d.Place("defiant", 30, 30);
+                d.Place("prakesh", 38, 30);
                 d.Keys(Keys.H, Keys.A);
                 d.Clear();
                 d.Keys(Keys.F, Keys.Down);

@@ -70,6 +70,15 @@ namespace OBNERIX.Tests
 
         public void Set(string field, object value) { typeof(Game).GetField(field, Any).SetValue(Game, value); }
 
+        /// <summary>Puts a vessel at x, z by its own setters.</summary>
+        public Driver Place(string vessel, float x, float z)
+        {
+            var v = Get<Generic>(vessel);
+            v.SetX(x);
+            v.SetZ(z);
+            return this;
+        }
+
         public object Call(string method, params object[] args) { return typeof(Game).GetMethod(method, Any).Invoke(Game, args); }
 
         public void Dispose()

@@ -14,23 +14,15 @@ namespace OBNERIX.Tests
         /// <summary>Sends every enemy to the far corner, out of range of any fight for a few turns.</summary>
         public static void Calm(Driver d)
         {
-            foreach (var e in Enemies) Place(d, e, 200, 200);
-        }
-
-        public static Starship Place(Driver d, string ship, float x, float z)
-        {
-            var s = d.Get<Starship>(ship);
-            s.SetX(x);
-            s.SetZ(z);
-            return s;
+            foreach (var e in Enemies) d.Place(e, 200, 200);
         }
 
         /// <summary>Docks the Defiant with DS9 by autopilot in one turn, the starbase placed alongside.</summary>
         public static void DockWithDS9(Driver d)
         {
             Calm(d);
-            Place(d, "defiant", 30, 30);
-            Place(d, "ds9", 30, 30.5f);
+            d.Place("defiant", 30, 30);
+            d.Place("ds9", 30, 30.5f);
             d.Keys(Keys.H, Keys.A, Keys.B, Keys.D, Keys.M, Keys.E);
             d.Clear();
         }
@@ -57,7 +49,7 @@ namespace OBNERIX.Tests
             using (var d = new Driver().Start())
             {
                 Space.Calm(d);
-                Space.Place(d, "defiant", 38, 10);
+                d.Place("defiant", 38, 10);
                 d.Keys(Keys.H, Keys.C, Keys.Down, Keys.Down, Keys.Down, Keys.Down, Keys.Down, Keys.Down, Keys.Down, Keys.Enter);
                 d.Keys(Keys.H, Keys.W, Keys.D3, Keys.U, Keys.L);
                 Assert.True(d.Says("Starsystem_Federation_Space", "A", "01"));

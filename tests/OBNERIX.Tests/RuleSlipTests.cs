@@ -6,8 +6,6 @@ namespace OBNERIX.Tests
     /// <summary>Issue 4: plain slips in the game rules (wrong ship, wrong constant, wrong sound).</summary>
     public class RuleSlipTests
     {
-        static void Place(Driver d, string ship, float x, float z) { d.Get<Generic>(ship).SetX(x); d.Get<Generic>(ship).SetZ(z); }
-
         [Theory]
         [InlineData("cardassia2", 13, "cdnShields", "csbShields")]
         [InlineData("qonos2", 21, "kgnShields", "ksbShields")]
@@ -47,11 +45,11 @@ namespace OBNERIX.Tests
                 foreach (var f in new[] { "ds9", "mckinley", "defiant", "enterprise", "monarchy", "sovereign" })
                 {
                     d.Get<Generic>(f).SetKilled(true);
-                    Place(d, f, 150, 150);
+                    d.Place(f, 150, 150);
                 }
-                Place(d, "cardassia1", 50, 50);
-                Place(d, "ds9", 50, 50);
-                Place(d, "seleya", 10, 10);
+                d.Place("cardassia1", 50, 50);
+                d.Place("ds9", 50, 50);
+                d.Place("seleya", 10, 10);
                 Assert.Equal(8, d.Call("SelectEnemyTarget", 12));
             }
         }
@@ -77,9 +75,9 @@ namespace OBNERIX.Tests
             using (var d = new Driver().Start())
             {
                 foreach (var f in new[] { "ds9", "mckinley", "defiant", "monarchy", "seleya", "sovereign" })
-                    Place(d, f, 190, 190);
-                Place(d, "enterprise", 50, 50);
-                Place(d, name, 50, 55);
+                    d.Place(f, 190, 190);
+                d.Place("enterprise", 50, 50);
+                d.Place(name, 50, 55);
                 d.Get<Starship>("enterprise").SetShields(1000000);
                 d.Get<Starship>(name).SetPhotons(100);
                 d.Call(update);
@@ -111,8 +109,8 @@ namespace OBNERIX.Tests
                 var defiant = d.Get<Defiant>("defiant");
                 defiant.SetAutopilot(true);
                 defiant.SetTarget(6);
-                Place(d, "enterprise", 50, 50);
-                Place(d, "defiant", 50, 50.5f);
+                d.Place("enterprise", 50, 50);
+                d.Place("defiant", 50, 50.5f);
                 d.Call("UpdateFederationAutopilot");
                 d.Clear();
                 d.Keys(Keys.T, Keys.C);

@@ -18,14 +18,6 @@ namespace OBNERIX.Tests
             return d.Place("defiant", 50, 50);
         }
 
-        public static Driver Place(this Driver d, string vessel, float x, float z)
-        {
-            var v = d.Get<Generic>(vessel);
-            v.SetX(x);
-            v.SetZ(z);
-            return d;
-        }
-
         public static string[] Said(params string[] clips) { return clips.Select(c => @"System\" + c + ".wav").ToArray(); }
     }
 
