@@ -31,9 +31,9 @@ namespace OBNERIX.Tests
         public static bool Says(this Driver d, params string[] clips)
         {
             var s = d.Speech;
-            var want = clips.Select(c => @"System\" + c + ".wav").ToList();
-            for (int i = 0; i + want.Count <= s.Count; i++)
-                if (s.Skip(i).Take(want.Count).SequenceEqual(want)) return true;
+            var want = Scene.Said(clips);
+            for (int i = 0; i + want.Length <= s.Count; i++)
+                if (s.Skip(i).Take(want.Length).SequenceEqual(want)) return true;
             return false;
         }
     }
