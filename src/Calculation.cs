@@ -7,6 +7,8 @@ namespace OBNERIX
     /// </summary>
     public class Calculation
     {
+        private static readonly System.Random seedSource = new Random();
+
         public float Percentage(float x, float y)
         {
             return x / y * 100;
@@ -14,8 +16,7 @@ namespace OBNERIX
         public int RandomNumber(int x, int y)
         {
             int z;
-            System.Random i = new Random();   // Create a random number generator
-            z = i.Next();						// Generate Seed
+            lock (seedSource) { z = seedSource.Next(); }	// Generate Seed from the one shared generator
             System.Random g = new Random(z);	// Use Seed for a second generator
             return g.Next(x, y);
         }
