@@ -150,17 +150,17 @@ namespace OBNERIX
                 SpeakDirection(26);
                 SpeakDistance(26);
             }
-            if (scanQonos1)
+            if (scanRomulus1)
             {
-                SpeakName(20, true); 
-                SpeakDirection(20);
-                SpeakDistance(20);
+                SpeakName(28, true); 
+                SpeakDirection(28);
+                SpeakDistance(28);
             }
-            if (scanQonos2)
+            if (scanRomulus2)
             {
-                SpeakName(21, true); 
-                SpeakDirection(21);
-                SpeakDistance(21);
+                SpeakName(29, true); 
+                SpeakDirection(29);
+                SpeakDistance(29);
             }
 
             if (scanDeranas)
@@ -419,17 +419,17 @@ namespace OBNERIX
                 SpeakDirection(26);
                 SpeakDistance(26);
             }
-            if (scanQonos1)
+            if (scanRomulus1)
             {
-                SpeakName(20, false); 
-                SpeakDirection(20);
-                SpeakDistance(20);
+                SpeakName(28, false); 
+                SpeakDirection(28);
+                SpeakDistance(28);
             }
-            if (scanQonos2)
+            if (scanRomulus2)
             {
-                SpeakName(21, false); 
-                SpeakDirection(21);
-                SpeakDistance(21);
+                SpeakName(29, false); 
+                SpeakDirection(29);
+                SpeakDistance(29);
             }
 
             if (scanDeranas)
