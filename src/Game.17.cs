@@ -566,7 +566,7 @@ namespace OBNERIX
 						warpFactor = borgWarp;
 						borg.SetWarp(warpFactor);
 					}
-					if(distance < shortRange && borg.GetWarpRepairTime() != 0)
+					if(distance < shortRange && borg.GetWarpRepairTime() == 0)
 					{
 						warpFactor = GetWarpState(target);
 						borg.SetWarp(warpFactor);
