@@ -65,7 +65,7 @@ namespace OBNERIX
 						drovna.SetWarp(warpToMove);
 					}
 
-					if(distanceToTarget < shortRange && drovna.GetWarpRepairTime() != 0)
+					if(distanceToTarget < shortRange && drovna.GetWarpRepairTime() == 0)
 					{
 						warpToMove = GetWarpState(selVessel);
 						drovna.SetWarp(warpToMove);
@@ -191,8 +191,8 @@ namespace OBNERIX
 					|| drovna.GetPowerRepairTime() == 0 && drovna.GetDisruptorRepairTime() != 0
 					|| drovna.GetPowerRepairTime() == 0 && drovna.GetLauncherRepairTime() != 0
 					|| drovna.GetPowerRepairTime() == 0 && drovna.GetSensorRepairTime() != 0
-					&& drovna.GetPowerRepairTime() == 0 && drovna.GetShields() <= 2000
-					&& drovna.GetPowerRepairTime() == 0 && drovna.GetShieldRepairTime() != 0)
+					|| drovna.GetPowerRepairTime() == 0 && drovna.GetShields() <= 2000
+					|| drovna.GetPowerRepairTime() == 0 && drovna.GetShieldRepairTime() != 0)
 				{
 					if(distanceToTarget < shortRange)
 					{
