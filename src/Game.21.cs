@@ -235,7 +235,9 @@ namespace OBNERIX {
                     ((devoras.GetPowerRepairTime() == 0) && (devoras.GetCloakRepairTime() != 0)) ||
                     ((devoras.GetPowerRepairTime() == 0) && (devoras.GetDisruptorRepairTime() != 0)) ||
                     ((devoras.GetPowerRepairTime() == 0) && (devoras.GetLauncherRepairTime() != 0)) ||
-                    ((devoras.GetPowerRepairTime() == 0) && (devoras.GetSensorRepairTime() != 0) && (devoras.GetPowerRepairTime() == 0) && (devoras.GetShields() <= 2000) && (devoras.GetPowerRepairTime() == 0) && (devoras.GetShieldRepairTime() != 0))
+                    ((devoras.GetPowerRepairTime() == 0) && (devoras.GetSensorRepairTime() != 0)) ||
+                    ((devoras.GetPowerRepairTime() == 0) && (devoras.GetShields() <= 2000)) ||
+                    ((devoras.GetPowerRepairTime() == 0) && (devoras.GetShieldRepairTime() != 0))
                    )
                 {
                     if (targetDistance < shortRange) {
