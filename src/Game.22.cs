@@ -53,7 +53,7 @@ namespace OBNERIX
                         warp = rmnWarp;
                         terix.SetWarp(warp);
                     }
-                    if ((distance < shortRange) && (terix.GetWarpRepairTime() != 0))
+                    if ((distance < shortRange) && (terix.GetWarpRepairTime() == 0))
                     {
                         warp = GetWarpState(target);
                         terix.SetWarp(warp);
