@@ -974,6 +974,10 @@ namespace OBNERIX
 		public void ScreenDown()
 		{
 			item++;
+			if (((screen == 6) || (screen == 32)) && (item < 10))
+			{
+				item = 10;
+			}
 			if ((screen == 6) || (screen == 14) || (screen == 26) || (screen == 32))
 			{
 				NextShip();
