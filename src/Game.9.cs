@@ -600,7 +600,7 @@ namespace OBNERIX
 					audio.SpeechPlay();
 					while(audio.SpeechPlaying()){Application.DoEvents();}
 				}
-				if(defiant.GetPower() <= 0 && defiant.GetPowerRepairTime() > 0)
+				if(defiant.GetPower() <= 0 || defiant.GetPowerRepairTime() > 0)
 				{
 					screen = 7;
 					dftCloak = 0;
