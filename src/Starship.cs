@@ -178,6 +178,10 @@ namespace OBNERIX
         public void SubtractShields(float shields)
         {
             g_Shields -= shields;
+            if (g_Shields < 0)
+            {
+                g_Shields = 0;
+            }
         }
         public void AddShieldRepairTime(int time)
         {
