@@ -51,7 +51,7 @@ namespace OBNERIX
                         warp = cdnWarp; 
                         kraxon.SetWarp(warp);
                     }
-                    if (cDist < shortRange && kraxon.GetWarpRepairTime() != 0)
+                    if (cDist < shortRange && kraxon.GetWarpRepairTime() == 0)
                     {
                         warp = GetWarpState(to); 
                         kraxon.SetWarp(warp);
@@ -257,7 +257,7 @@ namespace OBNERIX
                         warp = cdnWarp;
                         prakesh.SetWarp(warp);
                     }
-                    if (cDist < shortRange && prakesh.GetWarpRepairTime() != 0)
+                    if (cDist < shortRange && prakesh.GetWarpRepairTime() == 0)
                     {
                         warp = GetWarpState(to);
                         prakesh.SetWarp(warp);
@@ -462,7 +462,7 @@ namespace OBNERIX
                         warp = cdnWarp;
                         ravinok.SetWarp(warp);
                     }
-                    if (cDist < shortRange && ravinok.GetWarpRepairTime() != 0)
+                    if (cDist < shortRange && ravinok.GetWarpRepairTime() == 0)
                     {
                         warp = GetWarpState(to);
                         ravinok.SetWarp(warp);
@@ -667,7 +667,7 @@ namespace OBNERIX
                         warp = cdnWarp;
                         reklar.SetWarp(warp);
                     }
-                    if (cDist < shortRange && reklar.GetWarpRepairTime() != 0)
+                    if (cDist < shortRange && reklar.GetWarpRepairTime() == 0)
                     {
                         warp = GetWarpState(to);
                         reklar.SetWarp(warp);

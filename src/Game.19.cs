@@ -46,7 +46,7 @@ namespace OBNERIX
 						trager.SetWarp(warpFactor);
 					}
 
-					if (range < shortRange && trager.GetWarpRepairTime() != 0)
+					if (range < shortRange && trager.GetWarpRepairTime() == 0)
 					{
 						warpFactor = GetWarpState(pickStarship);
 						trager.SetWarp(warpFactor);
@@ -436,7 +436,7 @@ namespace OBNERIX
 						bortas.SetWarp(warpFactor);
 					}
 
-					if (range < shortRange && bortas.GetWarpRepairTime() != 0)
+					if (range < shortRange && bortas.GetWarpRepairTime() == 0)
 					{
 						warpFactor = GetWarpState(pickStarship);
 						bortas.SetWarp(warpFactor);

@@ -351,7 +351,7 @@ namespace OBNERIX
 						quvat.SetWarp(warpToMove);
 					}
 
-					if(distanceToTarget < shortRange && quvat.GetWarpRepairTime() != 0)
+					if(distanceToTarget < shortRange && quvat.GetWarpRepairTime() == 0)
 					{
 						warpToMove = GetWarpState(selVessel);
 						quvat.SetWarp(warpToMove);
@@ -637,7 +637,7 @@ namespace OBNERIX
 						tohkaht.SetWarp(warpToMove);
 					}
 
-					if(distanceToTarget < shortRange && tohkaht.GetWarpRepairTime() != 0)
+					if(distanceToTarget < shortRange && tohkaht.GetWarpRepairTime() == 0)
 					{
 						warpToMove = GetWarpState(selVessel);
 						tohkaht.SetWarp(warpToMove);

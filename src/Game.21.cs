@@ -91,7 +91,7 @@ namespace OBNERIX {
 
                     if (
                         (targetDistance < shortRange) &&
-                        (devoras.GetWarpRepairTime() != 0)
+                        (devoras.GetWarpRepairTime() == 0)
                        )
                     {
                         warpSpeed = GetWarpState(target);
@@ -454,7 +454,7 @@ namespace OBNERIX {
 
                     if (
                         (targetDistance < shortRange) &&
-                        (goraxus.GetWarpRepairTime() != 0)
+                        (goraxus.GetWarpRepairTime() == 0)
                        )
                     {
                         warpSpeed = GetWarpState(target);
@@ -815,7 +815,7 @@ namespace OBNERIX {
 
                     if (
                         (targetDistance < shortRange) &&
-                        (kazara.GetWarpRepairTime() != 0)
+                        (kazara.GetWarpRepairTime() == 0)
                        )
                     {
                         warpSpeed = GetWarpState(target);

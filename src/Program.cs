@@ -44,7 +44,7 @@ namespace OBNERIX {
                         wState = this.kgnWarp;
                         this.vornak.SetWarp(wState);
                     }
-                    if ((distance < this.shortRange) && (this.vornak.GetWarpRepairTime() != 0)) {
+                    if ((distance < this.shortRange) && (this.vornak.GetWarpRepairTime() == 0)) {
                         wState = this.GetWarpState(shipToAttack);
                         this.vornak.SetWarp(wState);
                     }
@@ -411,7 +411,7 @@ namespace OBNERIX {
                         wState = this.rmnWarp;
                         this.deranas.SetWarp(wState);
                     }
-                    if ((distance < this.shortRange) && (this.deranas.GetWarpRepairTime() != 0)) {
+                    if ((distance < this.shortRange) && (this.deranas.GetWarpRepairTime() == 0)) {
                         wState = this.GetWarpState(shipToAttack);
                         this.deranas.SetWarp(wState);
                     }
