@@ -117,7 +117,7 @@ namespace OBNERIX
 					}
 				}
 
-				if (trager.GetPowerRepairTime() == 0 && trager.GetDisruptorRepairTime() != 0 || trager.GetPowerRepairTime() == 0 && trager.GetLauncherRepairTime() != 0 || trager.GetPowerRepairTime() == 0 && trager.GetSensorRepairTime() != 0 && trager.GetPowerRepairTime() == 0 && trager.GetShields() <= 2000 && trager.GetPowerRepairTime() == 0 && trager.GetShieldRepairTime() != 0)
+				if (trager.GetPowerRepairTime() == 0 && trager.GetDisruptorRepairTime() != 0 || trager.GetPowerRepairTime() == 0 && trager.GetLauncherRepairTime() != 0 || trager.GetPowerRepairTime() == 0 && trager.GetSensorRepairTime() != 0 || trager.GetPowerRepairTime() == 0 && trager.GetShields() <= 2000 || trager.GetPowerRepairTime() == 0 && trager.GetShieldRepairTime() != 0)
 				{
 					if (range < shortRange)
 					{
@@ -534,7 +534,7 @@ namespace OBNERIX
 					}
 				}
 
-				if (bortas.GetPowerRepairTime() == 0 && bortas.GetCloakRepairTime() != 0 || bortas.GetPowerRepairTime() == 0 && bortas.GetDisruptorRepairTime() != 0 || bortas.GetPowerRepairTime() == 0 && bortas.GetLauncherRepairTime() != 0 || bortas.GetPowerRepairTime() == 0 && bortas.GetSensorRepairTime() != 0 && bortas.GetPowerRepairTime() == 0 && bortas.GetShields() <= 2000 && bortas.GetPowerRepairTime() == 0 && bortas.GetShieldRepairTime() != 0)
+				if (bortas.GetPowerRepairTime() == 0 && bortas.GetCloakRepairTime() != 0 || bortas.GetPowerRepairTime() == 0 && bortas.GetDisruptorRepairTime() != 0 || bortas.GetPowerRepairTime() == 0 && bortas.GetLauncherRepairTime() != 0 || bortas.GetPowerRepairTime() == 0 && bortas.GetSensorRepairTime() != 0 || bortas.GetPowerRepairTime() == 0 && bortas.GetShields() <= 2000 || bortas.GetPowerRepairTime() == 0 && bortas.GetShieldRepairTime() != 0)
 				{
 					if (range < shortRange)
 					{

@@ -477,8 +477,8 @@ namespace OBNERIX
 					|| quvat.GetPowerRepairTime() == 0 && quvat.GetDisruptorRepairTime() != 0
 					|| quvat.GetPowerRepairTime() == 0 && quvat.GetLauncherRepairTime() != 0
 					|| quvat.GetPowerRepairTime() == 0 && quvat.GetSensorRepairTime() != 0
-					&& quvat.GetPowerRepairTime() == 0 && quvat.GetShields() <= 2000
-					&& quvat.GetPowerRepairTime() == 0 && quvat.GetShieldRepairTime() != 0)
+					|| quvat.GetPowerRepairTime() == 0 && quvat.GetShields() <= 2000
+					|| quvat.GetPowerRepairTime() == 0 && quvat.GetShieldRepairTime() != 0)
 				{
 					if(distanceToTarget < shortRange)
 					{
@@ -763,8 +763,8 @@ namespace OBNERIX
 					|| tohkaht.GetPowerRepairTime() == 0 && tohkaht.GetDisruptorRepairTime() != 0
 					|| tohkaht.GetPowerRepairTime() == 0 && tohkaht.GetLauncherRepairTime() != 0
 					|| tohkaht.GetPowerRepairTime() == 0 && tohkaht.GetSensorRepairTime() != 0
-					&& tohkaht.GetPowerRepairTime() == 0 && tohkaht.GetShields() <= 2000
-					&& tohkaht.GetPowerRepairTime() == 0 && tohkaht.GetShieldRepairTime() != 0)
+					|| tohkaht.GetPowerRepairTime() == 0 && tohkaht.GetShields() <= 2000
+					|| tohkaht.GetPowerRepairTime() == 0 && tohkaht.GetShieldRepairTime() != 0)
 				{
 					if(distanceToTarget < shortRange)
 					{

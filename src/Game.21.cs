@@ -598,7 +598,9 @@ namespace OBNERIX {
                     ((goraxus.GetPowerRepairTime() == 0) && (goraxus.GetCloakRepairTime() != 0)) ||
                     ((goraxus.GetPowerRepairTime() == 0) && (goraxus.GetDisruptorRepairTime() != 0)) ||
                     ((goraxus.GetPowerRepairTime() == 0) && (goraxus.GetLauncherRepairTime() != 0)) ||
-                    ((goraxus.GetPowerRepairTime() == 0) && (goraxus.GetSensorRepairTime() != 0) && (goraxus.GetPowerRepairTime() == 0) && (goraxus.GetShields() <= 2000) && (goraxus.GetPowerRepairTime() == 0) && (goraxus.GetShieldRepairTime() != 0))
+                    ((goraxus.GetPowerRepairTime() == 0) && (goraxus.GetSensorRepairTime() != 0)) ||
+                    ((goraxus.GetPowerRepairTime() == 0) && (goraxus.GetShields() <= 2000)) ||
+                    ((goraxus.GetPowerRepairTime() == 0) && (goraxus.GetShieldRepairTime() != 0))
                    )
                 {
                     if (targetDistance < shortRange) {
@@ -959,7 +961,9 @@ namespace OBNERIX {
                     ((kazara.GetPowerRepairTime() == 0) && (kazara.GetCloakRepairTime() != 0)) ||
                     ((kazara.GetPowerRepairTime() == 0) && (kazara.GetDisruptorRepairTime() != 0)) ||
                     ((kazara.GetPowerRepairTime() == 0) && (kazara.GetLauncherRepairTime() != 0)) ||
-                    ((kazara.GetPowerRepairTime() == 0) && (kazara.GetSensorRepairTime() != 0) && (kazara.GetPowerRepairTime() == 0) && (kazara.GetShields() <= 2000) && (kazara.GetPowerRepairTime() == 0) && (kazara.GetShieldRepairTime() != 0))
+                    ((kazara.GetPowerRepairTime() == 0) && (kazara.GetSensorRepairTime() != 0)) ||
+                    ((kazara.GetPowerRepairTime() == 0) && (kazara.GetShields() <= 2000)) ||
+                    ((kazara.GetPowerRepairTime() == 0) && (kazara.GetShieldRepairTime() != 0))
                    )
                 {
                     if (targetDistance < shortRange) {

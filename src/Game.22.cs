@@ -156,7 +156,7 @@ namespace OBNERIX
                         AttackFederationVessel(target, photonDamage);
                     }
                 }
-                if (((terix.GetPowerRepairTime() == 0) && (terix.GetCloakRepairTime() != 0)) || ((terix.GetPowerRepairTime() == 0) && (terix.GetDisruptorRepairTime() != 0)) || ((terix.GetPowerRepairTime() == 0) && (terix.GetLauncherRepairTime() != 0)) || ((((terix.GetPowerRepairTime() == 0) && (terix.GetSensorRepairTime() != 0)) && ((terix.GetPowerRepairTime() == 0) && (terix.GetShields() <= 2000f))) && ((terix.GetPowerRepairTime() == 0) && (terix.GetShieldRepairTime() != 0))))
+                if (((terix.GetPowerRepairTime() == 0) && (terix.GetCloakRepairTime() != 0)) || ((terix.GetPowerRepairTime() == 0) && (terix.GetDisruptorRepairTime() != 0)) || ((terix.GetPowerRepairTime() == 0) && (terix.GetLauncherRepairTime() != 0)) || ((((terix.GetPowerRepairTime() == 0) && (terix.GetSensorRepairTime() != 0)) || ((terix.GetPowerRepairTime() == 0) && (terix.GetShields() <= 2000f))) || ((terix.GetPowerRepairTime() == 0) && (terix.GetShieldRepairTime() != 0))))
                 {
                     if (distance < shortRange)
                     {

@@ -128,7 +128,7 @@ namespace OBNERIX {
                         this.AttackFederationVessel(shipToAttack, total);
                     }
                 }
-                if (((this.vornak.GetPowerRepairTime() == 0) && (this.vornak.GetCloakRepairTime() != 0)) || ((this.vornak.GetPowerRepairTime() == 0) && (this.vornak.GetDisruptorRepairTime() != 0)) || ((this.vornak.GetPowerRepairTime() == 0) && (this.vornak.GetLauncherRepairTime() != 0)) || ((this.vornak.GetPowerRepairTime() == 0) && (this.vornak.GetSensorRepairTime() != 0) && (this.vornak.GetPowerRepairTime() == 0) && (this.vornak.GetShields() <= 2000f) && (this.vornak.GetPowerRepairTime() == 0) && (this.vornak.GetShieldRepairTime() != 0))) {
+                if (((this.vornak.GetPowerRepairTime() == 0) && (this.vornak.GetCloakRepairTime() != 0)) || ((this.vornak.GetPowerRepairTime() == 0) && (this.vornak.GetDisruptorRepairTime() != 0)) || ((this.vornak.GetPowerRepairTime() == 0) && (this.vornak.GetLauncherRepairTime() != 0)) || ((this.vornak.GetPowerRepairTime() == 0) && (this.vornak.GetSensorRepairTime() != 0)) || ((this.vornak.GetPowerRepairTime() == 0) && (this.vornak.GetShields() <= 2000f)) || ((this.vornak.GetPowerRepairTime() == 0) && (this.vornak.GetShieldRepairTime() != 0))) {
                     if (distance < this.shortRange) {
                         this.SpeakName(selfIndex, false);
                         this.audio.SpeechOpen(@"System\Status_Retreating.wav");
@@ -495,7 +495,7 @@ namespace OBNERIX {
                         this.AttackFederationVessel(shipToAttack, total);
                     }
                 }
-                if (((this.deranas.GetPowerRepairTime() == 0) && (this.deranas.GetCloakRepairTime() != 0)) || ((this.deranas.GetPowerRepairTime() == 0) && (this.deranas.GetDisruptorRepairTime() != 0)) || ((this.deranas.GetPowerRepairTime() == 0) && (this.deranas.GetLauncherRepairTime() != 0)) || ((this.deranas.GetPowerRepairTime() == 0) && (this.deranas.GetSensorRepairTime() != 0) && (this.deranas.GetPowerRepairTime() == 0) && (this.deranas.GetShields() <= 2000f) && (this.deranas.GetPowerRepairTime() == 0) && (this.deranas.GetShieldRepairTime() != 0))) {
+                if (((this.deranas.GetPowerRepairTime() == 0) && (this.deranas.GetCloakRepairTime() != 0)) || ((this.deranas.GetPowerRepairTime() == 0) && (this.deranas.GetDisruptorRepairTime() != 0)) || ((this.deranas.GetPowerRepairTime() == 0) && (this.deranas.GetLauncherRepairTime() != 0)) || ((this.deranas.GetPowerRepairTime() == 0) && (this.deranas.GetSensorRepairTime() != 0)) || ((this.deranas.GetPowerRepairTime() == 0) && (this.deranas.GetShields() <= 2000f)) || ((this.deranas.GetPowerRepairTime() == 0) && (this.deranas.GetShieldRepairTime() != 0))) {
                     if (distance < this.shortRange) {
                         this.SpeakName(selfIndex, false);
                         this.audio.SpeechOpen(@"System\Status_Retreating.wav");
