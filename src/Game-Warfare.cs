@@ -572,6 +572,13 @@ namespace OBNERIX
                 audio.SpeechPlay();
                 while (audio.SpeechPlaying()) Application.DoEvents();
             }
+            if (t5 != 0)
+            {
+                screen = 7;
+                audio.SpeechOpen("System\\Status_Unavailable.wav");
+                audio.SpeechPlay();
+                while (audio.SpeechPlaying()) Application.DoEvents();
+            }
             if (!scanEnemies || ph == 0 || pt != 0 || pr != 0 || sr != 0 || t5 != 0)
             {
                 ExitScreen();
@@ -685,6 +692,13 @@ namespace OBNERIX
                 audio.SpeechPlay();
                 while (audio.SpeechPlaying()) Application.DoEvents();
             }
+            if (t5 != 0)
+            {
+                screen = 7;
+                audio.SpeechOpen("System\\Status_Unavailable.wav");
+                audio.SpeechPlay();
+                while (audio.SpeechPlaying()) Application.DoEvents();
+            }
             if (!scanEnemies || ph == 0 || lr != 0 || pr != 0 || sr != 0 || t5 != 0)
             {
                 ExitScreen();
@@ -795,6 +809,13 @@ namespace OBNERIX
             {
                 screen = 7;
                 audio.SpeechOpen("System\\Sensors_Off_Line.wav");
+                audio.SpeechPlay();
+                while (audio.SpeechPlaying()) Application.DoEvents();
+            }
+            if (t5 != 0)
+            {
+                screen = 7;
+                audio.SpeechOpen("System\\Status_Unavailable.wav");
                 audio.SpeechPlay();
                 while (audio.SpeechPlaying()) Application.DoEvents();
             }
