@@ -95,5 +95,55 @@ namespace OBNERIX.Tests
                 Assert.False(d.Get<Starship>("defiant").GetDocked());
             }
         }
+
+        /// <summary>The Enterprise alone at 50,50, out of every other vessel's way; the enemy five light years off.</summary>
+        static Driver Engage(string enemy, Keys level = Keys.B)
+        {
+            var d = new Driver().Start(level);
+            foreach (var f in new[] { "ds9", "mckinley", "defiant", "monarchy", "seleya", "sovereign" })
+                d.Place(f, 190, 190);
+            d.Place("enterprise", 50, 50);
+            d.Get<Starship>("enterprise").SetShields(1000000);
+            d.Place(enemy, 50, 55);
+            d.Get<Starship>(enemy).SetPhotons(1000);
+            d.Get<Starship>(enemy).SetPower(100000);
+            d.Clear();
+            return d;
+        }
+
+        [Theory]
+        [InlineData("UpdateBorg", "borg", Keys.O)]
+        [InlineData("UpdateKraxon", "kraxon", Keys.B)]
+        [InlineData("UpdateTrager", "trager", Keys.B)]
+        [InlineData("UpdateDrovna", "drovna", Keys.B)]
+        [InlineData("UpdateDevoras", "devoras", Keys.B)]
+        [InlineData("UpdateTerix", "terix", Keys.B)]
+        [InlineData("UpdateVornak", "vornak", Keys.B)]
+        public void AnEnemyInShortRangeMatchesItsTargetsWarp(string update, string enemy, Keys level)
+        {
+            using (var d = Engage(enemy, level))
+            {
+                d.Get<Starship>("enterprise").SetWarp(2);
+                d.Get<Starship>(enemy).SetWarp(9);
+                d.Call(update);
+                Assert.Equal(2f, d.Get<Starship>(enemy).GetWarp());
+            }
+        }
+
+        [Theory]
+        [InlineData("UpdateTrager", "trager")]
+        [InlineData("UpdateDrovna", "drovna")]
+        [InlineData("UpdateDevoras", "devoras")]
+        [InlineData("UpdateTerix", "terix")]
+        [InlineData("UpdateVornak", "vornak")]
+        public void AnUndamagedEnemyWithLowShieldsRetreats(string update, string enemy)
+        {
+            using (var d = Engage(enemy))
+            {
+                d.Get<Starship>(enemy).SetShields(1500);
+                d.Call(update);
+                Assert.Contains(@"System\Status_Retreating.wav", d.Speech);
+            }
+        }
     }
 }

@@ -80,5 +80,17 @@ namespace OBNERIX.Tests
                 Assert.Equal(-1, d.Get<Defiant>("defiant").GetAutodestructTime());
             }
         }
+
+        [Fact]
+        public void WithNoPowerLeftTheCloakIsRefused()
+        {
+            using (var d = new Driver().Start().Alone())
+            {
+                d.Get<Defiant>("defiant").SetPower(0);
+                d.Keys(Keys.T, Keys.C);
+                Assert.Equal(Scene.Said("Menu_Tactical", "Power_Off_Line", "Menu_Main"), d.Speech);
+                Assert.False(d.Get<Defiant>("defiant").GetCloak());
+            }
+        }
     }
 }

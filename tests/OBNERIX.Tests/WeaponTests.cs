@@ -105,5 +105,35 @@ namespace OBNERIX.Tests
                 Assert.Equal(Scene.Said("Menu_Tactical", "Launchers_Off_Line", "Menu_Main"), d.Speech);
             }
         }
+
+        [Theory]
+        [InlineData(Keys.P)]
+        [InlineData(Keys.T)]
+        [InlineData(Keys.Q)]
+        public void WithFiveTargetsTakenTheWeaponIsRefused(Keys weapon)
+        {
+            using (var d = Target())
+            {
+                d.Get<Defiant>("defiant").SetPhotons(1000);
+                d.Get<Defiant>("defiant").SetQuantums(1000);
+                for (int volley = 0; volley < 5; volley++)
+                    d.Keys(Keys.T, weapon, Keys.Down, Keys.Enter, Keys.Down, Keys.Enter);
+                d.Clear();
+                d.Keys(Keys.T, weapon);
+                Assert.Equal(Scene.Said("Menu_Tactical", "Status_Unavailable", "Menu_Main"), d.Speech);
+            }
+        }
+
+        [Fact]
+        public void DownOnTheTargetListSelectsTheFirstEnemyInRange()
+        {
+            using (var d = Target().Place("prakesh", 54, 53).Place("enterprise", 51, 51))
+            {
+                d.Keys(Keys.T, Keys.P);
+                d.Clear();
+                d.Keys(Keys.Down);
+                Assert.Equal(@"System\Vessel_Kraxon.wav", d.Speech.Last());
+            }
+        }
     }
 }
