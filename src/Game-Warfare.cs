@@ -150,17 +150,17 @@ namespace OBNERIX
                 SpeakDirection(26);
                 SpeakDistance(26);
             }
-            if (scanQonos1)
+            if (scanRomulus1)
             {
-                SpeakName(20, true); 
-                SpeakDirection(20);
-                SpeakDistance(20);
+                SpeakName(28, true); 
+                SpeakDirection(28);
+                SpeakDistance(28);
             }
-            if (scanQonos2)
+            if (scanRomulus2)
             {
-                SpeakName(21, true); 
-                SpeakDirection(21);
-                SpeakDistance(21);
+                SpeakName(29, true); 
+                SpeakDirection(29);
+                SpeakDistance(29);
             }
 
             if (scanDeranas)
@@ -419,17 +419,17 @@ namespace OBNERIX
                 SpeakDirection(26);
                 SpeakDistance(26);
             }
-            if (scanQonos1)
+            if (scanRomulus1)
             {
-                SpeakName(20, false); 
-                SpeakDirection(20);
-                SpeakDistance(20);
+                SpeakName(28, false); 
+                SpeakDirection(28);
+                SpeakDistance(28);
             }
-            if (scanQonos2)
+            if (scanRomulus2)
             {
-                SpeakName(21, false); 
-                SpeakDirection(21);
-                SpeakDistance(21);
+                SpeakName(29, false); 
+                SpeakDirection(29);
+                SpeakDistance(29);
             }
 
             if (scanDeranas)
@@ -572,6 +572,13 @@ namespace OBNERIX
                 audio.SpeechPlay();
                 while (audio.SpeechPlaying()) Application.DoEvents();
             }
+            if (t5 != 0)
+            {
+                screen = 7;
+                audio.SpeechOpen("System\\Status_Unavailable.wav");
+                audio.SpeechPlay();
+                while (audio.SpeechPlaying()) Application.DoEvents();
+            }
             if (!scanEnemies || ph == 0 || pt != 0 || pr != 0 || sr != 0 || t5 != 0)
             {
                 ExitScreen();
@@ -685,6 +692,13 @@ namespace OBNERIX
                 audio.SpeechPlay();
                 while (audio.SpeechPlaying()) Application.DoEvents();
             }
+            if (t5 != 0)
+            {
+                screen = 7;
+                audio.SpeechOpen("System\\Status_Unavailable.wav");
+                audio.SpeechPlay();
+                while (audio.SpeechPlaying()) Application.DoEvents();
+            }
             if (!scanEnemies || ph == 0 || lr != 0 || pr != 0 || sr != 0 || t5 != 0)
             {
                 ExitScreen();
@@ -795,6 +809,13 @@ namespace OBNERIX
             {
                 screen = 7;
                 audio.SpeechOpen("System\\Sensors_Off_Line.wav");
+                audio.SpeechPlay();
+                while (audio.SpeechPlaying()) Application.DoEvents();
+            }
+            if (t5 != 0)
+            {
+                screen = 7;
+                audio.SpeechOpen("System\\Status_Unavailable.wav");
                 audio.SpeechPlay();
                 while (audio.SpeechPlaying()) Application.DoEvents();
             }

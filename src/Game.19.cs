@@ -46,7 +46,7 @@ namespace OBNERIX
 						trager.SetWarp(warpFactor);
 					}
 
-					if (range < shortRange && trager.GetWarpRepairTime() != 0)
+					if (range < shortRange && trager.GetWarpRepairTime() == 0)
 					{
 						warpFactor = GetWarpState(pickStarship);
 						trager.SetWarp(warpFactor);
@@ -117,7 +117,7 @@ namespace OBNERIX
 					}
 				}
 
-				if (trager.GetPowerRepairTime() == 0 && trager.GetDisruptorRepairTime() != 0 || trager.GetPowerRepairTime() == 0 && trager.GetLauncherRepairTime() != 0 || trager.GetPowerRepairTime() == 0 && trager.GetSensorRepairTime() != 0 && trager.GetPowerRepairTime() == 0 && trager.GetShields() <= 2000 && trager.GetPowerRepairTime() == 0 && trager.GetShieldRepairTime() != 0)
+				if (trager.GetPowerRepairTime() == 0 && trager.GetDisruptorRepairTime() != 0 || trager.GetPowerRepairTime() == 0 && trager.GetLauncherRepairTime() != 0 || trager.GetPowerRepairTime() == 0 && trager.GetSensorRepairTime() != 0 || trager.GetPowerRepairTime() == 0 && trager.GetShields() <= 2000 || trager.GetPowerRepairTime() == 0 && trager.GetShieldRepairTime() != 0)
 				{
 					if (range < shortRange)
 					{
@@ -436,7 +436,7 @@ namespace OBNERIX
 						bortas.SetWarp(warpFactor);
 					}
 
-					if (range < shortRange && bortas.GetWarpRepairTime() != 0)
+					if (range < shortRange && bortas.GetWarpRepairTime() == 0)
 					{
 						warpFactor = GetWarpState(pickStarship);
 						bortas.SetWarp(warpFactor);
@@ -534,7 +534,7 @@ namespace OBNERIX
 					}
 				}
 
-				if (bortas.GetPowerRepairTime() == 0 && bortas.GetCloakRepairTime() != 0 || bortas.GetPowerRepairTime() == 0 && bortas.GetDisruptorRepairTime() != 0 || bortas.GetPowerRepairTime() == 0 && bortas.GetLauncherRepairTime() != 0 || bortas.GetPowerRepairTime() == 0 && bortas.GetSensorRepairTime() != 0 && bortas.GetPowerRepairTime() == 0 && bortas.GetShields() <= 2000 && bortas.GetPowerRepairTime() == 0 && bortas.GetShieldRepairTime() != 0)
+				if (bortas.GetPowerRepairTime() == 0 && bortas.GetCloakRepairTime() != 0 || bortas.GetPowerRepairTime() == 0 && bortas.GetDisruptorRepairTime() != 0 || bortas.GetPowerRepairTime() == 0 && bortas.GetLauncherRepairTime() != 0 || bortas.GetPowerRepairTime() == 0 && bortas.GetSensorRepairTime() != 0 || bortas.GetPowerRepairTime() == 0 && bortas.GetShields() <= 2000 || bortas.GetPowerRepairTime() == 0 && bortas.GetShieldRepairTime() != 0)
 				{
 					if (range < shortRange)
 					{

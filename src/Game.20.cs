@@ -65,7 +65,7 @@ namespace OBNERIX
 						drovna.SetWarp(warpToMove);
 					}
 
-					if(distanceToTarget < shortRange && drovna.GetWarpRepairTime() != 0)
+					if(distanceToTarget < shortRange && drovna.GetWarpRepairTime() == 0)
 					{
 						warpToMove = GetWarpState(selVessel);
 						drovna.SetWarp(warpToMove);
@@ -191,8 +191,8 @@ namespace OBNERIX
 					|| drovna.GetPowerRepairTime() == 0 && drovna.GetDisruptorRepairTime() != 0
 					|| drovna.GetPowerRepairTime() == 0 && drovna.GetLauncherRepairTime() != 0
 					|| drovna.GetPowerRepairTime() == 0 && drovna.GetSensorRepairTime() != 0
-					&& drovna.GetPowerRepairTime() == 0 && drovna.GetShields() <= 2000
-					&& drovna.GetPowerRepairTime() == 0 && drovna.GetShieldRepairTime() != 0)
+					|| drovna.GetPowerRepairTime() == 0 && drovna.GetShields() <= 2000
+					|| drovna.GetPowerRepairTime() == 0 && drovna.GetShieldRepairTime() != 0)
 				{
 					if(distanceToTarget < shortRange)
 					{
@@ -351,7 +351,7 @@ namespace OBNERIX
 						quvat.SetWarp(warpToMove);
 					}
 
-					if(distanceToTarget < shortRange && quvat.GetWarpRepairTime() != 0)
+					if(distanceToTarget < shortRange && quvat.GetWarpRepairTime() == 0)
 					{
 						warpToMove = GetWarpState(selVessel);
 						quvat.SetWarp(warpToMove);
@@ -477,8 +477,8 @@ namespace OBNERIX
 					|| quvat.GetPowerRepairTime() == 0 && quvat.GetDisruptorRepairTime() != 0
 					|| quvat.GetPowerRepairTime() == 0 && quvat.GetLauncherRepairTime() != 0
 					|| quvat.GetPowerRepairTime() == 0 && quvat.GetSensorRepairTime() != 0
-					&& quvat.GetPowerRepairTime() == 0 && quvat.GetShields() <= 2000
-					&& quvat.GetPowerRepairTime() == 0 && quvat.GetShieldRepairTime() != 0)
+					|| quvat.GetPowerRepairTime() == 0 && quvat.GetShields() <= 2000
+					|| quvat.GetPowerRepairTime() == 0 && quvat.GetShieldRepairTime() != 0)
 				{
 					if(distanceToTarget < shortRange)
 					{
@@ -637,7 +637,7 @@ namespace OBNERIX
 						tohkaht.SetWarp(warpToMove);
 					}
 
-					if(distanceToTarget < shortRange && tohkaht.GetWarpRepairTime() != 0)
+					if(distanceToTarget < shortRange && tohkaht.GetWarpRepairTime() == 0)
 					{
 						warpToMove = GetWarpState(selVessel);
 						tohkaht.SetWarp(warpToMove);
@@ -763,8 +763,8 @@ namespace OBNERIX
 					|| tohkaht.GetPowerRepairTime() == 0 && tohkaht.GetDisruptorRepairTime() != 0
 					|| tohkaht.GetPowerRepairTime() == 0 && tohkaht.GetLauncherRepairTime() != 0
 					|| tohkaht.GetPowerRepairTime() == 0 && tohkaht.GetSensorRepairTime() != 0
-					&& tohkaht.GetPowerRepairTime() == 0 && tohkaht.GetShields() <= 2000
-					&& tohkaht.GetPowerRepairTime() == 0 && tohkaht.GetShieldRepairTime() != 0)
+					|| tohkaht.GetPowerRepairTime() == 0 && tohkaht.GetShields() <= 2000
+					|| tohkaht.GetPowerRepairTime() == 0 && tohkaht.GetShieldRepairTime() != 0)
 				{
 					if(distanceToTarget < shortRange)
 					{

@@ -91,7 +91,7 @@ namespace OBNERIX {
 
                     if (
                         (targetDistance < shortRange) &&
-                        (devoras.GetWarpRepairTime() != 0)
+                        (devoras.GetWarpRepairTime() == 0)
                        )
                     {
                         warpSpeed = GetWarpState(target);
@@ -235,7 +235,9 @@ namespace OBNERIX {
                     ((devoras.GetPowerRepairTime() == 0) && (devoras.GetCloakRepairTime() != 0)) ||
                     ((devoras.GetPowerRepairTime() == 0) && (devoras.GetDisruptorRepairTime() != 0)) ||
                     ((devoras.GetPowerRepairTime() == 0) && (devoras.GetLauncherRepairTime() != 0)) ||
-                    ((devoras.GetPowerRepairTime() == 0) && (devoras.GetSensorRepairTime() != 0) && (devoras.GetPowerRepairTime() == 0) && (devoras.GetShields() <= 2000) && (devoras.GetPowerRepairTime() == 0) && (devoras.GetShieldRepairTime() != 0))
+                    ((devoras.GetPowerRepairTime() == 0) && (devoras.GetSensorRepairTime() != 0)) ||
+                    ((devoras.GetPowerRepairTime() == 0) && (devoras.GetShields() <= 2000)) ||
+                    ((devoras.GetPowerRepairTime() == 0) && (devoras.GetShieldRepairTime() != 0))
                    )
                 {
                     if (targetDistance < shortRange) {
@@ -452,7 +454,7 @@ namespace OBNERIX {
 
                     if (
                         (targetDistance < shortRange) &&
-                        (goraxus.GetWarpRepairTime() != 0)
+                        (goraxus.GetWarpRepairTime() == 0)
                        )
                     {
                         warpSpeed = GetWarpState(target);
@@ -596,7 +598,9 @@ namespace OBNERIX {
                     ((goraxus.GetPowerRepairTime() == 0) && (goraxus.GetCloakRepairTime() != 0)) ||
                     ((goraxus.GetPowerRepairTime() == 0) && (goraxus.GetDisruptorRepairTime() != 0)) ||
                     ((goraxus.GetPowerRepairTime() == 0) && (goraxus.GetLauncherRepairTime() != 0)) ||
-                    ((goraxus.GetPowerRepairTime() == 0) && (goraxus.GetSensorRepairTime() != 0) && (goraxus.GetPowerRepairTime() == 0) && (goraxus.GetShields() <= 2000) && (goraxus.GetPowerRepairTime() == 0) && (goraxus.GetShieldRepairTime() != 0))
+                    ((goraxus.GetPowerRepairTime() == 0) && (goraxus.GetSensorRepairTime() != 0)) ||
+                    ((goraxus.GetPowerRepairTime() == 0) && (goraxus.GetShields() <= 2000)) ||
+                    ((goraxus.GetPowerRepairTime() == 0) && (goraxus.GetShieldRepairTime() != 0))
                    )
                 {
                     if (targetDistance < shortRange) {
@@ -813,7 +817,7 @@ namespace OBNERIX {
 
                     if (
                         (targetDistance < shortRange) &&
-                        (kazara.GetWarpRepairTime() != 0)
+                        (kazara.GetWarpRepairTime() == 0)
                        )
                     {
                         warpSpeed = GetWarpState(target);
@@ -957,7 +961,9 @@ namespace OBNERIX {
                     ((kazara.GetPowerRepairTime() == 0) && (kazara.GetCloakRepairTime() != 0)) ||
                     ((kazara.GetPowerRepairTime() == 0) && (kazara.GetDisruptorRepairTime() != 0)) ||
                     ((kazara.GetPowerRepairTime() == 0) && (kazara.GetLauncherRepairTime() != 0)) ||
-                    ((kazara.GetPowerRepairTime() == 0) && (kazara.GetSensorRepairTime() != 0) && (kazara.GetPowerRepairTime() == 0) && (kazara.GetShields() <= 2000) && (kazara.GetPowerRepairTime() == 0) && (kazara.GetShieldRepairTime() != 0))
+                    ((kazara.GetPowerRepairTime() == 0) && (kazara.GetSensorRepairTime() != 0)) ||
+                    ((kazara.GetPowerRepairTime() == 0) && (kazara.GetShields() <= 2000)) ||
+                    ((kazara.GetPowerRepairTime() == 0) && (kazara.GetShieldRepairTime() != 0))
                    )
                 {
                     if (targetDistance < shortRange) {
