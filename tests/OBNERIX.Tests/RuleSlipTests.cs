@@ -3,7 +3,7 @@ using Xunit;
 
 namespace OBNERIX.Tests
 {
-    /// <summary>Issue 4: plain slips in the game rules (wrong ship, wrong constant, wrong sound).</summary>
+    /// <summary>Plain slips in the game rules (wrong ship, wrong constant, wrong sound).</summary>
     public class RuleSlipTests
     {
         [Theory]
