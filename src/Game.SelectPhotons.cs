@@ -9,7 +9,7 @@ namespace OBNERIX
         // Selects how many photons will be launched at once
         public void SelectPhotons(int shot)
         {
-            int x = 1;
+            int slot = 1;
 
             if (player == 3 && ds9.GetPhotons() == 0)
             {
@@ -49,47 +49,47 @@ namespace OBNERIX
                     shot = ds9.GetPhotons();
                 }
 
-                if (x == 1 && ds9.GetPhotonShot1() != 0)
+                if (slot == 1 && ds9.GetPhotonShot1() != 0)
                 {
-                    x++;
+                    slot++;
                 }
-                if (x == 1 && ds9.GetPhotonShot1() == 0)
+                if (slot == 1 && ds9.GetPhotonShot1() == 0)
                 {
                     ds9.SubtractPhotons(shot);
                     ds9.SetPhotonShot1(shot);
                 }
-                if (x == 2 && ds9.GetPhotonShot2() != 0)
+                if (slot == 2 && ds9.GetPhotonShot2() != 0)
                 {
-                    x++;
+                    slot++;
                 }
-                if (x == 2 && ds9.GetPhotonShot2() == 0)
+                if (slot == 2 && ds9.GetPhotonShot2() == 0)
                 {
                     ds9.SubtractPhotons(shot);
                     ds9.SetPhotonShot2(shot);
                 }
-                if (x == 3 && ds9.GetPhotonShot3() != 0)
+                if (slot == 3 && ds9.GetPhotonShot3() != 0)
                 {
-                    x++;
+                    slot++;
                 }
-                if (x == 3 && ds9.GetPhotonShot3() == 0)
+                if (slot == 3 && ds9.GetPhotonShot3() == 0)
                 {
                     ds9.SubtractPhotons(shot);
                     ds9.SetPhotonShot3(shot);
                 }
-                if (x == 4 && ds9.GetPhotonShot4() != 0)
+                if (slot == 4 && ds9.GetPhotonShot4() != 0)
                 {
-                    x++;
+                    slot++;
                 }
-                if (x == 4 && ds9.GetPhotonShot4() == 0)
+                if (slot == 4 && ds9.GetPhotonShot4() == 0)
                 {
                     ds9.SubtractPhotons(shot);
                     ds9.SetPhotonShot4(shot);
                 }
-                if (x == 5 && ds9.GetPhotonShot5() != 0)
+                if (slot == 5 && ds9.GetPhotonShot5() != 0)
                 {
-                    x++;
+                    slot++;
                 }
-                if (x == 5 && ds9.GetPhotonShot5() == 0)
+                if (slot == 5 && ds9.GetPhotonShot5() == 0)
                 {
                     ds9.SubtractPhotons(shot);
                     ds9.SetPhotonShot5(shot);
@@ -134,47 +134,47 @@ namespace OBNERIX
                     shot = mckinley.GetPhotons();
                 }
 
-                if (x == 1 && mckinley.GetPhotonShot1() != 0)
+                if (slot == 1 && mckinley.GetPhotonShot1() != 0)
                 {
-                    x++;
+                    slot++;
                 }
-                if (x == 1 && mckinley.GetPhotonShot1() == 0)
+                if (slot == 1 && mckinley.GetPhotonShot1() == 0)
                 {
                     mckinley.SubtractPhotons(shot);
                     mckinley.SetPhotonShot1(shot);
                 }
-                if (x == 2 && mckinley.GetPhotonShot2() != 0)
+                if (slot == 2 && mckinley.GetPhotonShot2() != 0)
                 {
-                    x++;
+                    slot++;
                 }
-                if (x == 2 && mckinley.GetPhotonShot2() == 0)
+                if (slot == 2 && mckinley.GetPhotonShot2() == 0)
                 {
                     mckinley.SubtractPhotons(shot);
                     mckinley.SetPhotonShot2(shot);
                 }
-                if (x == 3 && mckinley.GetPhotonShot3() != 0)
+                if (slot == 3 && mckinley.GetPhotonShot3() != 0)
                 {
-                    x++;
+                    slot++;
                 }
-                if (x == 3 && mckinley.GetPhotonShot3() == 0)
+                if (slot == 3 && mckinley.GetPhotonShot3() == 0)
                 {
                     mckinley.SubtractPhotons(shot);
                     mckinley.SetPhotonShot3(shot);
                 }
-                if (x == 4 && mckinley.GetPhotonShot4() != 0)
+                if (slot == 4 && mckinley.GetPhotonShot4() != 0)
                 {
-                    x++;
+                    slot++;
                 }
-                if (x == 4 && mckinley.GetPhotonShot4() == 0)
+                if (slot == 4 && mckinley.GetPhotonShot4() == 0)
                 {
                     mckinley.SubtractPhotons(shot);
                     mckinley.SetPhotonShot4(shot);
                 }
-                if (x == 5 && mckinley.GetPhotonShot5() != 0)
+                if (slot == 5 && mckinley.GetPhotonShot5() != 0)
                 {
-                    x++;
+                    slot++;
                 }
-                if (x == 5 && mckinley.GetPhotonShot5() == 0)
+                if (slot == 5 && mckinley.GetPhotonShot5() == 0)
                 {
                     mckinley.SubtractPhotons(shot);
                     mckinley.SetPhotonShot5(shot);
@@ -219,47 +219,47 @@ namespace OBNERIX
                     shot = defiant.GetPhotons();
                 }
 
-                if (x == 1 && defiant.GetPhotonShot1() != 0)
+                if (slot == 1 && defiant.GetPhotonShot1() != 0)
                 {
-                    x++;
+                    slot++;
                 }
-                if (x == 1 && defiant.GetPhotonShot1() == 0)
+                if (slot == 1 && defiant.GetPhotonShot1() == 0)
                 {
                     defiant.SubtractPhotons(shot);
                     defiant.SetPhotonShot1(shot);
                 }
-                if (x == 2 && defiant.GetPhotonShot2() != 0)
+                if (slot == 2 && defiant.GetPhotonShot2() != 0)
                 {
-                    x++;
+                    slot++;
                 }
-                if (x == 2 && defiant.GetPhotonShot2() == 0)
+                if (slot == 2 && defiant.GetPhotonShot2() == 0)
                 {
                     defiant.SubtractPhotons(shot);
                     defiant.SetPhotonShot2(shot);
                 }
-                if (x == 3 && defiant.GetPhotonShot3() != 0)
+                if (slot == 3 && defiant.GetPhotonShot3() != 0)
                 {
-                    x++;
+                    slot++;
                 }
-                if (x == 3 && defiant.GetPhotonShot3() == 0)
+                if (slot == 3 && defiant.GetPhotonShot3() == 0)
                 {
                     defiant.SubtractPhotons(shot);
                     defiant.SetPhotonShot3(shot);
                 }
-                if (x == 4 && defiant.GetPhotonShot4() != 0)
+                if (slot == 4 && defiant.GetPhotonShot4() != 0)
                 {
-                    x++;
+                    slot++;
                 }
-                if (x == 4 && defiant.GetPhotonShot4() == 0)
+                if (slot == 4 && defiant.GetPhotonShot4() == 0)
                 {
                     defiant.SubtractPhotons(shot);
                     defiant.SetPhotonShot4(shot);
                 }
-                if (x == 5 && defiant.GetPhotonShot5() != 0)
+                if (slot == 5 && defiant.GetPhotonShot5() != 0)
                 {
-                    x++;
+                    slot++;
                 }
-                if (x == 5 && defiant.GetPhotonShot5() == 0)
+                if (slot == 5 && defiant.GetPhotonShot5() == 0)
                 {
                     defiant.SubtractPhotons(shot);
                     defiant.SetPhotonShot5(shot);
@@ -304,47 +304,47 @@ namespace OBNERIX
                     shot = enterprise.GetPhotons();
                 }
 
-                if (x == 1 && enterprise.GetPhotonShot1() != 0)
+                if (slot == 1 && enterprise.GetPhotonShot1() != 0)
                 {
-                    x++;
+                    slot++;
                 }
-                if (x == 1 && enterprise.GetPhotonShot1() == 0)
+                if (slot == 1 && enterprise.GetPhotonShot1() == 0)
                 {
                     enterprise.SubtractPhotons(shot);
                     enterprise.SetPhotonShot1(shot);
                 }
-                if (x == 2 && enterprise.GetPhotonShot2() != 0)
+                if (slot == 2 && enterprise.GetPhotonShot2() != 0)
                 {
-                    x++;
+                    slot++;
                 }
-                if (x == 2 && enterprise.GetPhotonShot2() == 0)
+                if (slot == 2 && enterprise.GetPhotonShot2() == 0)
                 {
                     enterprise.SubtractPhotons(shot);
                     enterprise.SetPhotonShot2(shot);
                 }
-                if (x == 3 && enterprise.GetPhotonShot3() != 0)
+                if (slot == 3 && enterprise.GetPhotonShot3() != 0)
                 {
-                    x++;
+                    slot++;
                 }
-                if (x == 3 && enterprise.GetPhotonShot3() == 0)
+                if (slot == 3 && enterprise.GetPhotonShot3() == 0)
                 {
                     enterprise.SubtractPhotons(shot);
                     enterprise.SetPhotonShot3(shot);
                 }
-                if (x == 4 && enterprise.GetPhotonShot4() != 0)
+                if (slot == 4 && enterprise.GetPhotonShot4() != 0)
                 {
-                    x++;
+                    slot++;
                 }
-                if (x == 4 && enterprise.GetPhotonShot4() == 0)
+                if (slot == 4 && enterprise.GetPhotonShot4() == 0)
                 {
                     enterprise.SubtractPhotons(shot);
                     enterprise.SetPhotonShot4(shot);
                 }
-                if (x == 5 && enterprise.GetPhotonShot5() != 0)
+                if (slot == 5 && enterprise.GetPhotonShot5() != 0)
                 {
-                    x++;
+                    slot++;
                 }
-                if (x == 5 && enterprise.GetPhotonShot5() == 0)
+                if (slot == 5 && enterprise.GetPhotonShot5() == 0)
                 {
                     enterprise.SubtractPhotons(shot);
                     enterprise.SetPhotonShot5(shot);
@@ -389,47 +389,47 @@ namespace OBNERIX
                     shot = monarchy.GetPhotons();
                 }
 
-                if (x == 1 && monarchy.GetPhotonShot1() != 0)
+                if (slot == 1 && monarchy.GetPhotonShot1() != 0)
                 {
-                    x++;
+                    slot++;
                 }
-                if (x == 1 && monarchy.GetPhotonShot1() == 0)
+                if (slot == 1 && monarchy.GetPhotonShot1() == 0)
                 {
                     monarchy.SubtractPhotons(shot);
                     monarchy.SetPhotonShot1(shot);
                 }
-                if (x == 2 && monarchy.GetPhotonShot2() != 0)
+                if (slot == 2 && monarchy.GetPhotonShot2() != 0)
                 {
-                    x++;
+                    slot++;
                 }
-                if (x == 2 && monarchy.GetPhotonShot2() == 0)
+                if (slot == 2 && monarchy.GetPhotonShot2() == 0)
                 {
                     monarchy.SubtractPhotons(shot);
                     monarchy.SetPhotonShot2(shot);
                 }
-                if (x == 3 && monarchy.GetPhotonShot3() != 0)
+                if (slot == 3 && monarchy.GetPhotonShot3() != 0)
                 {
-                    x++;
+                    slot++;
                 }
-                if (x == 3 && monarchy.GetPhotonShot3() == 0)
+                if (slot == 3 && monarchy.GetPhotonShot3() == 0)
                 {
                     monarchy.SubtractPhotons(shot);
                     monarchy.SetPhotonShot3(shot);
                 }
-                if (x == 4 && monarchy.GetPhotonShot4() != 0)
+                if (slot == 4 && monarchy.GetPhotonShot4() != 0)
                 {
-                    x++;
+                    slot++;
                 }
-                if (x == 4 && monarchy.GetPhotonShot4() == 0)
+                if (slot == 4 && monarchy.GetPhotonShot4() == 0)
                 {
                     monarchy.SubtractPhotons(shot);
                     monarchy.SetPhotonShot4(shot);
                 }
-                if (x == 5 && monarchy.GetPhotonShot5() != 0)
+                if (slot == 5 && monarchy.GetPhotonShot5() != 0)
                 {
-                    x++;
+                    slot++;
                 }
-                if (x == 5 && monarchy.GetPhotonShot5() == 0)
+                if (slot == 5 && monarchy.GetPhotonShot5() == 0)
                 {
                     monarchy.SubtractPhotons(shot);
                     monarchy.SetPhotonShot5(shot);
@@ -474,47 +474,47 @@ namespace OBNERIX
                     shot = seleya.GetPhotons();
                 }
 
-                if (x == 1 && seleya.GetPhotonShot1() != 0)
+                if (slot == 1 && seleya.GetPhotonShot1() != 0)
                 {
-                    x++;
+                    slot++;
                 }
-                if (x == 1 && seleya.GetPhotonShot1() == 0)
+                if (slot == 1 && seleya.GetPhotonShot1() == 0)
                 {
                     seleya.SubtractPhotons(shot);
                     seleya.SetPhotonShot1(shot);
                 }
-                if (x == 2 && seleya.GetPhotonShot2() != 0)
+                if (slot == 2 && seleya.GetPhotonShot2() != 0)
                 {
-                    x++;
+                    slot++;
                 }
-                if (x == 2 && seleya.GetPhotonShot2() == 0)
+                if (slot == 2 && seleya.GetPhotonShot2() == 0)
                 {
                     seleya.SubtractPhotons(shot);
                     seleya.SetPhotonShot2(shot);
                 }
-                if (x == 3 && seleya.GetPhotonShot3() != 0)
+                if (slot == 3 && seleya.GetPhotonShot3() != 0)
                 {
-                    x++;
+                    slot++;
                 }
-                if (x == 3 && seleya.GetPhotonShot3() == 0)
+                if (slot == 3 && seleya.GetPhotonShot3() == 0)
                 {
                     seleya.SubtractPhotons(shot);
                     seleya.SetPhotonShot3(shot);
                 }
-                if (x == 4 && seleya.GetPhotonShot4() != 0)
+                if (slot == 4 && seleya.GetPhotonShot4() != 0)
                 {
-                    x++;
+                    slot++;
                 }
-                if (x == 4 && seleya.GetPhotonShot4() == 0)
+                if (slot == 4 && seleya.GetPhotonShot4() == 0)
                 {
                     seleya.SubtractPhotons(shot);
                     seleya.SetPhotonShot4(shot);
                 }
-                if (x == 5 && seleya.GetPhotonShot5() != 0)
+                if (slot == 5 && seleya.GetPhotonShot5() != 0)
                 {
-                    x++;
+                    slot++;
                 }
-                if (x == 5 && seleya.GetPhotonShot5() == 0)
+                if (slot == 5 && seleya.GetPhotonShot5() == 0)
                 {
                     seleya.SubtractPhotons(shot);
                     seleya.SetPhotonShot5(shot);
@@ -559,47 +559,47 @@ namespace OBNERIX
                     shot = sovereign.GetPhotons();
                 }
 
-                if (x == 1 && sovereign.GetPhotonShot1() != 0)
+                if (slot == 1 && sovereign.GetPhotonShot1() != 0)
                 {
-                    x++;
+                    slot++;
                 }
-                if (x == 1 && sovereign.GetPhotonShot1() == 0)
+                if (slot == 1 && sovereign.GetPhotonShot1() == 0)
                 {
                     sovereign.SubtractPhotons(shot);
                     sovereign.SetPhotonShot1(shot);
                 }
-                if (x == 2 && sovereign.GetPhotonShot2() != 0)
+                if (slot == 2 && sovereign.GetPhotonShot2() != 0)
                 {
-                    x++;
+                    slot++;
                 }
-                if (x == 2 && sovereign.GetPhotonShot2() == 0)
+                if (slot == 2 && sovereign.GetPhotonShot2() == 0)
                 {
                     sovereign.SubtractPhotons(shot);
                     sovereign.SetPhotonShot2(shot);
                 }
-                if (x == 3 && sovereign.GetPhotonShot3() != 0)
+                if (slot == 3 && sovereign.GetPhotonShot3() != 0)
                 {
-                    x++;
+                    slot++;
                 }
-                if (x == 3 && sovereign.GetPhotonShot3() == 0)
+                if (slot == 3 && sovereign.GetPhotonShot3() == 0)
                 {
                     sovereign.SubtractPhotons(shot);
                     sovereign.SetPhotonShot3(shot);
                 }
-                if (x == 4 && sovereign.GetPhotonShot4() != 0)
+                if (slot == 4 && sovereign.GetPhotonShot4() != 0)
                 {
-                    x++;
+                    slot++;
                 }
-                if (x == 4 && sovereign.GetPhotonShot4() == 0)
+                if (slot == 4 && sovereign.GetPhotonShot4() == 0)
                 {
                     sovereign.SubtractPhotons(shot);
                     sovereign.SetPhotonShot4(shot);
                 }
-                if (x == 5 && sovereign.GetPhotonShot5() != 0)
+                if (slot == 5 && sovereign.GetPhotonShot5() != 0)
                 {
-                    x++;
+                    slot++;
                 }
-                if (x == 5 && sovereign.GetPhotonShot5() == 0)
+                if (slot == 5 && sovereign.GetPhotonShot5() == 0)
                 {
                     sovereign.SubtractPhotons(shot);
                     sovereign.SetPhotonShot5(shot);
