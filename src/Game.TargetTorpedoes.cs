@@ -7,42 +7,42 @@ namespace OBNERIX
 	{
 		public void TargetPhotons(int ship)
 		{
-			int count = 1;
+			int slot = 1;
 
 			if (player == 3)
 			{
-				if (count == 1 && ds9.GetPhotonTarget1() != 0) count++;
-				if (count == 1 && ds9.GetPhotonTarget1() == 0)
+				if (slot == 1 && ds9.GetPhotonTarget1() != 0) slot++;
+				if (slot == 1 && ds9.GetPhotonTarget1() == 0)
 				{
 					ds9.SetPhotonTarget1(ship);
 					OpenScreen(20);
 				}
-				if (count == 2 && ds9.GetPhotonTarget2() != 0) count++;
-				if (count == 2 && ds9.GetPhotonTarget2() == 0)
+				if (slot == 2 && ds9.GetPhotonTarget2() != 0) slot++;
+				if (slot == 2 && ds9.GetPhotonTarget2() == 0)
 				{
 					ds9.SetPhotonTarget2(ship);
 					OpenScreen(20);
 				}
-				if (count == 3 && ds9.GetPhotonTarget3() != 0) count++;
-				if (count == 3 && ds9.GetPhotonTarget3() == 0)
+				if (slot == 3 && ds9.GetPhotonTarget3() != 0) slot++;
+				if (slot == 3 && ds9.GetPhotonTarget3() == 0)
 				{
 					ds9.SetPhotonTarget3(ship);
 					OpenScreen(20);
 				}
-				if (count == 4 && ds9.GetPhotonTarget4() != 0) count++;
-				if (count == 4 && ds9.GetPhotonTarget4() == 0)
+				if (slot == 4 && ds9.GetPhotonTarget4() != 0) slot++;
+				if (slot == 4 && ds9.GetPhotonTarget4() == 0)
 				{
 					ds9.SetPhotonTarget4(ship);
 					OpenScreen(20);
 				}
-				if (count == 5 && ds9.GetPhotonTarget5() != 0) count++;
-				if (count == 5 && ds9.GetPhotonTarget5() == 0)
+				if (slot == 5 && ds9.GetPhotonTarget5() != 0) slot++;
+				if (slot == 5 && ds9.GetPhotonTarget5() == 0)
 				{
 					ds9.SetPhotonTarget5(ship);
 					OpenScreen(20);
 				}
 
-				if (count > 5)
+				if (slot > 5)
 				{
 					screen = 7;
 					audio.SpeechOpen("System\\Status_Unavailable.wav");
@@ -53,38 +53,38 @@ namespace OBNERIX
 			}
 			if (player == 4)
 			{
-				if (count == 1 && mckinley.GetPhotonTarget1() != 0) count++;
-				if (count == 1 && mckinley.GetPhotonTarget1() == 0)
+				if (slot == 1 && mckinley.GetPhotonTarget1() != 0) slot++;
+				if (slot == 1 && mckinley.GetPhotonTarget1() == 0)
 				{
 					mckinley.SetPhotonTarget1(ship);
 					OpenScreen(20);
 				}
-				if (count == 2 && mckinley.GetPhotonTarget2() != 0) count++;
-				if (count == 2 && mckinley.GetPhotonTarget2() == 0)
+				if (slot == 2 && mckinley.GetPhotonTarget2() != 0) slot++;
+				if (slot == 2 && mckinley.GetPhotonTarget2() == 0)
 				{
 					mckinley.SetPhotonTarget2(ship);
 					OpenScreen(20);
 				}
-				if (count == 3 && mckinley.GetPhotonTarget3() != 0) count++;
-				if (count == 3 && mckinley.GetPhotonTarget3() == 0)
+				if (slot == 3 && mckinley.GetPhotonTarget3() != 0) slot++;
+				if (slot == 3 && mckinley.GetPhotonTarget3() == 0)
 				{
 					mckinley.SetPhotonTarget3(ship);
 					OpenScreen(20);
 				}
-				if (count == 4 && mckinley.GetPhotonTarget4() != 0) count++;
-				if (count == 4 && mckinley.GetPhotonTarget4() == 0)
+				if (slot == 4 && mckinley.GetPhotonTarget4() != 0) slot++;
+				if (slot == 4 && mckinley.GetPhotonTarget4() == 0)
 				{
 					mckinley.SetPhotonTarget4(ship);
 					OpenScreen(20);
 				}
-				if (count == 5 && mckinley.GetPhotonTarget5() != 0) count++;
-				if (count == 5 && mckinley.GetPhotonTarget5() == 0)
+				if (slot == 5 && mckinley.GetPhotonTarget5() != 0) slot++;
+				if (slot == 5 && mckinley.GetPhotonTarget5() == 0)
 				{
 					mckinley.SetPhotonTarget5(ship);
 					OpenScreen(20);
 				}
 
-				if (count > 5)
+				if (slot > 5)
 				{
 					screen = 7;
 					audio.SpeechOpen("System\\Status_Unavailable.wav");
@@ -95,38 +95,38 @@ namespace OBNERIX
 			}
 			if (player == 5)
 			{
-				if (count == 1 && defiant.GetPhotonTarget1() != 0) count++;
-				if (count == 1 && defiant.GetPhotonTarget1() == 0)
+				if (slot == 1 && defiant.GetPhotonTarget1() != 0) slot++;
+				if (slot == 1 && defiant.GetPhotonTarget1() == 0)
 				{
 					defiant.SetPhotonTarget1(ship);
 					OpenScreen(20);
 				}
-				if (count == 2 && defiant.GetPhotonTarget2() != 0) count++;
-				if (count == 2 && defiant.GetPhotonTarget2() == 0)
+				if (slot == 2 && defiant.GetPhotonTarget2() != 0) slot++;
+				if (slot == 2 && defiant.GetPhotonTarget2() == 0)
 				{
 					defiant.SetPhotonTarget2(ship);
 					OpenScreen(20);
 				}
-				if (count == 3 && defiant.GetPhotonTarget3() != 0) count++;
-				if (count == 3 && defiant.GetPhotonTarget3() == 0)
+				if (slot == 3 && defiant.GetPhotonTarget3() != 0) slot++;
+				if (slot == 3 && defiant.GetPhotonTarget3() == 0)
 				{
 					defiant.SetPhotonTarget3(ship);
 					OpenScreen(20);
 				}
-				if (count == 4 && defiant.GetPhotonTarget4() != 0) count++;
-				if (count == 4 && defiant.GetPhotonTarget4() == 0)
+				if (slot == 4 && defiant.GetPhotonTarget4() != 0) slot++;
+				if (slot == 4 && defiant.GetPhotonTarget4() == 0)
 				{
 					defiant.SetPhotonTarget4(ship);
 					OpenScreen(20);
 				}
-				if (count == 5 && defiant.GetPhotonTarget5() != 0) count++;
-				if (count == 5 && defiant.GetPhotonTarget5() == 0)
+				if (slot == 5 && defiant.GetPhotonTarget5() != 0) slot++;
+				if (slot == 5 && defiant.GetPhotonTarget5() == 0)
 				{
 					defiant.SetPhotonTarget5(ship);
 					OpenScreen(20);
 				}
 
-				if (count > 5)
+				if (slot > 5)
 				{
 					screen = 7;
 					audio.SpeechOpen("System\\Status_Unavailable.wav");
@@ -137,38 +137,38 @@ namespace OBNERIX
 			}
 			if (player == 6)
 			{
-				if (count == 1 && enterprise.GetPhotonTarget1() != 0) count++;
-				if (count == 1 && enterprise.GetPhotonTarget1() == 0)
+				if (slot == 1 && enterprise.GetPhotonTarget1() != 0) slot++;
+				if (slot == 1 && enterprise.GetPhotonTarget1() == 0)
 				{
 					enterprise.SetPhotonTarget1(ship);
 					OpenScreen(20);
 				}
-				if (count == 2 && enterprise.GetPhotonTarget2() != 0) count++;
-				if (count == 2 && enterprise.GetPhotonTarget2() == 0)
+				if (slot == 2 && enterprise.GetPhotonTarget2() != 0) slot++;
+				if (slot == 2 && enterprise.GetPhotonTarget2() == 0)
 				{
 					enterprise.SetPhotonTarget2(ship);
 					OpenScreen(20);
 				}
-				if (count == 3 && enterprise.GetPhotonTarget3() != 0) count++;
-				if (count == 3 && enterprise.GetPhotonTarget3() == 0)
+				if (slot == 3 && enterprise.GetPhotonTarget3() != 0) slot++;
+				if (slot == 3 && enterprise.GetPhotonTarget3() == 0)
 				{
 					enterprise.SetPhotonTarget3(ship);
 					OpenScreen(20);
 				}
-				if (count == 4 && enterprise.GetPhotonTarget4() != 0) count++;
-				if (count == 4 && enterprise.GetPhotonTarget4() == 0)
+				if (slot == 4 && enterprise.GetPhotonTarget4() != 0) slot++;
+				if (slot == 4 && enterprise.GetPhotonTarget4() == 0)
 				{
 					enterprise.SetPhotonTarget4(ship);
 					OpenScreen(20);
 				}
-				if (count == 5 && enterprise.GetPhotonTarget5() != 0) count++;
-				if (count == 5 && enterprise.GetPhotonTarget5() == 0)
+				if (slot == 5 && enterprise.GetPhotonTarget5() != 0) slot++;
+				if (slot == 5 && enterprise.GetPhotonTarget5() == 0)
 				{
 					enterprise.SetPhotonTarget5(ship);
 					OpenScreen(20);
 				}
 
-				if (count > 5)
+				if (slot > 5)
 				{
 					screen = 7;
 					audio.SpeechOpen("System\\Status_Unavailable.wav");
@@ -179,38 +179,38 @@ namespace OBNERIX
 			}
 			if (player == 7)
 			{
-				if (count == 1 && monarchy.GetPhotonTarget1() != 0) count++;
-				if (count == 1 && monarchy.GetPhotonTarget1() == 0)
+				if (slot == 1 && monarchy.GetPhotonTarget1() != 0) slot++;
+				if (slot == 1 && monarchy.GetPhotonTarget1() == 0)
 				{
 					monarchy.SetPhotonTarget1(ship);
 					OpenScreen(20);
 				}
-				if (count == 2 && monarchy.GetPhotonTarget2() != 0) count++;
-				if (count == 2 && monarchy.GetPhotonTarget2() == 0)
+				if (slot == 2 && monarchy.GetPhotonTarget2() != 0) slot++;
+				if (slot == 2 && monarchy.GetPhotonTarget2() == 0)
 				{
 					monarchy.SetPhotonTarget2(ship);
 					OpenScreen(20);
 				}
-				if (count == 3 && monarchy.GetPhotonTarget3() != 0) count++;
-				if (count == 3 && monarchy.GetPhotonTarget3() == 0)
+				if (slot == 3 && monarchy.GetPhotonTarget3() != 0) slot++;
+				if (slot == 3 && monarchy.GetPhotonTarget3() == 0)
 				{
 					monarchy.SetPhotonTarget3(ship);
 					OpenScreen(20);
 				}
-				if (count == 4 && monarchy.GetPhotonTarget4() != 0) count++;
-				if (count == 4 && monarchy.GetPhotonTarget4() == 0)
+				if (slot == 4 && monarchy.GetPhotonTarget4() != 0) slot++;
+				if (slot == 4 && monarchy.GetPhotonTarget4() == 0)
 				{
 					monarchy.SetPhotonTarget4(ship);
 					OpenScreen(20);
 				}
-				if (count == 5 && monarchy.GetPhotonTarget5() != 0) count++;
-				if (count == 5 && monarchy.GetPhotonTarget5() == 0)
+				if (slot == 5 && monarchy.GetPhotonTarget5() != 0) slot++;
+				if (slot == 5 && monarchy.GetPhotonTarget5() == 0)
 				{
 					monarchy.SetPhotonTarget5(ship);
 					OpenScreen(20);
 				}
 
-				if (count > 5)
+				if (slot > 5)
 				{
 					screen = 7;
 					audio.SpeechOpen("System\\Status_Unavailable.wav");
@@ -221,38 +221,38 @@ namespace OBNERIX
 			}
 			if (player == 8)
 			{
-				if (count == 1 && seleya.GetPhotonTarget1() != 0) count++;
-				if (count == 1 && seleya.GetPhotonTarget1() == 0)
+				if (slot == 1 && seleya.GetPhotonTarget1() != 0) slot++;
+				if (slot == 1 && seleya.GetPhotonTarget1() == 0)
 				{
 					seleya.SetPhotonTarget1(ship);
 					OpenScreen(20);
 				}
-				if (count == 2 && seleya.GetPhotonTarget2() != 0) count++;
-				if (count == 2 && seleya.GetPhotonTarget2() == 0)
+				if (slot == 2 && seleya.GetPhotonTarget2() != 0) slot++;
+				if (slot == 2 && seleya.GetPhotonTarget2() == 0)
 				{
 					seleya.SetPhotonTarget2(ship);
 					OpenScreen(20);
 				}
-				if (count == 3 && seleya.GetPhotonTarget3() != 0) count++;
-				if (count == 3 && seleya.GetPhotonTarget3() == 0)
+				if (slot == 3 && seleya.GetPhotonTarget3() != 0) slot++;
+				if (slot == 3 && seleya.GetPhotonTarget3() == 0)
 				{
 					seleya.SetPhotonTarget3(ship);
 					OpenScreen(20);
 				}
-				if (count == 4 && seleya.GetPhotonTarget4() != 0) count++;
-				if (count == 4 && seleya.GetPhotonTarget4() == 0)
+				if (slot == 4 && seleya.GetPhotonTarget4() != 0) slot++;
+				if (slot == 4 && seleya.GetPhotonTarget4() == 0)
 				{
 					seleya.SetPhotonTarget4(ship);
 					OpenScreen(20);
 				}
-				if (count == 5 && seleya.GetPhotonTarget5() != 0) count++;
-				if (count == 5 && seleya.GetPhotonTarget5() == 0)
+				if (slot == 5 && seleya.GetPhotonTarget5() != 0) slot++;
+				if (slot == 5 && seleya.GetPhotonTarget5() == 0)
 				{
 					seleya.SetPhotonTarget5(ship);
 					OpenScreen(20);
 				}
 
-				if (count > 5)
+				if (slot > 5)
 				{
 					screen = 7;
 					audio.SpeechOpen("System\\Status_Unavailable.wav");
@@ -263,38 +263,38 @@ namespace OBNERIX
 			}
 			if (player == 9)
 			{
-				if (count == 1 && sovereign.GetPhotonTarget1() != 0) count++;
-				if (count == 1 && sovereign.GetPhotonTarget1() == 0)
+				if (slot == 1 && sovereign.GetPhotonTarget1() != 0) slot++;
+				if (slot == 1 && sovereign.GetPhotonTarget1() == 0)
 				{
 					sovereign.SetPhotonTarget1(ship);
 					OpenScreen(20);
 				}
-				if (count == 2 && sovereign.GetPhotonTarget2() != 0) count++;
-				if (count == 2 && sovereign.GetPhotonTarget2() == 0)
+				if (slot == 2 && sovereign.GetPhotonTarget2() != 0) slot++;
+				if (slot == 2 && sovereign.GetPhotonTarget2() == 0)
 				{
 					sovereign.SetPhotonTarget2(ship);
 					OpenScreen(20);
 				}
-				if (count == 3 && sovereign.GetPhotonTarget3() != 0) count++;
-				if (count == 3 && sovereign.GetPhotonTarget3() == 0)
+				if (slot == 3 && sovereign.GetPhotonTarget3() != 0) slot++;
+				if (slot == 3 && sovereign.GetPhotonTarget3() == 0)
 				{
 					sovereign.SetPhotonTarget3(ship);
 					OpenScreen(20);
 				}
-				if (count == 4 && sovereign.GetPhotonTarget4() != 0) count++;
-				if (count == 4 && sovereign.GetPhotonTarget4() == 0)
+				if (slot == 4 && sovereign.GetPhotonTarget4() != 0) slot++;
+				if (slot == 4 && sovereign.GetPhotonTarget4() == 0)
 				{
 					sovereign.SetPhotonTarget4(ship);
 					OpenScreen(20);
 				}
-				if (count == 5 && sovereign.GetPhotonTarget5() != 0) count++;
-				if (count == 5 && sovereign.GetPhotonTarget5() == 0)
+				if (slot == 5 && sovereign.GetPhotonTarget5() != 0) slot++;
+				if (slot == 5 && sovereign.GetPhotonTarget5() == 0)
 				{
 					sovereign.SetPhotonTarget5(ship);
 					OpenScreen(20);
 				}
 
-				if (count > 5)
+				if (slot > 5)
 				{
 					screen = 7;
 					audio.SpeechOpen("System\\Status_Unavailable.wav");
@@ -307,42 +307,42 @@ namespace OBNERIX
 
 		public void TargetQuantums(int ship)
 		{
-			int count = 1;
+			int slot = 1;
 
 			if (player == 3)
 			{
-				if (count == 1 && ds9.GetQuantumTarget1() != 0) count++;
-				if (count == 1 && ds9.GetQuantumTarget1() == 0)
+				if (slot == 1 && ds9.GetQuantumTarget1() != 0) slot++;
+				if (slot == 1 && ds9.GetQuantumTarget1() == 0)
 				{
 					ds9.SetQuantumTarget1(ship);
 					OpenScreen(21);
 				}
-				if (count == 2 && ds9.GetQuantumTarget2() != 0) count++;
-				if (count == 2 && ds9.GetQuantumTarget2() == 0)
+				if (slot == 2 && ds9.GetQuantumTarget2() != 0) slot++;
+				if (slot == 2 && ds9.GetQuantumTarget2() == 0)
 				{
 					ds9.SetQuantumTarget2(ship);
 					OpenScreen(21);
 				}
-				if (count == 3 && ds9.GetQuantumTarget3() != 0) count++;
-				if (count == 3 && ds9.GetQuantumTarget3() == 0)
+				if (slot == 3 && ds9.GetQuantumTarget3() != 0) slot++;
+				if (slot == 3 && ds9.GetQuantumTarget3() == 0)
 				{
 					ds9.SetQuantumTarget3(ship);
 					OpenScreen(21);
 				}
-				if (count == 4 && ds9.GetQuantumTarget4() != 0) count++;
-				if (count == 4 && ds9.GetQuantumTarget4() == 0)
+				if (slot == 4 && ds9.GetQuantumTarget4() != 0) slot++;
+				if (slot == 4 && ds9.GetQuantumTarget4() == 0)
 				{
 					ds9.SetQuantumTarget4(ship);
 					OpenScreen(21);
 				}
-				if (count == 5 && ds9.GetQuantumTarget5() != 0) count++;
-				if (count == 5 && ds9.GetQuantumTarget5() == 0)
+				if (slot == 5 && ds9.GetQuantumTarget5() != 0) slot++;
+				if (slot == 5 && ds9.GetQuantumTarget5() == 0)
 				{
 					ds9.SetQuantumTarget5(ship);
 					OpenScreen(21);
 				}
 
-				if (count > 5)
+				if (slot > 5)
 				{
 					screen = 7;
 					audio.SpeechOpen("System\\Status_Unavailable.wav");
@@ -353,38 +353,38 @@ namespace OBNERIX
 			}
 			if (player == 4)
 			{
-				if (count == 1 && mckinley.GetQuantumTarget1() != 0) count++;
-				if (count == 1 && mckinley.GetQuantumTarget1() == 0)
+				if (slot == 1 && mckinley.GetQuantumTarget1() != 0) slot++;
+				if (slot == 1 && mckinley.GetQuantumTarget1() == 0)
 				{
 					mckinley.SetQuantumTarget1(ship);
 					OpenScreen(21);
 				}
-				if (count == 2 && mckinley.GetQuantumTarget2() != 0) count++;
-				if (count == 2 && mckinley.GetQuantumTarget2() == 0)
+				if (slot == 2 && mckinley.GetQuantumTarget2() != 0) slot++;
+				if (slot == 2 && mckinley.GetQuantumTarget2() == 0)
 				{
 					mckinley.SetQuantumTarget2(ship);
 					OpenScreen(21);
 				}
-				if (count == 3 && mckinley.GetQuantumTarget3() != 0) count++;
-				if (count == 3 && mckinley.GetQuantumTarget3() == 0)
+				if (slot == 3 && mckinley.GetQuantumTarget3() != 0) slot++;
+				if (slot == 3 && mckinley.GetQuantumTarget3() == 0)
 				{
 					mckinley.SetQuantumTarget3(ship);
 					OpenScreen(21);
 				}
-				if (count == 4 && mckinley.GetQuantumTarget4() != 0) count++;
-				if (count == 4 && mckinley.GetQuantumTarget4() == 0)
+				if (slot == 4 && mckinley.GetQuantumTarget4() != 0) slot++;
+				if (slot == 4 && mckinley.GetQuantumTarget4() == 0)
 				{
 					mckinley.SetQuantumTarget4(ship);
 					OpenScreen(21);
 				}
-				if (count == 5 && mckinley.GetQuantumTarget5() != 0) count++;
-				if (count == 5 && mckinley.GetQuantumTarget5() == 0)
+				if (slot == 5 && mckinley.GetQuantumTarget5() != 0) slot++;
+				if (slot == 5 && mckinley.GetQuantumTarget5() == 0)
 				{
 					mckinley.SetQuantumTarget5(ship);
 					OpenScreen(21);
 				}
 
-				if (count > 5)
+				if (slot > 5)
 				{
 					screen = 7;
 					audio.SpeechOpen("System\\Status_Unavailable.wav");
@@ -395,38 +395,38 @@ namespace OBNERIX
 			}
 			if (player == 5)
 			{
-				if (count == 1 && defiant.GetQuantumTarget1() != 0) count++;
-				if (count == 1 && defiant.GetQuantumTarget1() == 0)
+				if (slot == 1 && defiant.GetQuantumTarget1() != 0) slot++;
+				if (slot == 1 && defiant.GetQuantumTarget1() == 0)
 				{
 					defiant.SetQuantumTarget1(ship);
 					OpenScreen(21);
 				}
-				if (count == 2 && defiant.GetQuantumTarget2() != 0) count++;
-				if (count == 2 && defiant.GetQuantumTarget2() == 0)
+				if (slot == 2 && defiant.GetQuantumTarget2() != 0) slot++;
+				if (slot == 2 && defiant.GetQuantumTarget2() == 0)
 				{
 					defiant.SetQuantumTarget2(ship);
 					OpenScreen(21);
 				}
-				if (count == 3 && defiant.GetQuantumTarget3() != 0) count++;
-				if (count == 3 && defiant.GetQuantumTarget3() == 0)
+				if (slot == 3 && defiant.GetQuantumTarget3() != 0) slot++;
+				if (slot == 3 && defiant.GetQuantumTarget3() == 0)
 				{
 					defiant.SetQuantumTarget3(ship);
 					OpenScreen(21);
 				}
-				if (count == 4 && defiant.GetQuantumTarget4() != 0) count++;
-				if (count == 4 && defiant.GetQuantumTarget4() == 0)
+				if (slot == 4 && defiant.GetQuantumTarget4() != 0) slot++;
+				if (slot == 4 && defiant.GetQuantumTarget4() == 0)
 				{
 					defiant.SetQuantumTarget4(ship);
 					OpenScreen(21);
 				}
-				if (count == 5 && defiant.GetQuantumTarget5() != 0) count++;
-				if (count == 5 && defiant.GetQuantumTarget5() == 0)
+				if (slot == 5 && defiant.GetQuantumTarget5() != 0) slot++;
+				if (slot == 5 && defiant.GetQuantumTarget5() == 0)
 				{
 					defiant.SetQuantumTarget5(ship);
 					OpenScreen(21);
 				}
 
-				if (count > 5)
+				if (slot > 5)
 				{
 					screen = 7;
 					audio.SpeechOpen("System\\Status_Unavailable.wav");
@@ -437,38 +437,38 @@ namespace OBNERIX
 			}
 			if (player == 6)
 			{
-				if (count == 1 && enterprise.GetQuantumTarget1() != 0) count++;
-				if (count == 1 && enterprise.GetQuantumTarget1() == 0)
+				if (slot == 1 && enterprise.GetQuantumTarget1() != 0) slot++;
+				if (slot == 1 && enterprise.GetQuantumTarget1() == 0)
 				{
 					enterprise.SetQuantumTarget1(ship);
 					OpenScreen(21);
 				}
-				if (count == 2 && enterprise.GetQuantumTarget2() != 0) count++;
-				if (count == 2 && enterprise.GetQuantumTarget2() == 0)
+				if (slot == 2 && enterprise.GetQuantumTarget2() != 0) slot++;
+				if (slot == 2 && enterprise.GetQuantumTarget2() == 0)
 				{
 					enterprise.SetQuantumTarget2(ship);
 					OpenScreen(21);
 				}
-				if (count == 3 && enterprise.GetQuantumTarget3() != 0) count++;
-				if (count == 3 && enterprise.GetQuantumTarget3() == 0)
+				if (slot == 3 && enterprise.GetQuantumTarget3() != 0) slot++;
+				if (slot == 3 && enterprise.GetQuantumTarget3() == 0)
 				{
 					enterprise.SetQuantumTarget3(ship);
 					OpenScreen(21);
 				}
-				if (count == 4 && enterprise.GetQuantumTarget4() != 0) count++;
-				if (count == 4 && enterprise.GetQuantumTarget4() == 0)
+				if (slot == 4 && enterprise.GetQuantumTarget4() != 0) slot++;
+				if (slot == 4 && enterprise.GetQuantumTarget4() == 0)
 				{
 					enterprise.SetQuantumTarget4(ship);
 					OpenScreen(21);
 				}
-				if (count == 5 && enterprise.GetQuantumTarget5() != 0) count++;
-				if (count == 5 && enterprise.GetQuantumTarget5() == 0)
+				if (slot == 5 && enterprise.GetQuantumTarget5() != 0) slot++;
+				if (slot == 5 && enterprise.GetQuantumTarget5() == 0)
 				{
 					enterprise.SetQuantumTarget5(ship);
 					OpenScreen(21);
 				}
 
-				if (count > 5)
+				if (slot > 5)
 				{
 					screen = 7;
 					audio.SpeechOpen("System\\Status_Unavailable.wav");
@@ -479,38 +479,38 @@ namespace OBNERIX
 			}
 			if (player == 7)
 			{
-				if (count == 1 && monarchy.GetQuantumTarget1() != 0) count++;
-				if (count == 1 && monarchy.GetQuantumTarget1() == 0)
+				if (slot == 1 && monarchy.GetQuantumTarget1() != 0) slot++;
+				if (slot == 1 && monarchy.GetQuantumTarget1() == 0)
 				{
 					monarchy.SetQuantumTarget1(ship);
 					OpenScreen(21);
 				}
-				if (count == 2 && monarchy.GetQuantumTarget2() != 0) count++;
-				if (count == 2 && monarchy.GetQuantumTarget2() == 0)
+				if (slot == 2 && monarchy.GetQuantumTarget2() != 0) slot++;
+				if (slot == 2 && monarchy.GetQuantumTarget2() == 0)
 				{
 					monarchy.SetQuantumTarget2(ship);
 					OpenScreen(21);
 				}
-				if (count == 3 && monarchy.GetQuantumTarget3() != 0) count++;
-				if (count == 3 && monarchy.GetQuantumTarget3() == 0)
+				if (slot == 3 && monarchy.GetQuantumTarget3() != 0) slot++;
+				if (slot == 3 && monarchy.GetQuantumTarget3() == 0)
 				{
 					monarchy.SetQuantumTarget3(ship);
 					OpenScreen(21);
 				}
-				if (count == 4 && monarchy.GetQuantumTarget4() != 0) count++;
-				if (count == 4 && monarchy.GetQuantumTarget4() == 0)
+				if (slot == 4 && monarchy.GetQuantumTarget4() != 0) slot++;
+				if (slot == 4 && monarchy.GetQuantumTarget4() == 0)
 				{
 					monarchy.SetQuantumTarget4(ship);
 					OpenScreen(21);
 				}
-				if (count == 5 && monarchy.GetQuantumTarget5() != 0) count++;
-				if (count == 5 && monarchy.GetQuantumTarget5() == 0)
+				if (slot == 5 && monarchy.GetQuantumTarget5() != 0) slot++;
+				if (slot == 5 && monarchy.GetQuantumTarget5() == 0)
 				{
 					monarchy.SetQuantumTarget5(ship);
 					OpenScreen(21);
 				}
 
-				if (count > 5)
+				if (slot > 5)
 				{
 					screen = 7;
 					audio.SpeechOpen("System\\Status_Unavailable.wav");
@@ -521,38 +521,38 @@ namespace OBNERIX
 			}
 			if (player == 8)
 			{
-				if (count == 1 && seleya.GetQuantumTarget1() != 0) count++;
-				if (count == 1 && seleya.GetQuantumTarget1() == 0)
+				if (slot == 1 && seleya.GetQuantumTarget1() != 0) slot++;
+				if (slot == 1 && seleya.GetQuantumTarget1() == 0)
 				{
 					seleya.SetQuantumTarget1(ship);
 					OpenScreen(21);
 				}
-				if (count == 2 && seleya.GetQuantumTarget2() != 0) count++;
-				if (count == 2 && seleya.GetQuantumTarget2() == 0)
+				if (slot == 2 && seleya.GetQuantumTarget2() != 0) slot++;
+				if (slot == 2 && seleya.GetQuantumTarget2() == 0)
 				{
 					seleya.SetQuantumTarget2(ship);
 					OpenScreen(21);
 				}
-				if (count == 3 && seleya.GetQuantumTarget3() != 0) count++;
-				if (count == 3 && seleya.GetQuantumTarget3() == 0)
+				if (slot == 3 && seleya.GetQuantumTarget3() != 0) slot++;
+				if (slot == 3 && seleya.GetQuantumTarget3() == 0)
 				{
 					seleya.SetQuantumTarget3(ship);
 					OpenScreen(21);
 				}
-				if (count == 4 && seleya.GetQuantumTarget4() != 0) count++;
-				if (count == 4 && seleya.GetQuantumTarget4() == 0)
+				if (slot == 4 && seleya.GetQuantumTarget4() != 0) slot++;
+				if (slot == 4 && seleya.GetQuantumTarget4() == 0)
 				{
 					seleya.SetQuantumTarget4(ship);
 					OpenScreen(21);
 				}
-				if (count == 5 && seleya.GetQuantumTarget5() != 0) count++;
-				if (count == 5 && seleya.GetQuantumTarget5() == 0)
+				if (slot == 5 && seleya.GetQuantumTarget5() != 0) slot++;
+				if (slot == 5 && seleya.GetQuantumTarget5() == 0)
 				{
 					seleya.SetQuantumTarget5(ship);
 					OpenScreen(21);
 				}
 
-				if (count > 5)
+				if (slot > 5)
 				{
 					screen = 7;
 					audio.SpeechOpen("System\\Status_Unavailable.wav");
@@ -563,38 +563,38 @@ namespace OBNERIX
 			}
 			if (player == 9)
 			{
-				if (count == 1 && sovereign.GetQuantumTarget1() != 0) count++;
-				if (count == 1 && sovereign.GetQuantumTarget1() == 0)
+				if (slot == 1 && sovereign.GetQuantumTarget1() != 0) slot++;
+				if (slot == 1 && sovereign.GetQuantumTarget1() == 0)
 				{
 					sovereign.SetQuantumTarget1(ship);
 					OpenScreen(21);
 				}
-				if (count == 2 && sovereign.GetQuantumTarget2() != 0) count++;
-				if (count == 2 && sovereign.GetQuantumTarget2() == 0)
+				if (slot == 2 && sovereign.GetQuantumTarget2() != 0) slot++;
+				if (slot == 2 && sovereign.GetQuantumTarget2() == 0)
 				{
 					sovereign.SetQuantumTarget2(ship);
 					OpenScreen(21);
 				}
-				if (count == 3 && sovereign.GetQuantumTarget3() != 0) count++;
-				if (count == 3 && sovereign.GetQuantumTarget3() == 0)
+				if (slot == 3 && sovereign.GetQuantumTarget3() != 0) slot++;
+				if (slot == 3 && sovereign.GetQuantumTarget3() == 0)
 				{
 					sovereign.SetQuantumTarget3(ship);
 					OpenScreen(21);
 				}
-				if (count == 4 && sovereign.GetQuantumTarget4() != 0) count++;
-				if (count == 4 && sovereign.GetQuantumTarget4() == 0)
+				if (slot == 4 && sovereign.GetQuantumTarget4() != 0) slot++;
+				if (slot == 4 && sovereign.GetQuantumTarget4() == 0)
 				{
 					sovereign.SetQuantumTarget4(ship);
 					OpenScreen(21);
 				}
-				if (count == 5 && sovereign.GetQuantumTarget5() != 0) count++;
-				if (count == 5 && sovereign.GetQuantumTarget5() == 0)
+				if (slot == 5 && sovereign.GetQuantumTarget5() != 0) slot++;
+				if (slot == 5 && sovereign.GetQuantumTarget5() == 0)
 				{
 					sovereign.SetQuantumTarget5(ship);
 					OpenScreen(21);
 				}
 
-				if (count > 5)
+				if (slot > 5)
 				{
 					screen = 7;
 					audio.SpeechOpen("System\\Status_Unavailable.wav");
@@ -613,7 +613,7 @@ namespace OBNERIX
 
 		public void UpdateFederationAutodestruct()
 		{
-			float dmg = 0;
+			float hit = 0;
 			int ship = 0;
 			int time = -1;
 
@@ -629,10 +629,10 @@ namespace OBNERIX
 				audio.SpeechOpen("System\\Arming_Autodestruct.wav");
 				audio.SpeechPlay();
 				while (audio.SpeechPlaying()) Application.DoEvents();
-				dmg = ds9.GetPower() * experience;
+				hit = ds9.GetPower() * experience;
 				ds9.SetShields(-1);
 				KillFederationVessel(ship);
-				ArmFederationAutodestruct(ship, dmg);
+				ArmFederationAutodestruct(ship, hit);
 			}
 
 			ship = 4;
@@ -647,10 +647,10 @@ namespace OBNERIX
 				audio.SpeechOpen("System\\Arming_Autodestruct.wav");
 				audio.SpeechPlay();
 				while (audio.SpeechPlaying()) Application.DoEvents();
-				dmg = mckinley.GetPower() * experience;
+				hit = mckinley.GetPower() * experience;
 				mckinley.SetShields(-1);
 				KillFederationVessel(ship);
-				ArmFederationAutodestruct(ship, dmg);
+				ArmFederationAutodestruct(ship, hit);
 			}
 
 			ship = 5;
@@ -665,10 +665,10 @@ namespace OBNERIX
 				audio.SpeechOpen("System\\Arming_Autodestruct.wav");
 				audio.SpeechPlay();
 				while (audio.SpeechPlaying()) Application.DoEvents();
-				dmg = defiant.GetPower() * experience;
+				hit = defiant.GetPower() * experience;
 				defiant.SetShields(-1);
 				KillFederationVessel(ship);
-				ArmFederationAutodestruct(ship, dmg);
+				ArmFederationAutodestruct(ship, hit);
 			}
 
 			ship = 6;
@@ -683,10 +683,10 @@ namespace OBNERIX
 				audio.SpeechOpen("System\\Arming_Autodestruct.wav");
 				audio.SpeechPlay();
 				while (audio.SpeechPlaying()) Application.DoEvents();
-				dmg = enterprise.GetPower() * experience;
+				hit = enterprise.GetPower() * experience;
 				enterprise.SetShields(-1);
 				KillFederationVessel(ship);
-				ArmFederationAutodestruct(ship, dmg);
+				ArmFederationAutodestruct(ship, hit);
 			}
 
 			ship = 7;
@@ -701,10 +701,10 @@ namespace OBNERIX
 				audio.SpeechOpen("System\\Arming_Autodestruct.wav");
 				audio.SpeechPlay();
 				while (audio.SpeechPlaying()) Application.DoEvents();
-				dmg = monarchy.GetPower() * experience;
+				hit = monarchy.GetPower() * experience;
 				monarchy.SetShields(-1);
 				KillFederationVessel(ship);
-				ArmFederationAutodestruct(ship, dmg);
+				ArmFederationAutodestruct(ship, hit);
 			}
 
 			ship = 8;
@@ -719,10 +719,10 @@ namespace OBNERIX
 				audio.SpeechOpen("System\\Arming_Autodestruct.wav");
 				audio.SpeechPlay();
 				while (audio.SpeechPlaying()) Application.DoEvents();
-				dmg = seleya.GetPower() * experience;
+				hit = seleya.GetPower() * experience;
 				seleya.SetShields(-1);
 				KillFederationVessel(ship);
-				ArmFederationAutodestruct(ship, dmg);
+				ArmFederationAutodestruct(ship, hit);
 			}
 
 			ship = 9;
@@ -737,10 +737,10 @@ namespace OBNERIX
 				audio.SpeechOpen("System\\Arming_Autodestruct.wav");
 				audio.SpeechPlay();
 				while (audio.SpeechPlaying()) Application.DoEvents();
-				dmg = sovereign.GetPower() * experience;
+				hit = sovereign.GetPower() * experience;
 				sovereign.SetShields(-1);
 				KillFederationVessel(ship);
-				ArmFederationAutodestruct(ship, dmg);
+				ArmFederationAutodestruct(ship, hit);
 			}
 		}
 	}
