@@ -8,9 +8,9 @@ namespace OBNERIX
     {
         public void UpdateEnemyPower()
         {
-            float pr = 0;
+            float recharge = 0;
 
-            pr = 0.25f * borgPower;
+            recharge = 0.25f * borgPower;
             if (borg.GetKilled() == false && borg.GetPowerRepairTime() > 0)
             {
                 borg.SubtractPowerRepairTime(1);
@@ -18,14 +18,14 @@ namespace OBNERIX
             }
             if (borg.GetKilled() == false && borg.GetPower() < borgPower && borg.GetPowerRepairTime() == 0)
             {
-                borg.AddPower(pr);
+                borg.AddPower(recharge);
             }
             if (borg.GetPower() > borgPower)
             {
                 borg.SetPower(borgPower);
             }
 
-            pr = 0.2f * csbPower;
+            recharge = 0.2f * csbPower;
             if (cardassia1.GetKilled() == false && cardassia1.GetPowerRepairTime() > 0)
             {
                 cardassia1.SubtractPowerRepairTime(1);
@@ -33,7 +33,7 @@ namespace OBNERIX
             }
             if (cardassia1.GetKilled() == false && cardassia1.GetPower() < csbPower && cardassia1.GetPowerRepairTime() == 0)
             {
-                cardassia1.AddPower(pr);
+                cardassia1.AddPower(recharge);
             }
             if (cardassia1.GetPower() > csbPower)
             {
@@ -47,14 +47,14 @@ namespace OBNERIX
             }
             if (cardassia2.GetKilled() == false && cardassia2.GetPower() < csbPower && cardassia2.GetPowerRepairTime() == 0)
             {
-                cardassia2.AddPower(pr);
+                cardassia2.AddPower(recharge);
             }
             if (cardassia2.GetPower() > csbPower)
             {
                 cardassia2.SetPower(csbPower);
             }
 
-            pr = 0.25f * cdnPower;
+            recharge = 0.25f * cdnPower;
             if (kraxon.GetKilled() == false && kraxon.GetPowerRepairTime() > 0)
             {
                 kraxon.SubtractPowerRepairTime(1);
@@ -62,7 +62,7 @@ namespace OBNERIX
             }
             if (kraxon.GetKilled() == false && kraxon.GetPower() < cdnPower && kraxon.GetPowerRepairTime() == 0)
             {
-                kraxon.AddPower(pr);
+                kraxon.AddPower(recharge);
             }
             if (kraxon.GetPower() > cdnPower)
             {
@@ -76,7 +76,7 @@ namespace OBNERIX
             }
             if (prakesh.GetKilled() == false && prakesh.GetPower() < cdnPower && prakesh.GetPowerRepairTime() == 0)
             {
-                prakesh.AddPower(pr);
+                prakesh.AddPower(recharge);
             }
             if (prakesh.GetPower() > cdnPower)
             {
@@ -90,7 +90,7 @@ namespace OBNERIX
             }
             if (ravinok.GetKilled() == false && ravinok.GetPower() < cdnPower && ravinok.GetPowerRepairTime() == 0)
             {
-                ravinok.AddPower(pr);
+                ravinok.AddPower(recharge);
             }
             if (ravinok.GetPower() > cdnPower)
             {
@@ -104,7 +104,7 @@ namespace OBNERIX
             }
             if (reklar.GetKilled() == false && reklar.GetPower() < cdnPower && reklar.GetPowerRepairTime() == 0)
             {
-                reklar.AddPower(pr);
+                reklar.AddPower(recharge);
             }
             if (reklar.GetPower() > cdnPower)
             {
@@ -118,14 +118,14 @@ namespace OBNERIX
             }
             if (trager.GetKilled() == false && trager.GetPower() < cdnPower && trager.GetPowerRepairTime() == 0)
             {
-                trager.AddPower(pr);
+                trager.AddPower(recharge);
             }
             if (trager.GetPower() > cdnPower)
             {
                 trager.SetPower(cdnPower);
             }
 
-            pr = 0.2f * ksbPower;
+            recharge = 0.2f * ksbPower;
             if (qonos1.GetKilled() == false && qonos1.GetPowerRepairTime() > 0)
             {
                 qonos1.SubtractPowerRepairTime(1);
@@ -133,7 +133,7 @@ namespace OBNERIX
             }
             if (qonos1.GetKilled() == false && qonos1.GetPower() < ksbPower && qonos1.GetPowerRepairTime() == 0)
             {
-                qonos1.AddPower(pr);
+                qonos1.AddPower(recharge);
             }
             if (qonos1.GetPower() > ksbPower)
             {
@@ -147,14 +147,14 @@ namespace OBNERIX
             }
             if (qonos2.GetKilled() == false && qonos2.GetPower() < ksbPower && qonos2.GetPowerRepairTime() == 0)
             {
-                qonos2.AddPower(pr);
+                qonos2.AddPower(recharge);
             }
             if (qonos2.GetPower() > ksbPower)
             {
                 qonos2.SetPower(ksbPower);
             }
 
-            pr = 0.25f * kgnPower;
+            recharge = 0.25f * kgnPower;
             if (bortas.GetKilled() == false && bortas.GetPowerRepairTime() > 0)
             {
                 bortas.SubtractPowerRepairTime(1);
@@ -162,7 +162,7 @@ namespace OBNERIX
             }
             if (bortas.GetKilled() == false && bortas.GetPower() < kgnPower && bortas.GetPowerRepairTime() == 0)
             {
-                bortas.AddPower(pr);
+                bortas.AddPower(recharge);
             }
             if (bortas.GetPower() > kgnPower)
             {
@@ -176,7 +176,7 @@ namespace OBNERIX
             }
             if (drovna.GetKilled() == false && drovna.GetPower() < kgnPower && drovna.GetPowerRepairTime() == 0)
             {
-                drovna.AddPower(pr);
+                drovna.AddPower(recharge);
             }
             if (drovna.GetPower() > kgnPower)
             {
@@ -190,7 +190,7 @@ namespace OBNERIX
             }
             if (quvat.GetKilled() == false && quvat.GetPower() < kgnPower && quvat.GetPowerRepairTime() == 0)
             {
-                quvat.AddPower(pr);
+                quvat.AddPower(recharge);
             }
             if (quvat.GetPower() > kgnPower)
             {
@@ -204,7 +204,7 @@ namespace OBNERIX
             }
             if (tohkaht.GetKilled() == false && tohkaht.GetPower() < kgnPower && tohkaht.GetPowerRepairTime() == 0)
             {
-                tohkaht.AddPower(pr);
+                tohkaht.AddPower(recharge);
             }
             if (tohkaht.GetPower() > kgnPower)
             {
@@ -218,14 +218,14 @@ namespace OBNERIX
             }
             if (vornak.GetKilled() == false && vornak.GetPower() < kgnPower && vornak.GetPowerRepairTime() == 0)
             {
-                vornak.AddPower(pr);
+                vornak.AddPower(recharge);
             }
             if (vornak.GetPower() > kgnPower)
             {
                 vornak.SetPower(kgnPower);
             }
 
-            pr = 0.2f * rsbPower;
+            recharge = 0.2f * rsbPower;
             if (romulus1.GetKilled() == false && romulus1.GetPowerRepairTime() > 0)
             {
                 romulus1.SubtractPowerRepairTime(1);
@@ -233,7 +233,7 @@ namespace OBNERIX
             }
             if (romulus1.GetKilled() == false && romulus1.GetPower() < rsbPower && romulus1.GetPowerRepairTime() == 0)
             {
-                romulus1.AddPower(pr);
+                romulus1.AddPower(recharge);
             }
             if (romulus1.GetPower() > rsbPower)
             {
@@ -247,14 +247,14 @@ namespace OBNERIX
             }
             if (romulus2.GetKilled() == false && romulus2.GetPower() < rsbPower && romulus2.GetPowerRepairTime() == 0)
             {
-                romulus2.AddPower(pr);
+                romulus2.AddPower(recharge);
             }
             if (romulus2.GetPower() > rsbPower)
             {
                 romulus2.SetPower(rsbPower);
             }
 
-            pr = 0.25f * rmnPower;
+            recharge = 0.25f * rmnPower;
             if (deranas.GetKilled() == false && deranas.GetPowerRepairTime() > 0)
             {
                 deranas.SubtractPowerRepairTime(1);
@@ -262,7 +262,7 @@ namespace OBNERIX
             }
             if (deranas.GetKilled() == false && deranas.GetPower() < rmnPower && deranas.GetPowerRepairTime() == 0)
             {
-                deranas.AddPower(pr);
+                deranas.AddPower(recharge);
             }
             if (deranas.GetPower() > rmnPower)
             {
@@ -276,7 +276,7 @@ namespace OBNERIX
             }
             if (devoras.GetKilled() == false && devoras.GetPower() < rmnPower && devoras.GetPowerRepairTime() == 0)
             {
-                devoras.AddPower(pr);
+                devoras.AddPower(recharge);
             }
             if (devoras.GetPower() > rmnPower)
             {
@@ -290,7 +290,7 @@ namespace OBNERIX
             }
             if (goraxus.GetKilled() == false && goraxus.GetPower() < rmnPower && goraxus.GetPowerRepairTime() == 0)
             {
-                goraxus.AddPower(pr);
+                goraxus.AddPower(recharge);
             }
             if (goraxus.GetPower() > rmnPower)
             {
@@ -304,7 +304,7 @@ namespace OBNERIX
             }
             if (kazara.GetKilled() == false && kazara.GetPower() < rmnPower && kazara.GetPowerRepairTime() == 0)
             {
-                kazara.AddPower(pr);
+                kazara.AddPower(recharge);
             }
             if (kazara.GetPower() > rmnPower)
             {
@@ -318,7 +318,7 @@ namespace OBNERIX
             }
             if (terix.GetKilled() == false && terix.GetPower() < rmnPower && terix.GetPowerRepairTime() == 0)
             {
-                terix.AddPower(pr);
+                terix.AddPower(recharge);
             }
             if (terix.GetPower() > rmnPower)
             {
@@ -328,34 +328,34 @@ namespace OBNERIX
 
         public void UpdateEnemySector()
         {
-            float dg = 0;
-            float wp = 0;
-            float pw = 0;
+            float course = 0;
+            float warp = 0;
+            float powerCost = 0;
             float x = 0;
             float z = 0;
 
             if (borg.GetKilled() == false)
             {
-                dg = borg.GetCourse();
-                wp = borg.GetWarp();
-                pw = wp * 55.0f;
+                course = borg.GetCourse();
+                warp = borg.GetWarp();
+                powerCost = warp * 55.0f;
                 x = borg.GetX();
                 z = borg.GetZ();
-                if (borg.GetPower() < pw)
+                if (borg.GetPower() < powerCost)
                 {
-                    wp = borg.GetPower() / 55.0f;
-                    wp = (int)wp - 1;
-                    pw = 55.0f * wp;
+                    warp = borg.GetPower() / 55.0f;
+                    warp = (int)warp - 1;
+                    powerCost = 55.0f * warp;
                 }
-                if (wp < 0)
+                if (warp < 0)
                 {
-                    pw = 0;
-                    wp = 0;
+                    powerCost = 0;
+                    warp = 0;
                 }
-                borg.SubtractPower(pw);
-                borg.SetWarp(wp);
-                x = math.VectorX(dg, x, wp);
-                z = math.VectorZ(dg, z, wp);
+                borg.SubtractPower(powerCost);
+                borg.SetWarp(warp);
+                x = math.VectorX(course, x, warp);
+                z = math.VectorZ(course, z, warp);
                 if (x < 1.0f)
                 {
                     x = 1.0f;
@@ -378,26 +378,26 @@ namespace OBNERIX
 
             if (kraxon.GetKilled() == false)
             {
-                dg = kraxon.GetCourse();
-                wp = kraxon.GetWarp();
-                pw = wp * 55.0f;
+                course = kraxon.GetCourse();
+                warp = kraxon.GetWarp();
+                powerCost = warp * 55.0f;
                 x = kraxon.GetX();
                 z = kraxon.GetZ();
-                if (kraxon.GetPower() < pw)
+                if (kraxon.GetPower() < powerCost)
                 {
-                    wp = kraxon.GetPower() / 55.0f;
-                    wp = (int)wp - 1;
-                    pw = 55.0f * wp;
+                    warp = kraxon.GetPower() / 55.0f;
+                    warp = (int)warp - 1;
+                    powerCost = 55.0f * warp;
                 }
-                if (wp < 0)
+                if (warp < 0)
                 {
-                    pw = 0;
-                    wp = 0;
+                    powerCost = 0;
+                    warp = 0;
                 }
-                kraxon.SubtractPower(pw);
-                kraxon.SetWarp(wp);
-                x = math.VectorX(dg, x, wp);
-                z = math.VectorZ(dg, z, wp);
+                kraxon.SubtractPower(powerCost);
+                kraxon.SetWarp(warp);
+                x = math.VectorX(course, x, warp);
+                z = math.VectorZ(course, z, warp);
                 if (x < 1.0f)
                 {
                     x = 1.0f;
@@ -420,26 +420,26 @@ namespace OBNERIX
 
             if (prakesh.GetKilled() == false)
             {
-                dg = prakesh.GetCourse();
-                wp = prakesh.GetWarp();
-                pw = wp * 55.0f;
+                course = prakesh.GetCourse();
+                warp = prakesh.GetWarp();
+                powerCost = warp * 55.0f;
                 x = prakesh.GetX();
                 z = prakesh.GetZ();
-                if (prakesh.GetPower() < pw)
+                if (prakesh.GetPower() < powerCost)
                 {
-                    wp = prakesh.GetPower() / 55.0f;
-                    wp = (int)wp - 1;
-                    pw = 55.0f * wp;
+                    warp = prakesh.GetPower() / 55.0f;
+                    warp = (int)warp - 1;
+                    powerCost = 55.0f * warp;
                 }
-                if (wp < 0)
+                if (warp < 0)
                 {
-                    pw = 0;
-                    wp = 0;
+                    powerCost = 0;
+                    warp = 0;
                 }
-                prakesh.SubtractPower(pw);
-                prakesh.SetWarp(wp);
-                x = math.VectorX(dg, x, wp);
-                z = math.VectorZ(dg, z, wp);
+                prakesh.SubtractPower(powerCost);
+                prakesh.SetWarp(warp);
+                x = math.VectorX(course, x, warp);
+                z = math.VectorZ(course, z, warp);
                 if (x < 1.0f)
                 {
                     x = 1.0f;
@@ -462,26 +462,26 @@ namespace OBNERIX
 
             if (ravinok.GetKilled() == false)
             {
-                dg = ravinok.GetCourse();
-                wp = ravinok.GetWarp();
-                pw = wp * 55.0f;
+                course = ravinok.GetCourse();
+                warp = ravinok.GetWarp();
+                powerCost = warp * 55.0f;
                 x = ravinok.GetX();
                 z = ravinok.GetZ();
-                if (ravinok.GetPower() < pw)
+                if (ravinok.GetPower() < powerCost)
                 {
-                    wp = ravinok.GetPower() / 55.0f;
-                    wp = (int)wp - 1;
-                    pw = 55.0f * wp;
+                    warp = ravinok.GetPower() / 55.0f;
+                    warp = (int)warp - 1;
+                    powerCost = 55.0f * warp;
                 }
-                if (wp < 0)
+                if (warp < 0)
                 {
-                    pw = 0;
-                    wp = 0;
+                    powerCost = 0;
+                    warp = 0;
                 }
-                ravinok.SubtractPower(pw);
-                ravinok.SetWarp(wp);
-                x = math.VectorX(dg, x, wp);
-                z = math.VectorZ(dg, z, wp);
+                ravinok.SubtractPower(powerCost);
+                ravinok.SetWarp(warp);
+                x = math.VectorX(course, x, warp);
+                z = math.VectorZ(course, z, warp);
                 if (x < 1.0f)
                 {
                     x = 1.0f;
@@ -504,26 +504,26 @@ namespace OBNERIX
 
             if (reklar.GetKilled() == false)
             {
-                dg = reklar.GetCourse();
-                wp = reklar.GetWarp();
-                pw = wp * 55.0f;
+                course = reklar.GetCourse();
+                warp = reklar.GetWarp();
+                powerCost = warp * 55.0f;
                 x = reklar.GetX();
                 z = reklar.GetZ();
-                if (reklar.GetPower() < pw)
+                if (reklar.GetPower() < powerCost)
                 {
-                    wp = reklar.GetPower() / 55.0f;
-                    wp = (int)wp - 1;
-                    pw = 55.0f * wp;
+                    warp = reklar.GetPower() / 55.0f;
+                    warp = (int)warp - 1;
+                    powerCost = 55.0f * warp;
                 }
-                if (wp < 0)
+                if (warp < 0)
                 {
-                    pw = 0;
-                    wp = 0;
+                    powerCost = 0;
+                    warp = 0;
                 }
-                reklar.SubtractPower(pw);
-                reklar.SetWarp(wp);
-                x = math.VectorX(dg, x, wp);
-                z = math.VectorZ(dg, z, wp);
+                reklar.SubtractPower(powerCost);
+                reklar.SetWarp(warp);
+                x = math.VectorX(course, x, warp);
+                z = math.VectorZ(course, z, warp);
                 if (x < 1.0f)
                 {
                     x = 1.0f;
@@ -546,26 +546,26 @@ namespace OBNERIX
 
             if (trager.GetKilled() == false)
             {
-                dg = trager.GetCourse();
-                wp = trager.GetWarp();
-                pw = wp * 55.0f;
+                course = trager.GetCourse();
+                warp = trager.GetWarp();
+                powerCost = warp * 55.0f;
                 x = trager.GetX();
                 z = trager.GetZ();
-                if (trager.GetPower() < pw)
+                if (trager.GetPower() < powerCost)
                 {
-                    wp = trager.GetPower() / 55.0f;
-                    wp = (int)wp - 1;
-                    pw = 55.0f * wp;
+                    warp = trager.GetPower() / 55.0f;
+                    warp = (int)warp - 1;
+                    powerCost = 55.0f * warp;
                 }
-                if (wp < 0)
+                if (warp < 0)
                 {
-                    pw = 0;
-                    wp = 0;
+                    powerCost = 0;
+                    warp = 0;
                 }
-                trager.SubtractPower(pw);
-                trager.SetWarp(wp);
-                x = math.VectorX(dg, x, wp);
-                z = math.VectorZ(dg, z, wp);
+                trager.SubtractPower(powerCost);
+                trager.SetWarp(warp);
+                x = math.VectorX(course, x, warp);
+                z = math.VectorZ(course, z, warp);
                 if (x < 1.0f)
                 {
                     x = 1.0f;
@@ -588,26 +588,26 @@ namespace OBNERIX
 
             if (bortas.GetKilled() == false)
             {
-                dg = bortas.GetCourse();
-                wp = bortas.GetWarp();
-                pw = wp * 55.0f;
+                course = bortas.GetCourse();
+                warp = bortas.GetWarp();
+                powerCost = warp * 55.0f;
                 x = bortas.GetX();
                 z = bortas.GetZ();
-                if (bortas.GetPower() < pw)
+                if (bortas.GetPower() < powerCost)
                 {
-                    wp = bortas.GetPower() / 55.0f;
-                    wp = (int)wp - 1;
-                    pw = 55.0f * wp;
+                    warp = bortas.GetPower() / 55.0f;
+                    warp = (int)warp - 1;
+                    powerCost = 55.0f * warp;
                 }
-                if (wp < 0)
+                if (warp < 0)
                 {
-                    pw = 0;
-                    wp = 0;
+                    powerCost = 0;
+                    warp = 0;
                 }
-                bortas.SubtractPower(pw);
-                bortas.SetWarp(wp);
-                x = math.VectorX(dg, x, wp);
-                z = math.VectorZ(dg, z, wp);
+                bortas.SubtractPower(powerCost);
+                bortas.SetWarp(warp);
+                x = math.VectorX(course, x, warp);
+                z = math.VectorZ(course, z, warp);
                 if (x < 1.0f)
                 {
                     x = 1.0f;
@@ -630,26 +630,26 @@ namespace OBNERIX
 
             if (drovna.GetKilled() == false)
             {
-                dg = drovna.GetCourse();
-                wp = drovna.GetWarp();
-                pw = wp * 55.0f;
+                course = drovna.GetCourse();
+                warp = drovna.GetWarp();
+                powerCost = warp * 55.0f;
                 x = drovna.GetX();
                 z = drovna.GetZ();
-                if (drovna.GetPower() < pw)
+                if (drovna.GetPower() < powerCost)
                 {
-                    wp = drovna.GetPower() / 55.0f;
-                    wp = (int)wp - 1;
-                    pw = 55.0f * wp;
+                    warp = drovna.GetPower() / 55.0f;
+                    warp = (int)warp - 1;
+                    powerCost = 55.0f * warp;
                 }
-                if (wp < 0)
+                if (warp < 0)
                 {
-                    pw = 0;
-                    wp = 0;
+                    powerCost = 0;
+                    warp = 0;
                 }
-                drovna.SubtractPower(pw);
-                drovna.SetWarp(wp);
-                x = math.VectorX(dg, x, wp);
-                z = math.VectorZ(dg, z, wp);
+                drovna.SubtractPower(powerCost);
+                drovna.SetWarp(warp);
+                x = math.VectorX(course, x, warp);
+                z = math.VectorZ(course, z, warp);
                 if (x < 1.0f)
                 {
                     x = 1.0f;
@@ -672,26 +672,26 @@ namespace OBNERIX
 
             if (quvat.GetKilled() == false)
             {
-                dg = quvat.GetCourse();
-                wp = quvat.GetWarp();
-                pw = wp * 55.0f;
+                course = quvat.GetCourse();
+                warp = quvat.GetWarp();
+                powerCost = warp * 55.0f;
                 x = quvat.GetX();
                 z = quvat.GetZ();
-                if (quvat.GetPower() < pw)
+                if (quvat.GetPower() < powerCost)
                 {
-                    wp = quvat.GetPower() / 55.0f;
-                    wp = (int)wp - 1;
-                    pw = 55.0f * wp;
+                    warp = quvat.GetPower() / 55.0f;
+                    warp = (int)warp - 1;
+                    powerCost = 55.0f * warp;
                 }
-                if (wp < 0)
+                if (warp < 0)
                 {
-                    pw = 0;
-                    wp = 0;
+                    powerCost = 0;
+                    warp = 0;
                 }
-                quvat.SubtractPower(pw);
-                quvat.SetWarp(wp);
-                x = math.VectorX(dg, x, wp);
-                z = math.VectorZ(dg, z, wp);
+                quvat.SubtractPower(powerCost);
+                quvat.SetWarp(warp);
+                x = math.VectorX(course, x, warp);
+                z = math.VectorZ(course, z, warp);
                 if (x < 101.0f)
                 {
                     x = 101.0f;
@@ -714,26 +714,26 @@ namespace OBNERIX
 
             if (tohkaht.GetKilled() == false)
             {
-                dg = tohkaht.GetCourse();
-                wp = tohkaht.GetWarp();
-                pw = wp * 55.0f;
+                course = tohkaht.GetCourse();
+                warp = tohkaht.GetWarp();
+                powerCost = warp * 55.0f;
                 x = tohkaht.GetX();
                 z = tohkaht.GetZ();
-                if (tohkaht.GetPower() < pw)
+                if (tohkaht.GetPower() < powerCost)
                 {
-                    wp = tohkaht.GetPower() / 55.0f;
-                    wp = (int)wp - 1;
-                    pw = 55.0f * wp;
+                    warp = tohkaht.GetPower() / 55.0f;
+                    warp = (int)warp - 1;
+                    powerCost = 55.0f * warp;
                 }
-                if (wp < 0)
+                if (warp < 0)
                 {
-                    pw = 0;
-                    wp = 0;
+                    powerCost = 0;
+                    warp = 0;
                 }
-                tohkaht.SubtractPower(pw);
-                tohkaht.SetWarp(wp);
-                x = math.VectorX(dg, x, wp);
-                z = math.VectorZ(dg, z, wp);
+                tohkaht.SubtractPower(powerCost);
+                tohkaht.SetWarp(warp);
+                x = math.VectorX(course, x, warp);
+                z = math.VectorZ(course, z, warp);
                 if (x < 1.0f)
                 {
                     x = 1.0f;
@@ -756,26 +756,26 @@ namespace OBNERIX
 
             if (vornak.GetKilled() == false)
             {
-                dg = vornak.GetCourse();
-                wp = vornak.GetWarp();
-                pw = wp * 55.0f;
+                course = vornak.GetCourse();
+                warp = vornak.GetWarp();
+                powerCost = warp * 55.0f;
                 x = vornak.GetX();
                 z = vornak.GetZ();
-                if (vornak.GetPower() < pw)
+                if (vornak.GetPower() < powerCost)
                 {
-                    wp = vornak.GetPower() / 55.0f;
-                    wp = (int)wp - 1;
-                    pw = 55.0f * wp;
+                    warp = vornak.GetPower() / 55.0f;
+                    warp = (int)warp - 1;
+                    powerCost = 55.0f * warp;
                 }
-                if (wp < 0)
+                if (warp < 0)
                 {
-                    pw = 0;
-                    wp = 0;
+                    powerCost = 0;
+                    warp = 0;
                 }
-                vornak.SubtractPower(pw);
-                vornak.SetWarp(wp);
-                x = math.VectorX(dg, x, wp);
-                z = math.VectorZ(dg, z, wp);
+                vornak.SubtractPower(powerCost);
+                vornak.SetWarp(warp);
+                x = math.VectorX(course, x, warp);
+                z = math.VectorZ(course, z, warp);
                 if (x < 101.0f)
                 {
                     x = 101.0f;
@@ -798,26 +798,26 @@ namespace OBNERIX
 
             if (deranas.GetKilled() == false)
             {
-                dg = deranas.GetCourse();
-                wp = deranas.GetWarp();
-                pw = wp * 55.0f;
+                course = deranas.GetCourse();
+                warp = deranas.GetWarp();
+                powerCost = warp * 55.0f;
                 x = deranas.GetX();
                 z = deranas.GetZ();
-                if (deranas.GetPower() < pw)
+                if (deranas.GetPower() < powerCost)
                 {
-                    wp = deranas.GetPower() / 55.0f;
-                    wp = (int)wp - 1;
-                    pw = 55.0f * wp;
+                    warp = deranas.GetPower() / 55.0f;
+                    warp = (int)warp - 1;
+                    powerCost = 55.0f * warp;
                 }
-                if (wp < 0)
+                if (warp < 0)
                 {
-                    pw = 0;
-                    wp = 0;
+                    powerCost = 0;
+                    warp = 0;
                 }
-                deranas.SubtractPower(pw);
-                deranas.SetWarp(wp);
-                x = math.VectorX(dg, x, wp);
-                z = math.VectorZ(dg, z, wp);
+                deranas.SubtractPower(powerCost);
+                deranas.SetWarp(warp);
+                x = math.VectorX(course, x, warp);
+                z = math.VectorZ(course, z, warp);
                 if (x < 1.0f)
                 {
                     x = 1.0f;
@@ -840,26 +840,26 @@ namespace OBNERIX
 
             if (devoras.GetKilled() == false)
             {
-                dg = devoras.GetCourse();
-                wp = devoras.GetWarp();
-                pw = wp * 55.0f;
+                course = devoras.GetCourse();
+                warp = devoras.GetWarp();
+                powerCost = warp * 55.0f;
                 x = devoras.GetX();
                 z = devoras.GetZ();
-                if (devoras.GetPower() < pw)
+                if (devoras.GetPower() < powerCost)
                 {
-                    wp = devoras.GetPower() / 55.0f;
-                    wp = (int)wp - 1;
-                    pw = 55.0f * wp;
+                    warp = devoras.GetPower() / 55.0f;
+                    warp = (int)warp - 1;
+                    powerCost = 55.0f * warp;
                 }
-                if (wp < 0)
+                if (warp < 0)
                 {
-                    pw = 0;
-                    wp = 0;
+                    powerCost = 0;
+                    warp = 0;
                 }
-                devoras.SubtractPower(pw);
-                devoras.SetWarp(wp);
-                x = math.VectorX(dg, x, wp);
-                z = math.VectorZ(dg, z, wp);
+                devoras.SubtractPower(powerCost);
+                devoras.SetWarp(warp);
+                x = math.VectorX(course, x, warp);
+                z = math.VectorZ(course, z, warp);
                 if (x < 101.0f)
                 {
                     x = 101.0f;
@@ -882,26 +882,26 @@ namespace OBNERIX
 
             if (goraxus.GetKilled() == false)
             {
-                dg = goraxus.GetCourse();
-                wp = goraxus.GetWarp();
-                pw = wp * 55.0f;
+                course = goraxus.GetCourse();
+                warp = goraxus.GetWarp();
+                powerCost = warp * 55.0f;
                 x = goraxus.GetX();
                 z = goraxus.GetZ();
-                if (goraxus.GetPower() < pw)
+                if (goraxus.GetPower() < powerCost)
                 {
-                    wp = goraxus.GetPower() / 55.0f;
-                    wp = (int)wp - 1;
-                    pw = 55.0f * wp;
+                    warp = goraxus.GetPower() / 55.0f;
+                    warp = (int)warp - 1;
+                    powerCost = 55.0f * warp;
                 }
-                if (wp < 0)
+                if (warp < 0)
                 {
-                    pw = 0;
-                    wp = 0;
+                    powerCost = 0;
+                    warp = 0;
                 }
-                goraxus.SubtractPower(pw);
-                goraxus.SetWarp(wp);
-                x = math.VectorX(dg, x, wp);
-                z = math.VectorZ(dg, z, wp);
+                goraxus.SubtractPower(powerCost);
+                goraxus.SetWarp(warp);
+                x = math.VectorX(course, x, warp);
+                z = math.VectorZ(course, z, warp);
                 if (x < 1.0f)
                 {
                     x = 1.0f;
@@ -924,26 +924,26 @@ namespace OBNERIX
 
             if (kazara.GetKilled() == false)
             {
-                dg = kazara.GetCourse();
-                wp = kazara.GetWarp();
-                pw = wp * 55.0f;
+                course = kazara.GetCourse();
+                warp = kazara.GetWarp();
+                powerCost = warp * 55.0f;
                 x = kazara.GetX();
                 z = kazara.GetZ();
-                if (kazara.GetPower() < pw)
+                if (kazara.GetPower() < powerCost)
                 {
-                    wp = kazara.GetPower() / 55.0f;
-                    wp = (int)wp - 1;
-                    pw = 55.0f * wp;
+                    warp = kazara.GetPower() / 55.0f;
+                    warp = (int)warp - 1;
+                    powerCost = 55.0f * warp;
                 }
-                if (wp < 0)
+                if (warp < 0)
                 {
-                    pw = 0;
-                    wp = 0;
+                    powerCost = 0;
+                    warp = 0;
                 }
-                kazara.SubtractPower(pw);
-                kazara.SetWarp(wp);
-                x = math.VectorX(dg, x, wp);
-                z = math.VectorZ(dg, z, wp);
+                kazara.SubtractPower(powerCost);
+                kazara.SetWarp(warp);
+                x = math.VectorX(course, x, warp);
+                z = math.VectorZ(course, z, warp);
                 if (x < 101.0f)
                 {
                     x = 101.0f;
@@ -966,26 +966,26 @@ namespace OBNERIX
 
             if (terix.GetKilled() == false)
             {
-                dg = terix.GetCourse();
-                wp = terix.GetWarp();
-                pw = wp * 55.0f;
+                course = terix.GetCourse();
+                warp = terix.GetWarp();
+                powerCost = warp * 55.0f;
                 x = terix.GetX();
                 z = terix.GetZ();
-                if (terix.GetPower() < pw)
+                if (terix.GetPower() < powerCost)
                 {
-                    wp = terix.GetPower() / 55.0f;
-                    wp = (int)wp - 1;
-                    pw = 55.0f * wp;
+                    warp = terix.GetPower() / 55.0f;
+                    warp = (int)warp - 1;
+                    powerCost = 55.0f * warp;
                 }
-                if (wp < 0)
+                if (warp < 0)
                 {
-                    pw = 0;
-                    wp = 0;
+                    powerCost = 0;
+                    warp = 0;
                 }
-                terix.SubtractPower(pw);
-                terix.SetWarp(wp);
-                x = math.VectorX(dg, x, wp);
-                z = math.VectorZ(dg, z, wp);
+                terix.SubtractPower(powerCost);
+                terix.SetWarp(warp);
+                x = math.VectorX(course, x, warp);
+                z = math.VectorZ(course, z, warp);
                 if (x < 1.0f)
                 {
                     x = 1.0f;
