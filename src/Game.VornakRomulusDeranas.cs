@@ -14,7 +14,7 @@ namespace OBNERIX {
                 float disruptors = 0f;
                 float total = 0f;
                 int photons = 0;
-                int selfIndex = 0x1a;
+                int selfIndex = 26;
                 int shipToAttack = this.SelectEnemyTarget(selfIndex);
                 float wState = 0f;
                 float currentX = this.vornak.GetX();
@@ -26,7 +26,7 @@ namespace OBNERIX {
                 float distance = this.math.Distance(currentX, 0f, currentZ, x, 0f, z);
                 this.audio.SoundPosition(7, targetCourse, bearing, 0f);
                 this.audio.SoundPosition(20, targetCourse, bearing, 0f);
-                this.audio.SoundPosition(0x15, targetCourse, bearing, 0f);
+                this.audio.SoundPosition(21, targetCourse, bearing, 0f);
                 if ((((this.vornak.GetDisruptors() < this.kgnDisruptors) && (this.vornak.GetDisruptorRepairTime() == 0)) && ((this.vornak.GetPower() == this.kgnPower) && (this.vornak.GetPowerRepairTime() == 0))) && (this.vornak.GetShields() == this.kgnShields)) {
                     amount = this.kgnDisruptors - this.vornak.GetDisruptors();
                     this.vornak.SubtractPower(amount);
@@ -107,7 +107,7 @@ namespace OBNERIX {
                             Application.DoEvents();
                         }
                         Thread.Sleep(10);
-                        disruptors = this.math.RandomNumber(0x5dc, (int)this.kgnDisruptors);
+                        disruptors = this.math.RandomNumber(1500, (int)this.kgnDisruptors);
                         this.vornak.SubtractDisruptors(disruptors);
                         this.AttackFederationVessel(shipToAttack, disruptors);
                     }
@@ -118,8 +118,8 @@ namespace OBNERIX {
                         while (this.audio.SpeechPlaying()) {
                             Application.DoEvents();
                         }
-                        this.audio.SoundPlay(0x15, false);
-                        while (this.audio.SoundPlaying(0x15)) {
+                        this.audio.SoundPlay(21, false);
+                        while (this.audio.SoundPlaying(21)) {
                             Application.DoEvents();
                         }
                         photons = this.math.RandomNumber(30, 60);
@@ -137,7 +137,7 @@ namespace OBNERIX {
                             Application.DoEvents();
                         }
                     }
-                    shipToAttack = 0x26;
+                    shipToAttack = 38;
                     x = this.GetXState(shipToAttack);
                     z = this.GetZState(shipToAttack);
                     courseState = this.math.Direction(currentX, currentZ, x, z);
@@ -167,7 +167,7 @@ namespace OBNERIX {
                     }
                     if (((supply2Distance < supply1Distance) && !this.qonos2.GetKilled()) || this.qonos1.GetKilled()) {
                         distance = supply2Distance;
-                        shipToAttack = 0x15;
+                        shipToAttack = 21;
                         courseState = this.math.Direction(currentX, currentZ, supply2X, supply2Z);
                         this.vornak.SetCourse(courseState);
                     }
@@ -186,7 +186,7 @@ namespace OBNERIX {
                         this.qonos1.SubtractPower(disruptors);
                         this.qonos1.SubtractPhotons(photons);
                     }
-                    if ((shipToAttack == 0x15) && (distance < 1f)) {
+                    if ((shipToAttack == 21) && (distance < 1f)) {
                         this.qonos2.SubtractPower(amount);
                         this.qonos2.SubtractPower(disruptors);
                         this.qonos2.SubtractPhotons(photons);
@@ -208,7 +208,7 @@ namespace OBNERIX {
                 float disruptors = 0f;
                 float total = 0f;
                 int photons = 0;
-                int selfIndex = 0x1c;
+                int selfIndex = 28;
                 int shipToAttack = this.SelectEnemyTarget(selfIndex);
                 float currentX = this.romulus1.GetX();
                 float currentZ = this.romulus1.GetZ();
@@ -217,8 +217,8 @@ namespace OBNERIX {
                 float targetCourse = this.GetCourseState(shipToAttack);
                 float bearing = this.math.Direction(x, z, currentX, currentZ);
                 float distance = this.math.Distance(currentX, 0f, currentZ, x, 0f, z);
-                this.audio.SoundPosition(0x16, targetCourse, bearing, 0f);
-                this.audio.SoundPosition(0x17, targetCourse, bearing, 0f);
+                this.audio.SoundPosition(22, targetCourse, bearing, 0f);
+                this.audio.SoundPosition(23, targetCourse, bearing, 0f);
                 if ((((this.romulus1.GetDisruptors() < this.rmnDisruptors) && (this.romulus1.GetDisruptorRepairTime() == 0)) && ((this.romulus1.GetPower() == this.rsbPower) && (this.romulus1.GetPowerRepairTime() == 0))) && (this.romulus1.GetShields() == this.rsbShields)) {
                     amount = this.rmnDisruptors - this.romulus1.GetDisruptors();
                     this.romulus1.SubtractPower(amount);
@@ -258,12 +258,12 @@ namespace OBNERIX {
                         while (this.audio.SpeechPlaying()) {
                             Application.DoEvents();
                         }
-                        this.audio.SoundPlay(0x16, false);
-                        while (this.audio.SoundPlaying(0x16)) {
+                        this.audio.SoundPlay(22, false);
+                        while (this.audio.SoundPlaying(22)) {
                             Application.DoEvents();
                         }
                         Thread.Sleep(10);
-                        disruptors = this.math.RandomNumber(0x7d0, (int)this.rmnDisruptors);
+                        disruptors = this.math.RandomNumber(2000, (int)this.rmnDisruptors);
                         this.romulus1.SubtractDisruptors(disruptors);
                         this.AttackFederationVessel(shipToAttack, disruptors);
                     }
@@ -274,8 +274,8 @@ namespace OBNERIX {
                         while (this.audio.SpeechPlaying()) {
                             Application.DoEvents();
                         }
-                        this.audio.SoundPlay(0x17, false);
-                        while (this.audio.SoundPlaying(0x17)) {
+                        this.audio.SoundPlay(23, false);
+                        while (this.audio.SoundPlaying(23)) {
                             Application.DoEvents();
                         }
                         photons = this.math.RandomNumber(30, 60);
@@ -294,7 +294,7 @@ namespace OBNERIX {
                 float disruptors = 0f;
                 float total = 0f;
                 int photons = 0;
-                int selfIndex = 0x1d;
+                int selfIndex = 29;
                 int shipToAttack = this.SelectEnemyTarget(selfIndex);
                 float currentX = this.romulus2.GetX();
                 float currentZ = this.romulus2.GetZ();
@@ -303,8 +303,8 @@ namespace OBNERIX {
                 float targetCourse = this.GetCourseState(shipToAttack);
                 float bearing = this.math.Direction(x, z, currentX, currentZ);
                 float distance = this.math.Distance(currentX, 0f, currentZ, x, 0f, z);
-                this.audio.SoundPosition(0x16, targetCourse, bearing, 0f);
-                this.audio.SoundPosition(0x17, targetCourse, bearing, 0f);
+                this.audio.SoundPosition(22, targetCourse, bearing, 0f);
+                this.audio.SoundPosition(23, targetCourse, bearing, 0f);
                 if ((((this.romulus2.GetDisruptors() < this.rmnDisruptors) && (this.romulus2.GetDisruptorRepairTime() == 0)) && ((this.romulus2.GetPower() == this.rsbPower) && (this.romulus2.GetPowerRepairTime() == 0))) && (this.romulus2.GetShields() == this.rsbShields)) {
                     amount = this.rmnDisruptors - this.romulus2.GetDisruptors();
                     this.romulus2.SubtractPower(amount);
@@ -344,12 +344,12 @@ namespace OBNERIX {
                         while (this.audio.SpeechPlaying()) {
                             Application.DoEvents();
                         }
-                        this.audio.SoundPlay(0x16, false);
-                        while (this.audio.SoundPlaying(0x16)) {
+                        this.audio.SoundPlay(22, false);
+                        while (this.audio.SoundPlaying(22)) {
                             Application.DoEvents();
                         }
                         Thread.Sleep(10);
-                        disruptors = this.math.RandomNumber(0x7d0, (int)this.rmnDisruptors);
+                        disruptors = this.math.RandomNumber(2000, (int)this.rmnDisruptors);
                         this.romulus2.SubtractDisruptors(disruptors);
                         this.AttackFederationVessel(shipToAttack, disruptors);
                     }
@@ -360,8 +360,8 @@ namespace OBNERIX {
                         while (this.audio.SpeechPlaying()) {
                             Application.DoEvents();
                         }
-                        this.audio.SoundPlay(0x17, false);
-                        while (this.audio.SoundPlaying(0x17)) {
+                        this.audio.SoundPlay(23, false);
+                        while (this.audio.SoundPlaying(23)) {
                             Application.DoEvents();
                         }
                         photons = this.math.RandomNumber(30, 60);
@@ -392,8 +392,8 @@ namespace OBNERIX {
                 float bearing = this.math.Direction(x, z, currentX, currentZ);
                 float distance = this.math.Distance(currentX, 0f, currentZ, x, 0f, z);
                 this.audio.SoundPosition(7, targetCourse, bearing, 0f);
-                this.audio.SoundPosition(0x16, targetCourse, bearing, 0f);
-                this.audio.SoundPosition(0x17, targetCourse, bearing, 0f);
+                this.audio.SoundPosition(22, targetCourse, bearing, 0f);
+                this.audio.SoundPosition(23, targetCourse, bearing, 0f);
                 if ((((this.deranas.GetDisruptors() < this.rmnDisruptors) && (this.deranas.GetDisruptorRepairTime() == 0)) && ((this.deranas.GetPower() == this.rmnPower) && (this.deranas.GetPowerRepairTime() == 0))) && (this.deranas.GetShields() == this.rmnShields)) {
                     amount = this.rmnDisruptors - this.deranas.GetDisruptors();
                     this.deranas.SubtractPower(amount);
@@ -469,12 +469,12 @@ namespace OBNERIX {
                         while (this.audio.SpeechPlaying()) {
                             Application.DoEvents();
                         }
-                        this.audio.SoundPlay(0x16, false);
-                        while (this.audio.SoundPlaying(0x16)) {
+                        this.audio.SoundPlay(22, false);
+                        while (this.audio.SoundPlaying(22)) {
                             Application.DoEvents();
                         }
                         Thread.Sleep(10);
-                        disruptors = this.math.RandomNumber(0x7d0, (int)this.rmnDisruptors);
+                        disruptors = this.math.RandomNumber(2000, (int)this.rmnDisruptors);
                         this.deranas.SubtractDisruptors(disruptors);
                         this.AttackFederationVessel(shipToAttack, disruptors);
                     }
@@ -485,8 +485,8 @@ namespace OBNERIX {
                         while (this.audio.SpeechPlaying()) {
                             Application.DoEvents();
                         }
-                        this.audio.SoundPlay(0x17, false);
-                        while (this.audio.SoundPlaying(0x17)) {
+                        this.audio.SoundPlay(23, false);
+                        while (this.audio.SoundPlaying(23)) {
                             Application.DoEvents();
                         }
                         photons = this.math.RandomNumber(30, 60);
@@ -504,7 +504,7 @@ namespace OBNERIX {
                             Application.DoEvents();
                         }
                     }
-                    shipToAttack = 0x26;
+                    shipToAttack = 38;
                     x = this.GetXState(shipToAttack);
                     z = this.GetZState(shipToAttack);
                     courseState = this.math.Direction(currentX, currentZ, x, z);
@@ -528,13 +528,13 @@ namespace OBNERIX {
                     float supply2Distance = this.math.Distance(currentX, 0f, currentZ, supply2X, 0f, supply2Z);
                     if (((supply1Distance < supply2Distance) && !this.romulus1.GetKilled()) || this.romulus2.GetKilled()) {
                         distance = supply1Distance;
-                        shipToAttack = 0x1c;
+                        shipToAttack = 28;
                         courseState = this.math.Direction(currentX, currentZ, supply1X, supply1Z);
                         this.deranas.SetCourse(courseState);
                     }
                     if (((supply2Distance < supply1Distance) && !this.romulus2.GetKilled()) || this.romulus1.GetKilled()) {
                         distance = supply2Distance;
-                        shipToAttack = 0x1d;
+                        shipToAttack = 29;
                         courseState = this.math.Direction(currentX, currentZ, supply2X, supply2Z);
                         this.deranas.SetCourse(courseState);
                     }
@@ -548,12 +548,12 @@ namespace OBNERIX {
                     amount = this.rmnPower - this.deranas.GetPower();
                     disruptors = this.rmnDisruptors - this.deranas.GetDisruptors();
                     photons = this.rmnPhotons - this.deranas.GetPhotons();
-                    if ((shipToAttack == 0x1c) && (distance < 1f)) {
+                    if ((shipToAttack == 28) && (distance < 1f)) {
                         this.romulus1.SubtractPower(amount);
                         this.romulus1.SubtractPower(disruptors);
                         this.romulus1.SubtractPhotons(photons);
                     }
-                    if ((shipToAttack == 0x1d) && (distance < 1f)) {
+                    if ((shipToAttack == 29) && (distance < 1f)) {
                         this.romulus2.SubtractPower(amount);
                         this.romulus2.SubtractPower(disruptors);
                         this.romulus2.SubtractPhotons(photons);
