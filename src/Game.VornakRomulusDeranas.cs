@@ -9,14 +9,14 @@ namespace OBNERIX {
         public void UpdateVornak() {
             if ((!this.vornak.GetKilled() && (this.starships != 0))) {
                 bool targetVisible = true;
-                float amount = 0f;
+                float transfer = 0f;
                 float courseState = 0f;
                 float disruptors = 0f;
-                float total = 0f;
+                float photonDamage = 0f;
                 int photons = 0;
                 int selfIndex = 26;
                 int shipToAttack = this.SelectEnemyTarget(selfIndex);
-                float wState = 0f;
+                float warp = 0f;
                 float currentX = this.vornak.GetX();
                 float currentZ = this.vornak.GetZ();
                 float x = this.GetXState(shipToAttack);
@@ -28,25 +28,25 @@ namespace OBNERIX {
                 this.audio.SoundPosition(20, targetCourse, bearing, 0f);
                 this.audio.SoundPosition(21, targetCourse, bearing, 0f);
                 if ((((this.vornak.GetDisruptors() < this.kgnDisruptors) && (this.vornak.GetDisruptorRepairTime() == 0)) && ((this.vornak.GetPower() == this.kgnPower) && (this.vornak.GetPowerRepairTime() == 0))) && (this.vornak.GetShields() == this.kgnShields)) {
-                    amount = this.kgnDisruptors - this.vornak.GetDisruptors();
-                    this.vornak.SubtractPower(amount);
-                    this.vornak.AddDisruptors(amount);
+                    transfer = this.kgnDisruptors - this.vornak.GetDisruptors();
+                    this.vornak.SubtractPower(transfer);
+                    this.vornak.AddDisruptors(transfer);
                 }
                 if ((((this.vornak.GetPower() == this.kgnPower) && (this.vornak.GetPowerRepairTime() == 0)) && (this.vornak.GetShields() < this.kgnShields)) && (this.vornak.GetShieldRepairTime() == 0)) {
-                    amount = this.kgnShields - this.vornak.GetShields();
-                    this.vornak.SubtractPower(amount);
-                    this.vornak.AddShields(amount);
+                    transfer = this.kgnShields - this.vornak.GetShields();
+                    this.vornak.SubtractPower(transfer);
+                    this.vornak.AddShields(transfer);
                 }
                 if ((this.vornak.GetCloakRepairTime() == 0) && (this.vornak.GetDisruptorRepairTime() == 0) && (this.vornak.GetLauncherRepairTime() == 0) && (this.vornak.GetPowerRepairTime() == 0) && (this.vornak.GetSensorRepairTime() == 0) && (this.vornak.GetShields() > 2000f) && (this.vornak.GetShieldRepairTime() == 0)) {
                     courseState = this.math.Direction(currentX, currentZ, x, z);
                     this.vornak.SetCourse(courseState);
                     if ((distance > this.shortRange) && (this.vornak.GetWarpRepairTime() == 0)) {
-                        wState = this.kgnWarp;
-                        this.vornak.SetWarp(wState);
+                        warp = this.kgnWarp;
+                        this.vornak.SetWarp(warp);
                     }
                     if ((distance < this.shortRange) && (this.vornak.GetWarpRepairTime() == 0)) {
-                        wState = this.GetWarpState(shipToAttack);
-                        this.vornak.SetWarp(wState);
+                        warp = this.GetWarpState(shipToAttack);
+                        this.vornak.SetWarp(warp);
                     }
                     if ((shipToAttack == 5) && !this.defiant.GetCloak()) {
                         targetVisible = true;
@@ -123,9 +123,9 @@ namespace OBNERIX {
                             Application.DoEvents();
                         }
                         photons = this.math.RandomNumber(30, 60);
-                        total = photons * this.photonYield;
+                        photonDamage = photons * this.photonYield;
                         this.vornak.SubtractPhotons(photons);
-                        this.AttackFederationVessel(shipToAttack, total);
+                        this.AttackFederationVessel(shipToAttack, photonDamage);
                     }
                 }
                 if (((this.vornak.GetPowerRepairTime() == 0) && (this.vornak.GetCloakRepairTime() != 0)) || ((this.vornak.GetPowerRepairTime() == 0) && (this.vornak.GetDisruptorRepairTime() != 0)) || ((this.vornak.GetPowerRepairTime() == 0) && (this.vornak.GetLauncherRepairTime() != 0)) || ((this.vornak.GetPowerRepairTime() == 0) && (this.vornak.GetSensorRepairTime() != 0)) || ((this.vornak.GetPowerRepairTime() == 0) && (this.vornak.GetShields() <= 2000f)) || ((this.vornak.GetPowerRepairTime() == 0) && (this.vornak.GetShieldRepairTime() != 0))) {
@@ -175,24 +175,24 @@ namespace OBNERIX {
                         this.vornak.SetWarp(this.kgnWarp);
                     }
                     if ((distance < this.shortRange) && (distance >= 1f)) {
-                        wState = distance - 0.5f;
-                        this.vornak.SetWarp(wState);
+                        warp = distance - 0.5f;
+                        this.vornak.SetWarp(warp);
                     }
-                    amount = this.kgnPower - this.vornak.GetPower();
+                    transfer = this.kgnPower - this.vornak.GetPower();
                     disruptors = this.kgnDisruptors - this.vornak.GetDisruptors();
                     photons = this.kgnPhotons - this.vornak.GetPhotons();
                     if ((shipToAttack == 20) && (distance < 1f)) {
-                        this.qonos1.SubtractPower(amount);
+                        this.qonos1.SubtractPower(transfer);
                         this.qonos1.SubtractPower(disruptors);
                         this.qonos1.SubtractPhotons(photons);
                     }
                     if ((shipToAttack == 21) && (distance < 1f)) {
-                        this.qonos2.SubtractPower(amount);
+                        this.qonos2.SubtractPower(transfer);
                         this.qonos2.SubtractPower(disruptors);
                         this.qonos2.SubtractPhotons(photons);
                     }
                     if (distance < 1f) {
-                        this.vornak.AddPower(amount);
+                        this.vornak.AddPower(transfer);
                         this.vornak.AddDisruptors(disruptors);
                         this.vornak.AddPhotons(photons);
                         this.vornak.SetWarp(0f);
@@ -204,9 +204,9 @@ namespace OBNERIX {
         public void UpdateRomulus1() {
             if ((!this.romulus1.GetKilled() && (this.starships != 0))) {
                 bool targetVisible = true;
-                float amount = 0f;
+                float transfer = 0f;
                 float disruptors = 0f;
-                float total = 0f;
+                float photonDamage = 0f;
                 int photons = 0;
                 int selfIndex = 28;
                 int shipToAttack = this.SelectEnemyTarget(selfIndex);
@@ -220,14 +220,14 @@ namespace OBNERIX {
                 this.audio.SoundPosition(22, targetCourse, bearing, 0f);
                 this.audio.SoundPosition(23, targetCourse, bearing, 0f);
                 if ((((this.romulus1.GetDisruptors() < this.rmnDisruptors) && (this.romulus1.GetDisruptorRepairTime() == 0)) && ((this.romulus1.GetPower() == this.rsbPower) && (this.romulus1.GetPowerRepairTime() == 0))) && (this.romulus1.GetShields() == this.rsbShields)) {
-                    amount = this.rmnDisruptors - this.romulus1.GetDisruptors();
-                    this.romulus1.SubtractPower(amount);
-                    this.romulus1.AddDisruptors(amount);
+                    transfer = this.rmnDisruptors - this.romulus1.GetDisruptors();
+                    this.romulus1.SubtractPower(transfer);
+                    this.romulus1.AddDisruptors(transfer);
                 }
                 if ((((this.romulus1.GetPower() == this.rsbPower) && (this.romulus1.GetPowerRepairTime() == 0)) && (this.romulus1.GetShields() < this.rsbShields)) && (this.romulus1.GetShieldRepairTime() == 0)) {
-                    amount = this.rsbShields - this.romulus1.GetShields();
-                    this.romulus1.SubtractPower(amount);
-                    this.romulus1.AddShields(amount);
+                    transfer = this.rsbShields - this.romulus1.GetShields();
+                    this.romulus1.SubtractPower(transfer);
+                    this.romulus1.AddShields(transfer);
                 }
                 if ((((this.romulus1.GetDisruptorRepairTime() == 0) && (this.romulus1.GetLauncherRepairTime() == 0)) && (this.romulus1.GetPowerRepairTime() == 0)) && (this.romulus1.GetSensorRepairTime() == 0)) {
                     if ((shipToAttack == 5) && !this.defiant.GetCloak()) {
@@ -279,9 +279,9 @@ namespace OBNERIX {
                             Application.DoEvents();
                         }
                         photons = this.math.RandomNumber(30, 60);
-                        total = photons * this.photonYield;
+                        photonDamage = photons * this.photonYield;
                         this.romulus1.SubtractPhotons(photons);
-                        this.AttackFederationVessel(shipToAttack, total);
+                        this.AttackFederationVessel(shipToAttack, photonDamage);
                     }
                 }
             }
@@ -290,9 +290,9 @@ namespace OBNERIX {
         public void UpdateRomulus2() {
             if ((!this.romulus2.GetKilled() && (this.starships != 0))) {
                 bool targetVisible = true;
-                float amount = 0f;
+                float transfer = 0f;
                 float disruptors = 0f;
-                float total = 0f;
+                float photonDamage = 0f;
                 int photons = 0;
                 int selfIndex = 29;
                 int shipToAttack = this.SelectEnemyTarget(selfIndex);
@@ -306,14 +306,14 @@ namespace OBNERIX {
                 this.audio.SoundPosition(22, targetCourse, bearing, 0f);
                 this.audio.SoundPosition(23, targetCourse, bearing, 0f);
                 if ((((this.romulus2.GetDisruptors() < this.rmnDisruptors) && (this.romulus2.GetDisruptorRepairTime() == 0)) && ((this.romulus2.GetPower() == this.rsbPower) && (this.romulus2.GetPowerRepairTime() == 0))) && (this.romulus2.GetShields() == this.rsbShields)) {
-                    amount = this.rmnDisruptors - this.romulus2.GetDisruptors();
-                    this.romulus2.SubtractPower(amount);
-                    this.romulus2.AddDisruptors(amount);
+                    transfer = this.rmnDisruptors - this.romulus2.GetDisruptors();
+                    this.romulus2.SubtractPower(transfer);
+                    this.romulus2.AddDisruptors(transfer);
                 }
                 if ((((this.romulus2.GetPower() == this.rsbPower) && (this.romulus2.GetPowerRepairTime() == 0)) && (this.romulus2.GetShields() < this.rsbShields)) && (this.romulus2.GetShieldRepairTime() == 0)) {
-                    amount = this.rsbShields - this.romulus2.GetShields();
-                    this.romulus2.SubtractPower(amount);
-                    this.romulus2.AddShields(amount);
+                    transfer = this.rsbShields - this.romulus2.GetShields();
+                    this.romulus2.SubtractPower(transfer);
+                    this.romulus2.AddShields(transfer);
                 }
                 if ((((this.romulus2.GetDisruptorRepairTime() == 0) && (this.romulus2.GetLauncherRepairTime() == 0)) && (this.romulus2.GetPowerRepairTime() == 0)) && (this.romulus2.GetSensorRepairTime() == 0)) {
                     if ((shipToAttack == 5) && !this.defiant.GetCloak()) {
@@ -365,9 +365,9 @@ namespace OBNERIX {
                             Application.DoEvents();
                         }
                         photons = this.math.RandomNumber(30, 60);
-                        total = photons * this.photonYield;
+                        photonDamage = photons * this.photonYield;
                         this.romulus2.SubtractPhotons(photons);
-                        this.AttackFederationVessel(shipToAttack, total);
+                        this.AttackFederationVessel(shipToAttack, photonDamage);
                     }
                 }
             }
@@ -376,14 +376,14 @@ namespace OBNERIX {
         public void UpdateDeranas() {
             if ((!this.deranas.GetKilled() && (this.starships != 0))) {
                 bool targetVisible = true;
-                float amount = 0f;
+                float transfer = 0f;
                 float courseState = 0f;
                 float disruptors = 0f;
-                float total = 0f;
+                float photonDamage = 0f;
                 int photons = 0;
                 int selfIndex = 30;
                 int shipToAttack = this.SelectEnemyTarget(selfIndex);
-                float wState = 0f;
+                float warp = 0f;
                 float currentX = this.deranas.GetX();
                 float currentZ = this.deranas.GetZ();
                 float x = this.GetXState(shipToAttack);
@@ -395,25 +395,25 @@ namespace OBNERIX {
                 this.audio.SoundPosition(22, targetCourse, bearing, 0f);
                 this.audio.SoundPosition(23, targetCourse, bearing, 0f);
                 if ((((this.deranas.GetDisruptors() < this.rmnDisruptors) && (this.deranas.GetDisruptorRepairTime() == 0)) && ((this.deranas.GetPower() == this.rmnPower) && (this.deranas.GetPowerRepairTime() == 0))) && (this.deranas.GetShields() == this.rmnShields)) {
-                    amount = this.rmnDisruptors - this.deranas.GetDisruptors();
-                    this.deranas.SubtractPower(amount);
-                    this.deranas.AddDisruptors(amount);
+                    transfer = this.rmnDisruptors - this.deranas.GetDisruptors();
+                    this.deranas.SubtractPower(transfer);
+                    this.deranas.AddDisruptors(transfer);
                 }
                 if ((((this.deranas.GetPower() == this.rmnPower) && (this.deranas.GetPowerRepairTime() == 0)) && (this.deranas.GetShields() < this.rmnShields)) && (this.deranas.GetShieldRepairTime() == 0)) {
-                    amount = this.rmnShields - this.deranas.GetShields();
-                    this.deranas.SubtractPower(amount);
-                    this.deranas.AddShields(amount);
+                    transfer = this.rmnShields - this.deranas.GetShields();
+                    this.deranas.SubtractPower(transfer);
+                    this.deranas.AddShields(transfer);
                 }
                 if ((this.deranas.GetCloakRepairTime() == 0) && (this.deranas.GetDisruptorRepairTime() == 0) && (this.deranas.GetLauncherRepairTime() == 0) && (this.deranas.GetPowerRepairTime() == 0) && (this.deranas.GetSensorRepairTime() == 0) && (this.deranas.GetShields() > 2000f) && (this.deranas.GetShieldRepairTime() == 0)) {
                     courseState = this.math.Direction(currentX, currentZ, x, z);
                     this.deranas.SetCourse(courseState);
                     if ((distance > this.shortRange) && (this.deranas.GetWarpRepairTime() == 0)) {
-                        wState = this.rmnWarp;
-                        this.deranas.SetWarp(wState);
+                        warp = this.rmnWarp;
+                        this.deranas.SetWarp(warp);
                     }
                     if ((distance < this.shortRange) && (this.deranas.GetWarpRepairTime() == 0)) {
-                        wState = this.GetWarpState(shipToAttack);
-                        this.deranas.SetWarp(wState);
+                        warp = this.GetWarpState(shipToAttack);
+                        this.deranas.SetWarp(warp);
                     }
                     if ((shipToAttack == 5) && !this.defiant.GetCloak()) {
                         targetVisible = true;
@@ -490,9 +490,9 @@ namespace OBNERIX {
                             Application.DoEvents();
                         }
                         photons = this.math.RandomNumber(30, 60);
-                        total = photons * this.photonYield;
+                        photonDamage = photons * this.photonYield;
                         this.deranas.SubtractPhotons(photons);
-                        this.AttackFederationVessel(shipToAttack, total);
+                        this.AttackFederationVessel(shipToAttack, photonDamage);
                     }
                 }
                 if (((this.deranas.GetPowerRepairTime() == 0) && (this.deranas.GetCloakRepairTime() != 0)) || ((this.deranas.GetPowerRepairTime() == 0) && (this.deranas.GetDisruptorRepairTime() != 0)) || ((this.deranas.GetPowerRepairTime() == 0) && (this.deranas.GetLauncherRepairTime() != 0)) || ((this.deranas.GetPowerRepairTime() == 0) && (this.deranas.GetSensorRepairTime() != 0)) || ((this.deranas.GetPowerRepairTime() == 0) && (this.deranas.GetShields() <= 2000f)) || ((this.deranas.GetPowerRepairTime() == 0) && (this.deranas.GetShieldRepairTime() != 0))) {
@@ -542,24 +542,24 @@ namespace OBNERIX {
                         this.deranas.SetWarp(this.rmnWarp);
                     }
                     if ((distance < this.shortRange) && (distance >= 1f)) {
-                        wState = distance - 0.5f;
-                        this.deranas.SetWarp(wState);
+                        warp = distance - 0.5f;
+                        this.deranas.SetWarp(warp);
                     }
-                    amount = this.rmnPower - this.deranas.GetPower();
+                    transfer = this.rmnPower - this.deranas.GetPower();
                     disruptors = this.rmnDisruptors - this.deranas.GetDisruptors();
                     photons = this.rmnPhotons - this.deranas.GetPhotons();
                     if ((shipToAttack == 28) && (distance < 1f)) {
-                        this.romulus1.SubtractPower(amount);
+                        this.romulus1.SubtractPower(transfer);
                         this.romulus1.SubtractPower(disruptors);
                         this.romulus1.SubtractPhotons(photons);
                     }
                     if ((shipToAttack == 29) && (distance < 1f)) {
-                        this.romulus2.SubtractPower(amount);
+                        this.romulus2.SubtractPower(transfer);
                         this.romulus2.SubtractPower(disruptors);
                         this.romulus2.SubtractPhotons(photons);
                     }
                     if (distance < 1f) {
-                        this.deranas.AddPower(amount);
+                        this.deranas.AddPower(transfer);
                         this.deranas.AddDisruptors(disruptors);
                         this.deranas.AddPhotons(photons);
                         this.deranas.SetWarp(0f);
