@@ -12,21 +12,21 @@ namespace OBNERIX
             if (kraxon.GetKilled() == false && starships != 0)
             {
                 bool attack=true; 
-                float power=0, pwrNeeded, disruptors, shields, x, z, xx, zz, cCourse, cTo, cDist; 
+                float power=0, damage, disruptors, shields, shipX, shipZ, targetX, targetZ, targetCourse, cTo, distance; 
                 int photons=0;
                 int from = 14, to;                
                 to = SelectEnemyTarget(from);              
                 float warp=0; 
-                x = kraxon.GetX();
-                z = kraxon.GetZ();
-                xx = GetXState(to);
-                zz = GetZState(to);
-                cCourse = GetCourseState(to);
-                cTo = math.Direction(xx, zz, x, z);
-                cDist = math.Distance(x, 0, z, xx, 0, zz);
+                shipX = kraxon.GetX();
+                shipZ = kraxon.GetZ();
+                targetX = GetXState(to);
+                targetZ = GetZState(to);
+                targetCourse = GetCourseState(to);
+                cTo = math.Direction(targetX, targetZ, shipX, shipZ);
+                distance = math.Distance(shipX, 0, shipZ, targetX, 0, targetZ);
                 // Set sound positioning
-                audio.SoundPosition(5, cCourse, cTo, 0);
-                audio.SoundPosition(6, cCourse, cTo, 0);
+                audio.SoundPosition(5, targetCourse, cTo, 0);
+                audio.SoundPosition(6, targetCourse, cTo, 0);
                 // Re-charge energy weapons
                 if (kraxon.GetDisruptors() < cdnDisruptors && kraxon.GetDisruptorRepairTime() == 0 && kraxon.GetPower() == cdnPower && kraxon.GetPowerRepairTime() == 0 && kraxon.GetShields() == cdnShields)
                 {
@@ -44,14 +44,14 @@ namespace OBNERIX
                 // Attack                
                 if (kraxon.GetDisruptorRepairTime() == 0 && kraxon.GetLauncherRepairTime() == 0 && kraxon.GetPowerRepairTime() == 0 && kraxon.GetSensorRepairTime() == 0 && kraxon.GetShields() > 2000 && kraxon.GetShieldRepairTime() == 0)
                 {
-                    cTo = math.Direction(x, z, xx, zz); 
+                    cTo = math.Direction(shipX, shipZ, targetX, targetZ); 
                     kraxon.SetCourse(cTo); 
-                    if (cDist > shortRange && kraxon.GetWarpRepairTime() == 0)
+                    if (distance > shortRange && kraxon.GetWarpRepairTime() == 0)
                     {
                         warp = cdnWarp; 
                         kraxon.SetWarp(warp);
                     }
-                    if (cDist < shortRange && kraxon.GetWarpRepairTime() == 0)
+                    if (distance < shortRange && kraxon.GetWarpRepairTime() == 0)
                     {
                         warp = GetWarpState(to); 
                         kraxon.SetWarp(warp);
@@ -65,7 +65,7 @@ namespace OBNERIX
                         attack = false;
                     }
                     // Sound the alert
-                    if (attack == true && cDist < shortRange)
+                    if (attack == true && distance < shortRange)
                     {
                         audio.SoundPlay(1, false); 
                         while (audio.SoundPlaying(1) == true) 
@@ -73,7 +73,7 @@ namespace OBNERIX
                             Application.DoEvents(); 
                         }
                     }
-                    if (attack == true && cDist < shortRange)
+                    if (attack == true && distance < shortRange)
                     {
                         SpeakName(from, false);
                         audio.SpeechOpen("System\\Status_Attacking.wav"); 
@@ -85,7 +85,7 @@ namespace OBNERIX
                         SpeakName(to, false);
                     }
                     // Fire disruptors                    
-                    if (attack == true && cDist < shortRange && kraxon.GetDisruptors() == cdnDisruptors && GetKilledState(to) == false)
+                    if (attack == true && distance < shortRange && kraxon.GetDisruptors() == cdnDisruptors && GetKilledState(to) == false)
                     {
                         SpeakName(from, false);
                         audio.SpeechOpen("System\\Firing_Disruptors.wav"); 
@@ -100,12 +100,12 @@ namespace OBNERIX
                             Application.DoEvents(); 
                         }
                         Thread.Sleep(10); 
-                        pwrNeeded = math.RandomNumber(1000, (int)cdnDisruptors); 
-                        kraxon.SubtractDisruptors(pwrNeeded); 
-                        AttackFederationVessel(to, pwrNeeded);
+                        damage = math.RandomNumber(1000, (int)cdnDisruptors); 
+                        kraxon.SubtractDisruptors(damage); 
+                        AttackFederationVessel(to, damage);
                     }
                     // Fire photons                    
-                    if (attack == true && cDist < shortRange && kraxon.GetPhotons() > 60 && GetKilledState(to) == false)
+                    if (attack == true && distance < shortRange && kraxon.GetPhotons() > 60 && GetKilledState(to) == false)
                     {
                         SpeakName(from, false);
                         audio.SpeechOpen("System\\Firing_Photons.wav"); 
@@ -120,15 +120,15 @@ namespace OBNERIX
                             Application.DoEvents(); 
                         }
                         photons = math.RandomNumber(30, 60); 
-                        pwrNeeded = photons * photonYield; 
+                        damage = photons * photonYield; 
                         kraxon.SubtractPhotons(photons); 
-                        AttackFederationVessel(to, pwrNeeded);
+                        AttackFederationVessel(to, damage);
                     }
                 }
                 // Out of warp power / disruptors damaged / launchers damaged / sensors damaged / shields <= 2000
                 if (kraxon.GetPowerRepairTime() == 0 && kraxon.GetDisruptorRepairTime() != 0 || kraxon.GetPowerRepairTime() == 0 && kraxon.GetLauncherRepairTime() != 0 || kraxon.GetPowerRepairTime() == 0 && kraxon.GetSensorRepairTime() != 0 || kraxon.GetPowerRepairTime() == 0 && kraxon.GetShields() <= 2000 || kraxon.GetPowerRepairTime() == 0 && kraxon.GetShieldRepairTime() != 0)
                 {
-                    if (cDist < shortRange)
+                    if (distance < shortRange)
                     {
                         SpeakName(from, false);
                         audio.SpeechOpen("System\\Status_Retreating.wav"); 
@@ -139,9 +139,9 @@ namespace OBNERIX
                         }
                     }
                     to = 38; 
-                    xx = GetXState(to); 
-                    zz = GetZState(to); 
-                    cTo = math.Direction(x, z, xx, zz); 
+                    targetX = GetXState(to); 
+                    targetZ = GetZState(to); 
+                    cTo = math.Direction(shipX, shipZ, targetX, targetZ); 
                     kraxon.SetCourse(cTo);
                     if (kraxon.GetPowerRepairTime() == 0 && kraxon.GetWarpRepairTime() != 0)
                     {
@@ -156,51 +156,51 @@ namespace OBNERIX
                 // Re-charge photons conserving energy                
                 if (kraxon.GetPhotons() < 60 && cardassia1.GetKilled() == false || kraxon.GetPhotons() < 60 && cardassia2.GetKilled() == false) // If photons < 60 and ship not killed                
                 {
-                    float cx = cardassia1.GetX();
-                    float cz = cardassia1.GetZ();
-                    float cxx = cardassia2.GetX();
-                    float czz = cardassia2.GetZ();
-                    float cardassia1Dist = math.Distance(x, 0, z, cx, 0, cz);
-                    float cardassia2Dist = math.Distance(x, 0, z, cxx, 0, czz);
+                    float cardassia1X = cardassia1.GetX();
+                    float cardassia1Z = cardassia1.GetZ();
+                    float cardassia2X = cardassia2.GetX();
+                    float cardassia2Z = cardassia2.GetZ();
+                    float cardassia1Dist = math.Distance(shipX, 0, shipZ, cardassia1X, 0, cardassia1Z);
+                    float cardassia2Dist = math.Distance(shipX, 0, shipZ, cardassia2X, 0, cardassia2Z);
                     if (cardassia1Dist < cardassia2Dist && cardassia1.GetKilled() == false || cardassia2.GetKilled() == true)
                     {
-                        cDist = cardassia1Dist; 
+                        distance = cardassia1Dist; 
                         to = 12; 
-                        cTo = math.Direction(x, z, cx, cz); 
+                        cTo = math.Direction(shipX, shipZ, cardassia1X, cardassia1Z); 
                         kraxon.SetCourse(cTo);
                     }
                     if (cardassia2Dist < cardassia1Dist && cardassia2.GetKilled() == false || cardassia1.GetKilled() == true)
                     {
-                        cDist = cardassia2Dist; 
+                        distance = cardassia2Dist; 
                         to = 13; 
-                        cTo = math.Direction(x, z, cxx, czz); 
+                        cTo = math.Direction(shipX, shipZ, cardassia2X, cardassia2Z); 
                         kraxon.SetCourse(cTo);
                     }
-                    if (cDist > shortRange && kraxon.GetPowerRepairTime() == 0 && kraxon.GetWarpRepairTime() == 0)
+                    if (distance > shortRange && kraxon.GetPowerRepairTime() == 0 && kraxon.GetWarpRepairTime() == 0)
                     {
                         kraxon.SetWarp(cdnWarp);
                     }
-                    if (cDist < shortRange && cDist >= 1)
+                    if (distance < shortRange && distance >= 1)
                     {
-                        warp = cDist - (float)0.5; 
+                        warp = distance - 0.5f; 
                         kraxon.SetWarp(warp);
                     }
                     power = cdnPower - kraxon.GetPower(); 
                     disruptors = cdnDisruptors - kraxon.GetDisruptors(); 
                     photons = cdnPhotons - kraxon.GetPhotons();
-                    if (to == 12 && cDist < 1)
+                    if (to == 12 && distance < 1)
                     {
                         cardassia1.SubtractPower(power);
                         cardassia1.SubtractPower(disruptors);
                         cardassia1.SubtractPhotons(photons);
                     }
-                    if (to == 13 && cDist < 1)
+                    if (to == 13 && distance < 1)
                     {
                         cardassia2.SubtractPower(power);
                         cardassia2.SubtractPower(disruptors);
                         cardassia2.SubtractPhotons(photons);
                     }
-                    if (cDist < 1)
+                    if (distance < 1)
                     {
                         kraxon.AddPower(power); 
                         kraxon.AddDisruptors(disruptors); 
@@ -218,21 +218,21 @@ namespace OBNERIX
             if (prakesh.GetKilled() == false && starships != 0)
             {
                 bool attack = true;
-                float power = 0, pwrNeeded, disruptors, shields, x, z, xx, zz, cCourse, cTo, cDist;
+                float power = 0, damage, disruptors, shields, shipX, shipZ, targetX, targetZ, targetCourse, cTo, distance;
                 int photons = 0;
                 int from = 15, to;
                 to = SelectEnemyTarget(from);
                 float warp = 0;
-                x = prakesh.GetX();
-                z = prakesh.GetZ();
-                xx = GetXState(to);
-                zz = GetZState(to);
-                cCourse = GetCourseState(to);
-                cTo = math.Direction(xx, zz, x, z);
-                cDist = math.Distance(x, 0, z, xx, 0, zz);
+                shipX = prakesh.GetX();
+                shipZ = prakesh.GetZ();
+                targetX = GetXState(to);
+                targetZ = GetZState(to);
+                targetCourse = GetCourseState(to);
+                cTo = math.Direction(targetX, targetZ, shipX, shipZ);
+                distance = math.Distance(shipX, 0, shipZ, targetX, 0, targetZ);
                 // Set sound positioning
-                audio.SoundPosition(5, cCourse, cTo, 0);
-                audio.SoundPosition(6, cCourse, cTo, 0);
+                audio.SoundPosition(5, targetCourse, cTo, 0);
+                audio.SoundPosition(6, targetCourse, cTo, 0);
                 // Re-charge energy weapons
                 if (prakesh.GetDisruptors() < cdnDisruptors && prakesh.GetDisruptorRepairTime() == 0 && prakesh.GetPower() == cdnPower && prakesh.GetPowerRepairTime() == 0 && prakesh.GetShields() == cdnShields)
                 {
@@ -250,14 +250,14 @@ namespace OBNERIX
                 // Attack
                 if (prakesh.GetDisruptorRepairTime() == 0 && prakesh.GetLauncherRepairTime() == 0 && prakesh.GetPowerRepairTime() == 0 && prakesh.GetSensorRepairTime() == 0 && prakesh.GetShields() > 2000 && prakesh.GetShieldRepairTime() == 0)
                 {
-                    cTo = math.Direction(x, z, xx, zz);
+                    cTo = math.Direction(shipX, shipZ, targetX, targetZ);
                     prakesh.SetCourse(cTo);
-                    if (cDist > shortRange && prakesh.GetWarpRepairTime() == 0)
+                    if (distance > shortRange && prakesh.GetWarpRepairTime() == 0)
                     {
                         warp = cdnWarp;
                         prakesh.SetWarp(warp);
                     }
-                    if (cDist < shortRange && prakesh.GetWarpRepairTime() == 0)
+                    if (distance < shortRange && prakesh.GetWarpRepairTime() == 0)
                     {
                         warp = GetWarpState(to);
                         prakesh.SetWarp(warp);
@@ -271,7 +271,7 @@ namespace OBNERIX
                         attack = false;
                     }
                     // Sound the alert
-                    if (attack == true && cDist < shortRange)
+                    if (attack == true && distance < shortRange)
                     {
                         audio.SoundPlay(1, false);
                         while (audio.SoundPlaying(1) == true)
@@ -279,7 +279,7 @@ namespace OBNERIX
                             Application.DoEvents();
                         }
                     }
-                    if (attack == true && cDist < shortRange)
+                    if (attack == true && distance < shortRange)
                     {
                         SpeakName(from, false);
                         audio.SpeechOpen("System\\Status_Attacking.wav");
@@ -291,7 +291,7 @@ namespace OBNERIX
                         SpeakName(to, false);
                     }
                     // Fire disruptors
-                    if (attack == true && cDist < shortRange && prakesh.GetDisruptors() == cdnDisruptors && GetKilledState(to) == false)
+                    if (attack == true && distance < shortRange && prakesh.GetDisruptors() == cdnDisruptors && GetKilledState(to) == false)
                     {
                         SpeakName(from, false);
                         audio.SpeechOpen("System\\Firing_Disruptors.wav");
@@ -306,12 +306,12 @@ namespace OBNERIX
                             Application.DoEvents();
                         }
                         Thread.Sleep(10);
-                        pwrNeeded = math.RandomNumber(1000, (int)cdnDisruptors);
-                        prakesh.SubtractDisruptors(pwrNeeded);
-                        AttackFederationVessel(to, pwrNeeded);
+                        damage = math.RandomNumber(1000, (int)cdnDisruptors);
+                        prakesh.SubtractDisruptors(damage);
+                        AttackFederationVessel(to, damage);
                     }
                     // Fire photons
-                    if (attack == true && cDist < shortRange && prakesh.GetPhotons() > 60 && GetKilledState(to) == false)
+                    if (attack == true && distance < shortRange && prakesh.GetPhotons() > 60 && GetKilledState(to) == false)
                     {
                         SpeakName(from, false);
                         audio.SpeechOpen("System\\Firing_Photons.wav");
@@ -326,15 +326,15 @@ namespace OBNERIX
                             Application.DoEvents();
                         }
                         photons = math.RandomNumber(30, 60);
-                        pwrNeeded = photons * photonYield;
+                        damage = photons * photonYield;
                         prakesh.SubtractPhotons(photons);
-                        AttackFederationVessel(to, pwrNeeded);
+                        AttackFederationVessel(to, damage);
                     }
                 }
                 // Out of warp power / disruptors damaged / launchers damaged / sensors damaged / shields <= 2000
                 if (prakesh.GetPowerRepairTime() == 0 && prakesh.GetDisruptorRepairTime() != 0 || prakesh.GetPowerRepairTime() == 0 && prakesh.GetLauncherRepairTime() != 0 || prakesh.GetPowerRepairTime() == 0 && prakesh.GetSensorRepairTime() != 0 || prakesh.GetPowerRepairTime() == 0 && prakesh.GetShields() <= 2000 || prakesh.GetPowerRepairTime() == 0 && prakesh.GetShieldRepairTime() != 0)
                 {
-                    if (cDist < shortRange)
+                    if (distance < shortRange)
                     {
                         SpeakName(from, false);
                         audio.SpeechOpen("System\\Status_Retreating.wav");
@@ -345,9 +345,9 @@ namespace OBNERIX
                         }
                     }
                     to = 38;
-                    xx = GetXState(to);
-                    zz = GetZState(to);
-                    cTo = math.Direction(x, z, xx, zz);
+                    targetX = GetXState(to);
+                    targetZ = GetZState(to);
+                    cTo = math.Direction(shipX, shipZ, targetX, targetZ);
                     prakesh.SetCourse(cTo);
                     if (prakesh.GetPowerRepairTime() == 0 && prakesh.GetWarpRepairTime() != 0)
                     {
@@ -361,51 +361,51 @@ namespace OBNERIX
                 // Re-charge photons conserving energy
                 if (prakesh.GetPhotons() < 60 && cardassia1.GetKilled() == false || prakesh.GetPhotons() < 60 && cardassia2.GetKilled() == false) // If photons < 60 and ship not killed                
                 {
-                    float cx = cardassia1.GetX();
-                    float cz = cardassia1.GetZ();
-                    float cxx = cardassia2.GetX();
-                    float czz = cardassia2.GetZ();
-                    float cardassia1Dist = math.Distance(x, 0, z, cx, 0, cz);
-                    float cardassia2Dist = math.Distance(x, 0, z, cxx, 0, czz);
+                    float cardassia1X = cardassia1.GetX();
+                    float cardassia1Z = cardassia1.GetZ();
+                    float cardassia2X = cardassia2.GetX();
+                    float cardassia2Z = cardassia2.GetZ();
+                    float cardassia1Dist = math.Distance(shipX, 0, shipZ, cardassia1X, 0, cardassia1Z);
+                    float cardassia2Dist = math.Distance(shipX, 0, shipZ, cardassia2X, 0, cardassia2Z);
                     if (cardassia1Dist < cardassia2Dist && cardassia1.GetKilled() == false || cardassia2.GetKilled() == true)
                     {
-                        cDist = cardassia1Dist;
+                        distance = cardassia1Dist;
                         to = 12;
-                        cTo = math.Direction(x, z, cx, cz);
+                        cTo = math.Direction(shipX, shipZ, cardassia1X, cardassia1Z);
                         prakesh.SetCourse(cTo);
                     }
                     if (cardassia2Dist < cardassia1Dist && cardassia2.GetKilled() == false || cardassia1.GetKilled() == true)
                     {
-                        cDist = cardassia2Dist;
+                        distance = cardassia2Dist;
                         to = 13;
-                        cTo = math.Direction(x, z, cxx, czz);
+                        cTo = math.Direction(shipX, shipZ, cardassia2X, cardassia2Z);
                         prakesh.SetCourse(cTo);
                     }
-                    if (cDist > shortRange && prakesh.GetPowerRepairTime() == 0 && prakesh.GetWarpRepairTime() == 0)
+                    if (distance > shortRange && prakesh.GetPowerRepairTime() == 0 && prakesh.GetWarpRepairTime() == 0)
                     {
                         prakesh.SetWarp(cdnWarp);
                     }
-                    if (cDist < shortRange && cDist >= 1)
+                    if (distance < shortRange && distance >= 1)
                     {
-                        warp = cDist - (float)0.5;
+                        warp = distance - 0.5f;
                         prakesh.SetWarp(warp);
                     }
                     power = cdnPower - prakesh.GetPower();
                     disruptors = cdnDisruptors - prakesh.GetDisruptors();
                     photons = cdnPhotons - prakesh.GetPhotons();
-                    if (to == 12 && cDist < 1)
+                    if (to == 12 && distance < 1)
                     {
                         cardassia1.SubtractPower(power);
                         cardassia1.SubtractPower(disruptors);
                         cardassia1.SubtractPhotons(photons);
                     }
-                    if (to == 13 && cDist < 1)
+                    if (to == 13 && distance < 1)
                     {
                         cardassia2.SubtractPower(power);
                         cardassia2.SubtractPower(disruptors);
                         cardassia2.SubtractPhotons(photons);
                     }
-                    if (cDist < 1)
+                    if (distance < 1)
                     {
                         prakesh.AddPower(power);
                         prakesh.AddDisruptors(disruptors);
@@ -423,21 +423,21 @@ namespace OBNERIX
             if (ravinok.GetKilled() == false && starships != 0)
             {
                 bool attack = true;
-                float power = 0, pwrNeeded, disruptors, shields, x, z, xx, zz, cCourse, cTo, cDist;
+                float power = 0, damage, disruptors, shields, shipX, shipZ, targetX, targetZ, targetCourse, cTo, distance;
                 int photons = 0;
                 int from = 16, to;
                 to = SelectEnemyTarget(from);
                 float warp = 0;
-                x = ravinok.GetX();
-                z = ravinok.GetZ();
-                xx = GetXState(to);
-                zz = GetZState(to);
-                cCourse = GetCourseState(to);
-                cTo = math.Direction(xx, zz, x, z);
-                cDist = math.Distance(x, 0, z, xx, 0, zz);
+                shipX = ravinok.GetX();
+                shipZ = ravinok.GetZ();
+                targetX = GetXState(to);
+                targetZ = GetZState(to);
+                targetCourse = GetCourseState(to);
+                cTo = math.Direction(targetX, targetZ, shipX, shipZ);
+                distance = math.Distance(shipX, 0, shipZ, targetX, 0, targetZ);
                 // Set sound positioning
-                audio.SoundPosition(5, cCourse, cTo, 0);
-                audio.SoundPosition(6, cCourse, cTo, 0);
+                audio.SoundPosition(5, targetCourse, cTo, 0);
+                audio.SoundPosition(6, targetCourse, cTo, 0);
                 // Re-charge energy weapons
                 if (ravinok.GetDisruptors() < cdnDisruptors && ravinok.GetDisruptorRepairTime() == 0 && ravinok.GetPower() == cdnPower && ravinok.GetPowerRepairTime() == 0 && ravinok.GetShields() == cdnShields)
                 {
@@ -455,14 +455,14 @@ namespace OBNERIX
                 // Attack
                 if (ravinok.GetDisruptorRepairTime() == 0 && ravinok.GetLauncherRepairTime() == 0 && ravinok.GetPowerRepairTime() == 0 && ravinok.GetSensorRepairTime() == 0 && ravinok.GetShields() > 2000 && ravinok.GetShieldRepairTime() == 0)
                 {
-                    cTo = math.Direction(x, z, xx, zz);
+                    cTo = math.Direction(shipX, shipZ, targetX, targetZ);
                     ravinok.SetCourse(cTo);
-                    if (cDist > shortRange && ravinok.GetWarpRepairTime() == 0)
+                    if (distance > shortRange && ravinok.GetWarpRepairTime() == 0)
                     {
                         warp = cdnWarp;
                         ravinok.SetWarp(warp);
                     }
-                    if (cDist < shortRange && ravinok.GetWarpRepairTime() == 0)
+                    if (distance < shortRange && ravinok.GetWarpRepairTime() == 0)
                     {
                         warp = GetWarpState(to);
                         ravinok.SetWarp(warp);
@@ -476,7 +476,7 @@ namespace OBNERIX
                         attack = false;
                     }
                     // Sound the alert
-                    if (attack == true && cDist < shortRange)
+                    if (attack == true && distance < shortRange)
                     {
                         audio.SoundPlay(1, false);
                         while (audio.SoundPlaying(1) == true)
@@ -484,7 +484,7 @@ namespace OBNERIX
                             Application.DoEvents();
                         }
                     }
-                    if (attack == true && cDist < shortRange)
+                    if (attack == true && distance < shortRange)
                     {
                         SpeakName(from, false);
                         audio.SpeechOpen("System\\Status_Attacking.wav");
@@ -496,7 +496,7 @@ namespace OBNERIX
                         SpeakName(to, false);
                     }
                     // Fire disruptors
-                    if (attack == true && cDist < shortRange && ravinok.GetDisruptors() == cdnDisruptors && GetKilledState(to) == false)
+                    if (attack == true && distance < shortRange && ravinok.GetDisruptors() == cdnDisruptors && GetKilledState(to) == false)
                     {
                         SpeakName(from, false);
                         audio.SpeechOpen("System\\Firing_Disruptors.wav");
@@ -511,12 +511,12 @@ namespace OBNERIX
                             Application.DoEvents();
                         }
                         Thread.Sleep(10);
-                        pwrNeeded = math.RandomNumber(1000, (int)cdnDisruptors);
-                        ravinok.SubtractDisruptors(pwrNeeded);
-                        AttackFederationVessel(to, pwrNeeded);
+                        damage = math.RandomNumber(1000, (int)cdnDisruptors);
+                        ravinok.SubtractDisruptors(damage);
+                        AttackFederationVessel(to, damage);
                     }
                     // Fire photons
-                    if (attack == true && cDist < shortRange && ravinok.GetPhotons() > 60 && GetKilledState(to) == false)
+                    if (attack == true && distance < shortRange && ravinok.GetPhotons() > 60 && GetKilledState(to) == false)
                     {
                         SpeakName(from, false);
                         audio.SpeechOpen("System\\Firing_Photons.wav");
@@ -531,15 +531,15 @@ namespace OBNERIX
                             Application.DoEvents();
                         }
                         photons = math.RandomNumber(30, 60);
-                        pwrNeeded = photons * photonYield;
+                        damage = photons * photonYield;
                         ravinok.SubtractPhotons(photons);
-                        AttackFederationVessel(to, pwrNeeded);
+                        AttackFederationVessel(to, damage);
                     }
                 }
                 // Out of warp power / disruptors damaged / launchers damaged / sensors damaged / shields <= 2000
                 if (ravinok.GetPowerRepairTime() == 0 && ravinok.GetDisruptorRepairTime() != 0 || ravinok.GetPowerRepairTime() == 0 && ravinok.GetLauncherRepairTime() != 0 || ravinok.GetPowerRepairTime() == 0 && ravinok.GetSensorRepairTime() != 0 || ravinok.GetPowerRepairTime() == 0 && ravinok.GetShields() <= 2000 || ravinok.GetPowerRepairTime() == 0 && ravinok.GetShieldRepairTime() != 0)
                 {
-                    if (cDist < shortRange)
+                    if (distance < shortRange)
                     {
                         SpeakName(from, false);
                         audio.SpeechOpen("System\\Status_Retreating.wav");
@@ -550,9 +550,9 @@ namespace OBNERIX
                         }
                     }
                     to = 38;
-                    xx = GetXState(to);
-                    zz = GetZState(to);
-                    cTo = math.Direction(x, z, xx, zz);
+                    targetX = GetXState(to);
+                    targetZ = GetZState(to);
+                    cTo = math.Direction(shipX, shipZ, targetX, targetZ);
                     ravinok.SetCourse(cTo);
                     if (ravinok.GetPowerRepairTime() == 0 && ravinok.GetWarpRepairTime() != 0)
                     {
@@ -566,51 +566,51 @@ namespace OBNERIX
                 // Re-charge photons conserving energy
                 if (ravinok.GetPhotons() < 60 && cardassia1.GetKilled() == false || ravinok.GetPhotons() < 60 && cardassia2.GetKilled() == false) // If photons < 60 and ship not killed                
                 {
-                    float cx = cardassia1.GetX();
-                    float cz = cardassia1.GetZ();
-                    float cxx = cardassia2.GetX();
-                    float czz = cardassia2.GetZ();
-                    float cardassia1Dist = math.Distance(x, 0, z, cx, 0, cz);
-                    float cardassia2Dist = math.Distance(x, 0, z, cxx, 0, czz);
+                    float cardassia1X = cardassia1.GetX();
+                    float cardassia1Z = cardassia1.GetZ();
+                    float cardassia2X = cardassia2.GetX();
+                    float cardassia2Z = cardassia2.GetZ();
+                    float cardassia1Dist = math.Distance(shipX, 0, shipZ, cardassia1X, 0, cardassia1Z);
+                    float cardassia2Dist = math.Distance(shipX, 0, shipZ, cardassia2X, 0, cardassia2Z);
                     if (cardassia1Dist < cardassia2Dist && cardassia1.GetKilled() == false || cardassia2.GetKilled() == true)
                     {
-                        cDist = cardassia1Dist;
+                        distance = cardassia1Dist;
                         to = 12;
-                        cTo = math.Direction(x, z, cx, cz);
+                        cTo = math.Direction(shipX, shipZ, cardassia1X, cardassia1Z);
                         ravinok.SetCourse(cTo);
                     }
                     if (cardassia2Dist < cardassia1Dist && cardassia2.GetKilled() == false || cardassia1.GetKilled() == true)
                     {
-                        cDist = cardassia2Dist;
+                        distance = cardassia2Dist;
                         to = 13;
-                        cTo = math.Direction(x, z, cxx, czz);
+                        cTo = math.Direction(shipX, shipZ, cardassia2X, cardassia2Z);
                         ravinok.SetCourse(cTo);
                     }
-                    if (cDist > shortRange && ravinok.GetPowerRepairTime() == 0 && ravinok.GetWarpRepairTime() == 0)
+                    if (distance > shortRange && ravinok.GetPowerRepairTime() == 0 && ravinok.GetWarpRepairTime() == 0)
                     {
                         ravinok.SetWarp(cdnWarp);
                     }
-                    if (cDist < shortRange && cDist >= 1)
+                    if (distance < shortRange && distance >= 1)
                     {
-                        warp = cDist - (float)0.5;
+                        warp = distance - 0.5f;
                         ravinok.SetWarp(warp);
                     }
                     power = cdnPower - ravinok.GetPower();
                     disruptors = cdnDisruptors - ravinok.GetDisruptors();
                     photons = cdnPhotons - ravinok.GetPhotons();
-                    if (to == 12 && cDist < 1)
+                    if (to == 12 && distance < 1)
                     {
                         cardassia1.SubtractPower(power);
                         cardassia1.SubtractPower(disruptors);
                         cardassia1.SubtractPhotons(photons);
                     }
-                    if (to == 13 && cDist < 1)
+                    if (to == 13 && distance < 1)
                     {
                         cardassia2.SubtractPower(power);
                         cardassia2.SubtractPower(disruptors);
                         cardassia2.SubtractPhotons(photons);
                     }
-                    if (cDist < 1)
+                    if (distance < 1)
                     {
                         ravinok.AddPower(power);
                         ravinok.AddDisruptors(disruptors);
@@ -628,21 +628,21 @@ namespace OBNERIX
             if (reklar.GetKilled() == false && starships != 0)
             {
                 bool attack = true;
-                float power = 0, pwrNeeded, disruptors, shields, x, z, xx, zz, cCourse, cTo, cDist;
+                float power = 0, damage, disruptors, shields, shipX, shipZ, targetX, targetZ, targetCourse, cTo, distance;
                 int photons = 0;
                 int from = 17, to;
                 to = SelectEnemyTarget(from);
                 float warp = 0;
-                x = reklar.GetX();
-                z = reklar.GetZ();
-                xx = GetXState(to);
-                zz = GetZState(to);
-                cCourse = GetCourseState(to);
-                cTo = math.Direction(xx, zz, x, z);
-                cDist = math.Distance(x, 0, z, xx, 0, zz);
+                shipX = reklar.GetX();
+                shipZ = reklar.GetZ();
+                targetX = GetXState(to);
+                targetZ = GetZState(to);
+                targetCourse = GetCourseState(to);
+                cTo = math.Direction(targetX, targetZ, shipX, shipZ);
+                distance = math.Distance(shipX, 0, shipZ, targetX, 0, targetZ);
                 // Set sound positioning
-                audio.SoundPosition(5, cCourse, cTo, 0);
-                audio.SoundPosition(6, cCourse, cTo, 0);
+                audio.SoundPosition(5, targetCourse, cTo, 0);
+                audio.SoundPosition(6, targetCourse, cTo, 0);
                 // Re-charge energy weapons
                 if (reklar.GetDisruptors() < cdnDisruptors && reklar.GetDisruptorRepairTime() == 0 && reklar.GetPower() == cdnPower && reklar.GetPowerRepairTime() == 0 && reklar.GetShields() == cdnShields)
                 {
@@ -660,14 +660,14 @@ namespace OBNERIX
                 // Attack
                 if (reklar.GetDisruptorRepairTime() == 0 && reklar.GetLauncherRepairTime() == 0 && reklar.GetPowerRepairTime() == 0 && reklar.GetSensorRepairTime() == 0 && reklar.GetShields() > 2000 && reklar.GetShieldRepairTime() == 0)
                 {
-                    cTo = math.Direction(x, z, xx, zz);
+                    cTo = math.Direction(shipX, shipZ, targetX, targetZ);
                     reklar.SetCourse(cTo);
-                    if (cDist > shortRange && reklar.GetWarpRepairTime() == 0)
+                    if (distance > shortRange && reklar.GetWarpRepairTime() == 0)
                     {
                         warp = cdnWarp;
                         reklar.SetWarp(warp);
                     }
-                    if (cDist < shortRange && reklar.GetWarpRepairTime() == 0)
+                    if (distance < shortRange && reklar.GetWarpRepairTime() == 0)
                     {
                         warp = GetWarpState(to);
                         reklar.SetWarp(warp);
@@ -681,7 +681,7 @@ namespace OBNERIX
                         attack = false;
                     }
                     // Sound the alert
-                    if (attack == true && cDist < shortRange)
+                    if (attack == true && distance < shortRange)
                     {
                         audio.SoundPlay(1, false);
                         while (audio.SoundPlaying(1) == true)
@@ -689,7 +689,7 @@ namespace OBNERIX
                             Application.DoEvents();
                         }
                     }
-                    if (attack == true && cDist < shortRange)
+                    if (attack == true && distance < shortRange)
                     {
                         SpeakName(from, false);
                         audio.SpeechOpen("System\\Status_Attacking.wav");
@@ -701,7 +701,7 @@ namespace OBNERIX
                         SpeakName(to, false);
                     }
                     // Fire disruptors
-                    if (attack == true && cDist < shortRange && reklar.GetDisruptors() == cdnDisruptors && GetKilledState(to) == false)
+                    if (attack == true && distance < shortRange && reklar.GetDisruptors() == cdnDisruptors && GetKilledState(to) == false)
                     {
                         SpeakName(from, false);
                         audio.SpeechOpen("System\\Firing_Disruptors.wav");
@@ -716,12 +716,12 @@ namespace OBNERIX
                             Application.DoEvents();
                         }
                         Thread.Sleep(10);
-                        pwrNeeded = math.RandomNumber(1000, (int)cdnDisruptors);
-                        reklar.SubtractDisruptors(pwrNeeded);
-                        AttackFederationVessel(to, pwrNeeded);
+                        damage = math.RandomNumber(1000, (int)cdnDisruptors);
+                        reklar.SubtractDisruptors(damage);
+                        AttackFederationVessel(to, damage);
                     }
                     // Fire photons
-                    if (attack == true && cDist < shortRange && reklar.GetPhotons() > 60 && GetKilledState(to) == false)
+                    if (attack == true && distance < shortRange && reklar.GetPhotons() > 60 && GetKilledState(to) == false)
                     {
                         SpeakName(from, false);
                         audio.SpeechOpen("System\\Firing_Photons.wav");
@@ -736,15 +736,15 @@ namespace OBNERIX
                             Application.DoEvents();
                         }
                         photons = math.RandomNumber(30, 60);
-                        pwrNeeded = photons * photonYield;
+                        damage = photons * photonYield;
                         reklar.SubtractPhotons(photons);
-                        AttackFederationVessel(to, pwrNeeded);
+                        AttackFederationVessel(to, damage);
                     }
                 }
                 // Out of warp power / disruptors damaged / launchers damaged / sensors damaged / shields <= 2000
                 if (reklar.GetPowerRepairTime() == 0 && reklar.GetDisruptorRepairTime() != 0 || reklar.GetPowerRepairTime() == 0 && reklar.GetLauncherRepairTime() != 0 || reklar.GetPowerRepairTime() == 0 && reklar.GetSensorRepairTime() != 0 || reklar.GetPowerRepairTime() == 0 && reklar.GetShields() <= 2000 || reklar.GetPowerRepairTime() == 0 && reklar.GetShieldRepairTime() != 0)
                 {
-                    if (cDist < shortRange)
+                    if (distance < shortRange)
                     {
                         SpeakName(from, false);
                         audio.SpeechOpen("System\\Status_Retreating.wav");
@@ -755,9 +755,9 @@ namespace OBNERIX
                         }
                     }
                     to = 38;
-                    xx = GetXState(to);
-                    zz = GetZState(to);
-                    cTo = math.Direction(x, z, xx, zz);
+                    targetX = GetXState(to);
+                    targetZ = GetZState(to);
+                    cTo = math.Direction(shipX, shipZ, targetX, targetZ);
                     reklar.SetCourse(cTo);
                     if (reklar.GetPowerRepairTime() == 0 && reklar.GetWarpRepairTime() != 0)
                     {
@@ -771,51 +771,51 @@ namespace OBNERIX
                 // Re-charge photons conserving energy
                 if (reklar.GetPhotons() < 60 && cardassia1.GetKilled() == false || reklar.GetPhotons() < 60 && cardassia2.GetKilled() == false) // If photons < 60 and ship not killed                
                 {
-                    float cx = cardassia1.GetX();
-                    float cz = cardassia1.GetZ();
-                    float cxx = cardassia2.GetX();
-                    float czz = cardassia2.GetZ();
-                    float cardassia1Dist = math.Distance(x, 0, z, cx, 0, cz);
-                    float cardassia2Dist = math.Distance(x, 0, z, cxx, 0, czz);
+                    float cardassia1X = cardassia1.GetX();
+                    float cardassia1Z = cardassia1.GetZ();
+                    float cardassia2X = cardassia2.GetX();
+                    float cardassia2Z = cardassia2.GetZ();
+                    float cardassia1Dist = math.Distance(shipX, 0, shipZ, cardassia1X, 0, cardassia1Z);
+                    float cardassia2Dist = math.Distance(shipX, 0, shipZ, cardassia2X, 0, cardassia2Z);
                     if (cardassia1Dist < cardassia2Dist && cardassia1.GetKilled() == false || cardassia2.GetKilled() == true)
                     {
-                        cDist = cardassia1Dist;
+                        distance = cardassia1Dist;
                         to = 12;
-                        cTo = math.Direction(x, z, cx, cz);
+                        cTo = math.Direction(shipX, shipZ, cardassia1X, cardassia1Z);
                         reklar.SetCourse(cTo);
                     }
                     if (cardassia2Dist < cardassia1Dist && cardassia2.GetKilled() == false || cardassia1.GetKilled() == true)
                     {
-                        cDist = cardassia2Dist;
+                        distance = cardassia2Dist;
                         to = 13;
-                        cTo = math.Direction(x, z, cxx, czz);
+                        cTo = math.Direction(shipX, shipZ, cardassia2X, cardassia2Z);
                         reklar.SetCourse(cTo);
                     }
-                    if (cDist > shortRange && reklar.GetPowerRepairTime() == 0 && reklar.GetWarpRepairTime() == 0)
+                    if (distance > shortRange && reklar.GetPowerRepairTime() == 0 && reklar.GetWarpRepairTime() == 0)
                     {
                         reklar.SetWarp(cdnWarp);
                     }
-                    if (cDist < shortRange && cDist >= 1)
+                    if (distance < shortRange && distance >= 1)
                     {
-                        warp = cDist - (float)0.5;
+                        warp = distance - 0.5f;
                         reklar.SetWarp(warp);
                     }
                     power = cdnPower - reklar.GetPower();
                     disruptors = cdnDisruptors - reklar.GetDisruptors();
                     photons = cdnPhotons - reklar.GetPhotons();
-                    if (to == 12 && cDist < 1)
+                    if (to == 12 && distance < 1)
                     {
                         cardassia1.SubtractPower(power);
                         cardassia1.SubtractPower(disruptors);
                         cardassia1.SubtractPhotons(photons);
                     }
-                    if (to == 13 && cDist < 1)
+                    if (to == 13 && distance < 1)
                     {
                         cardassia2.SubtractPower(power);
                         cardassia2.SubtractPower(disruptors);
                         cardassia2.SubtractPhotons(photons);
                     }
-                    if (cDist < 1)
+                    if (distance < 1)
                     {
                         reklar.AddPower(power);
                         reklar.AddDisruptors(disruptors);
