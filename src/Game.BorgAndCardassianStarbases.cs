@@ -439,12 +439,12 @@ namespace OBNERIX
 		public int SelectEnemyTarget(int ship)
 		{
 			float borgDistance = 0.0f;
-			float cdn1Distance = 0.0f;
-			float cdn2Distance = 0.0f;
+			float ds9Distance = 0.0f;
+			float mckinleyDistance = 0.0f;
 			float defiantDistance = 0.0f;
 			float enterpriseDistance = 0.0f;
-			float mckinleyDistance = 0.0f;
-			float ds9Distance = 0.0f;
+			float monarchyDistance = 0.0f;
+			float seleyaDistance = 0.0f;
 			float sovereignDistance = 0.0f;
 			int targetShip = 0;
 			float shipX = 0.0f;
@@ -465,10 +465,10 @@ namespace OBNERIX
 			shipZ = GetZState(ship);
 			targetX = GetXState(3);
 			targetZ = GetZState(3);
-			cdn1Distance = math.Distance(shipX, shipZ, 0.0f, targetX, targetZ, 0.0f);
+			ds9Distance = math.Distance(shipX, shipZ, 0.0f, targetX, targetZ, 0.0f);
 			targetX = GetXState(4);
 			targetZ = GetZState(4);
-			cdn2Distance = math.Distance(shipX, shipZ, 0.0f, targetX, targetZ, 0.0f);
+			mckinleyDistance = math.Distance(shipX, shipZ, 0.0f, targetX, targetZ, 0.0f);
 			targetX = GetXState(5);
 			targetZ = GetZState(5);
 			defiantDistance = math.Distance(shipX, shipZ, 0.0f, targetX, targetZ, 0.0f);
@@ -477,38 +477,38 @@ namespace OBNERIX
 			enterpriseDistance = math.Distance(shipX, shipZ, 0.0f, targetX, targetZ, 0.0f);
 			targetX = GetXState(7);
 			targetZ = GetZState(7);
-			mckinleyDistance = math.Distance(shipX, shipZ, 0.0f, targetX, targetZ, 0.0f);
+			monarchyDistance = math.Distance(shipX, shipZ, 0.0f, targetX, targetZ, 0.0f);
 			targetX = GetXState(8);
 			targetZ = GetZState(8);
-			ds9Distance = math.Distance(shipX, shipZ, 0.0f, targetX, targetZ, 0.0f);
+			seleyaDistance = math.Distance(shipX, shipZ, 0.0f, targetX, targetZ, 0.0f);
 			targetX = GetXState(9);
 			targetZ = GetZState(9);
 			sovereignDistance = math.Distance(shipX, shipZ, 0.0f, targetX, targetZ, 0.0f);
-			if(cdn1Distance < cdn2Distance && cdn1Distance < defiantDistance && cdn1Distance < enterpriseDistance && cdn1Distance < mckinleyDistance && cdn1Distance < ds9Distance && cdn1Distance < sovereignDistance)
+			if(ds9Distance < mckinleyDistance && ds9Distance < defiantDistance && ds9Distance < enterpriseDistance && ds9Distance < monarchyDistance && ds9Distance < seleyaDistance && ds9Distance < sovereignDistance)
 			{
 				targetShip = 3;
 			}
-			if(cdn2Distance < cdn1Distance && cdn2Distance < defiantDistance && cdn2Distance < enterpriseDistance && cdn2Distance < mckinleyDistance && cdn2Distance < ds9Distance && cdn2Distance < sovereignDistance)
+			if(mckinleyDistance < ds9Distance && mckinleyDistance < defiantDistance && mckinleyDistance < enterpriseDistance && mckinleyDistance < monarchyDistance && mckinleyDistance < seleyaDistance && mckinleyDistance < sovereignDistance)
 			{
 				targetShip = 4;
 			}
-			if(defiantDistance < cdn1Distance && defiantDistance < cdn2Distance && defiantDistance < enterpriseDistance && defiantDistance < mckinleyDistance && defiantDistance < ds9Distance && defiantDistance < sovereignDistance)
+			if(defiantDistance < ds9Distance && defiantDistance < mckinleyDistance && defiantDistance < enterpriseDistance && defiantDistance < monarchyDistance && defiantDistance < seleyaDistance && defiantDistance < sovereignDistance)
 			{
 				targetShip = 5;
 			}
-			if(enterpriseDistance < cdn1Distance && enterpriseDistance < cdn2Distance && enterpriseDistance < defiantDistance && enterpriseDistance < mckinleyDistance && enterpriseDistance < ds9Distance && enterpriseDistance < sovereignDistance)
+			if(enterpriseDistance < ds9Distance && enterpriseDistance < mckinleyDistance && enterpriseDistance < defiantDistance && enterpriseDistance < monarchyDistance && enterpriseDistance < seleyaDistance && enterpriseDistance < sovereignDistance)
 			{
 				targetShip = 6;
 			}
-			if(mckinleyDistance < cdn1Distance && mckinleyDistance < cdn2Distance && mckinleyDistance < defiantDistance && mckinleyDistance < enterpriseDistance && mckinleyDistance < ds9Distance && mckinleyDistance < sovereignDistance)
+			if(monarchyDistance < ds9Distance && monarchyDistance < mckinleyDistance && monarchyDistance < defiantDistance && monarchyDistance < enterpriseDistance && monarchyDistance < seleyaDistance && monarchyDistance < sovereignDistance)
 			{
 				targetShip = 7;
 			}
-			if(ds9Distance < cdn1Distance && ds9Distance < cdn2Distance && ds9Distance < defiantDistance && ds9Distance < enterpriseDistance && ds9Distance < mckinleyDistance && ds9Distance < sovereignDistance)
+			if(seleyaDistance < ds9Distance && seleyaDistance < mckinleyDistance && seleyaDistance < defiantDistance && seleyaDistance < enterpriseDistance && seleyaDistance < monarchyDistance && seleyaDistance < sovereignDistance)
 			{
 				targetShip = 8;
 			}
-			if(sovereignDistance < cdn1Distance && sovereignDistance < cdn2Distance && sovereignDistance < defiantDistance && sovereignDistance < enterpriseDistance && sovereignDistance < mckinleyDistance && sovereignDistance < ds9Distance)
+			if(sovereignDistance < ds9Distance && sovereignDistance < mckinleyDistance && sovereignDistance < defiantDistance && sovereignDistance < enterpriseDistance && sovereignDistance < monarchyDistance && sovereignDistance < seleyaDistance)
 			{
 				targetShip = 9;
 			}
@@ -529,27 +529,27 @@ namespace OBNERIX
 				bool yellowAlert = true;
 				float power = 0.0f;
 				float course = 0.0f;
-				float amount = 0.0f;
-				float shields = 0.0f;
+				float cuttingBeamDamage = 0.0f;
+				float tractorBeamDamage = 0.0f;
 				int ship = 10;
 				int target = SelectEnemyTarget(ship);
 				float warpFactor = 0.0f;
-				float x = borg.GetX();
-				float z = borg.GetZ();
-				float xs = GetXState(target);
-				float zs = GetZState(target);
-				float courseState = GetCourseState(target);
-				float angle = math.Direction(xs, zs, x, z);
-				float distance = math.Distance(x, 0.0f, z, xs, 0.0f, zs);
-				audio.SoundPosition(2, courseState, angle, 0.0f);
-				audio.SoundPosition(3, courseState, angle, 0.0f);
+				float shipX = borg.GetX();
+				float shipZ = borg.GetZ();
+				float targetX = GetXState(target);
+				float targetZ = GetZState(target);
+				float targetCourse = GetCourseState(target);
+				float bearing = math.Direction(targetX, targetZ, shipX, shipZ);
+				float distance = math.Distance(shipX, 0.0f, shipZ, targetX, 0.0f, targetZ);
+				audio.SoundPosition(2, targetCourse, bearing, 0.0f);
+				audio.SoundPosition(3, targetCourse, bearing, 0.0f);
 				if(target == 3 || target == 4)
 				{
-					shields = (0.1f * sbShields);
+					tractorBeamDamage = (0.1f * sbShields);
 				}
 				if(target != 3 && target != 4)
 				{
-					shields = (0.1f * fedShields);
+					tractorBeamDamage = (0.1f * fedShields);
 				}
 				power = (borgCuttingBeam - borg.GetCuttingBeam());
 				if(power < borg.GetPower() && borg.GetPowerRepairTime() == 0 && borg.GetCuttingBeamRepairTime() == 0)
@@ -559,7 +559,7 @@ namespace OBNERIX
 				}
 				if(borg.GetPower() > 0.0f && borg.GetPowerRepairTime() == 0 && borg.GetCuttingBeamRepairTime() == 0)
 				{
-					course = math.Direction(x, z, xs, zs);
+					course = math.Direction(shipX, shipZ, targetX, targetZ);
 					borg.SetCourse(course);
 					if(distance > shortRange && borg.GetWarpRepairTime() == 0)
 					{
@@ -616,7 +616,7 @@ namespace OBNERIX
 							}
 							borg.SubtractPower(4500.0f);
 							SetFederationMobility(target);
-							AttackFederationVessel(target, shields);
+							AttackFederationVessel(target, tractorBeamDamage);
 						}
 					}
 					if(borg.GetTractorBeamRepairTime() != 0 && distance > shortRange)
@@ -640,9 +640,9 @@ namespace OBNERIX
 								Application.DoEvents();
 							}
 							System.Threading.Thread.Sleep(10);
-							amount = math.RandomNumber(3000, 5000);
-							borg.SubtractCuttingBeam(amount);
-							AttackFederationVessel(target, amount);
+							cuttingBeamDamage = math.RandomNumber(3000, 5000);
+							borg.SubtractCuttingBeam(cuttingBeamDamage);
+							AttackFederationVessel(target, cuttingBeamDamage);
 						}
 					}
 				}
@@ -655,20 +655,20 @@ namespace OBNERIX
 			{
 				bool yellowAlert = true;
 				float power = 0.0f;
-				float amount = 0.0f;
-				float energy = 0.0f;
-				int quantity = 0;
+				float disruptorDamage = 0.0f;
+				float photonDamage = 0.0f;
+				int photonCount = 0;
 				int ship = 12;
 				int target = SelectEnemyTarget(ship);
-				float x = cardassia1.GetX();
-				float z = cardassia1.GetZ();
-				float xs = GetXState(target);
-				float zs = GetZState(target);
-				float courseState = GetCourseState(target);
-				float angle = math.Direction(xs, zs, x, z);
-				float distance = math.Distance(x, 0.0f, z, xs, 0.0f, zs);
-				audio.SoundPosition(5, courseState, angle, 0.0f);
-				audio.SoundPosition(6, courseState, angle, 0.0f);
+				float shipX = cardassia1.GetX();
+				float shipZ = cardassia1.GetZ();
+				float targetX = GetXState(target);
+				float targetZ = GetZState(target);
+				float targetCourse = GetCourseState(target);
+				float bearing = math.Direction(targetX, targetZ, shipX, shipZ);
+				float distance = math.Distance(shipX, 0.0f, shipZ, targetX, 0.0f, targetZ);
+				audio.SoundPosition(5, targetCourse, bearing, 0.0f);
+				audio.SoundPosition(6, targetCourse, bearing, 0.0f);
 				if(cardassia1.GetDisruptors() < cdnDisruptors && cardassia1.GetDisruptorRepairTime() == 0 && cardassia1.GetPower() == csbPower && cardassia1.GetPowerRepairTime() == 0 && cardassia1.GetShields() == csbShields)
 				{
 					power = (cdnDisruptors - cardassia1.GetDisruptors());
@@ -725,9 +725,9 @@ namespace OBNERIX
 							Application.DoEvents();
 						}
 						System.Threading.Thread.Sleep(10);
-						amount = math.RandomNumber(1000, (int)cdnDisruptors);
-						cardassia1.SubtractDisruptors(amount);
-						AttackFederationVessel(target, amount);
+						disruptorDamage = math.RandomNumber(1000, (int)cdnDisruptors);
+						cardassia1.SubtractDisruptors(disruptorDamage);
+						AttackFederationVessel(target, disruptorDamage);
 					}
 					if(yellowAlert && distance < shortRange && cardassia1.GetPhotons() > 60 && !GetKilledState(target))
 					{
@@ -743,10 +743,10 @@ namespace OBNERIX
 						{
 							Application.DoEvents();
 						}
-						quantity = math.RandomNumber(30, 60);
-						energy = (quantity * photonYield);
-						cardassia1.SubtractPhotons(quantity);
-						AttackFederationVessel(target, energy);
+						photonCount = math.RandomNumber(30, 60);
+						photonDamage = (photonCount * photonYield);
+						cardassia1.SubtractPhotons(photonCount);
+						AttackFederationVessel(target, photonDamage);
 					}
 				}
 			}
@@ -758,20 +758,20 @@ namespace OBNERIX
 			{
 				bool yellowAlert = true;
 				float power = 0.0f;
-				float amount = 0.0f;
-				float energy = 0.0f;
-				int quantity = 0;
+				float disruptorDamage = 0.0f;
+				float photonDamage = 0.0f;
+				int photonCount = 0;
 				int ship = 13;
 				int target = SelectEnemyTarget(ship);
-				float x = cardassia2.GetX();
-				float z = cardassia2.GetZ();
-				float xs = GetXState(target);
-				float zs = GetZState(target);
-				float courseState = GetCourseState(target);
-				float angle = math.Direction(xs, zs, x, z);
-				float distance = math.Distance(x, 0.0f, z, xs, 0.0f, zs);
-				audio.SoundPosition(5, courseState, angle, 0.0f);
-				audio.SoundPosition(6, courseState, angle, 0.0f);
+				float shipX = cardassia2.GetX();
+				float shipZ = cardassia2.GetZ();
+				float targetX = GetXState(target);
+				float targetZ = GetZState(target);
+				float targetCourse = GetCourseState(target);
+				float bearing = math.Direction(targetX, targetZ, shipX, shipZ);
+				float distance = math.Distance(shipX, 0.0f, shipZ, targetX, 0.0f, targetZ);
+				audio.SoundPosition(5, targetCourse, bearing, 0.0f);
+				audio.SoundPosition(6, targetCourse, bearing, 0.0f);
 				if(cardassia2.GetDisruptors() < cdnDisruptors && cardassia2.GetDisruptorRepairTime() == 0 && cardassia2.GetPower() == csbPower && cardassia2.GetPowerRepairTime() == 0 && cardassia2.GetShields() == csbShields)
 				{
 					power = (cdnDisruptors - cardassia2.GetDisruptors());
@@ -828,9 +828,9 @@ namespace OBNERIX
 							Application.DoEvents();
 						}
 						System.Threading.Thread.Sleep(10);
-						amount = math.RandomNumber(1000, (int)cdnDisruptors);
-						cardassia2.SubtractDisruptors(amount);
-						AttackFederationVessel(target, amount);
+						disruptorDamage = math.RandomNumber(1000, (int)cdnDisruptors);
+						cardassia2.SubtractDisruptors(disruptorDamage);
+						AttackFederationVessel(target, disruptorDamage);
 					}
 					if(yellowAlert && distance < shortRange && cardassia2.GetPhotons() > 60 && !GetKilledState(target))
 					{
@@ -846,10 +846,10 @@ namespace OBNERIX
 						{
 							Application.DoEvents();
 						}
-						quantity = math.RandomNumber(30, 60);
-						energy = (quantity * photonYield);
-						cardassia2.SubtractPhotons(quantity);
-						AttackFederationVessel(target, energy);
+						photonCount = math.RandomNumber(30, 60);
+						photonDamage = (photonCount * photonYield);
+						cardassia2.SubtractPhotons(photonCount);
+						AttackFederationVessel(target, photonDamage);
 					}
 				}
 			}
