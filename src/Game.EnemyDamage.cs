@@ -1,9 +1,9 @@
 /*
  * Knocks out one randomly drawn system on a single allied ship once that ship's shields sink to a
  * quarter or less of its group's full strength, and announces it aloud. The vessel number first
- * picks a group, which fixes both the shield threshold (Fraction) and the bounds passed to
- * math.RandomNumber for the system code (Value). A repair time is then drawn once, and only the
- * ship block whose number matches can act, and within it only the system block equal to Value.
+ * picks a group, which fixes both the shield threshold (shieldThreshold) and the bounds passed to
+ * math.RandomNumber for the system code (systemCode). A repair time is then drawn once, and only the
+ * ship block whose number matches can act, and within it only the system block equal to systemCode.
  * Every sound is played to its end before the next starts (alarm 15, the ship's name, then the
  * off-line clip), with Application.DoEvents keeping the form's message loop turning during each
  * wait.
@@ -18,12 +18,12 @@ namespace OBNERIX
    {
       /// <summary>
       /// Vessel numbers 12 to 18, 20 to 26 and 28 to 34 are handled. Any other number, such as 19
-      /// or 27, leaves Fraction and Value at 0, matches no ship block below, and the call does
+      /// or 27, leaves shieldThreshold and systemCode at 0, matches no ship block below, and the call does
       /// nothing beyond its pauses and the repair-time draw.
       /// </summary>
       public void DamageEnemyVessel(int vessel)
       {
-         // System codes that Value is compared against. They must line up with the bounds each
+         // System codes that systemCode is compared against. They must line up with the bounds each
          // group passes to math.RandomNumber: a drawn code that a ship has no block for yields
          // only the alarm and the spoken name.
          int Cloak = 1;
@@ -36,10 +36,10 @@ namespace OBNERIX
          // other ships have no Warp case.
          int Warp = 7;
 
-         // Fraction is the shield level at or below which a ship loses a system. Both it and Value
+         // shieldThreshold is the shield level at or below which a ship loses a system. Both it and systemCode
          // keep these zero starting values when the vessel number belongs to no group.
-         float Fraction = 0F;
-         int Value = 0;
+         float shieldThreshold = 0F;
+         int systemCode = 0;
 
          //CSB Allies
          if (vessel == 12 || vessel == 13) //CSB1
@@ -48,13 +48,13 @@ namespace OBNERIX
             // Because this runs on the form's thread, that pause also holds off message handling.
             Thread.Sleep(10);
 
-            // A quarter of the group's full shield value. If csbShields were 400, Fraction would
+            // A quarter of the group's full shield value. If csbShields were 400, shieldThreshold would
             // be 100, and vessel 12 or 13 would qualify at 100 shields or fewer, including exactly
             // 100.
-            Fraction = 0.25F * csbShields;
+            shieldThreshold = 0.25F * csbShields;
             // Vessels 12 and 13 draw their code with a lower bound of 2, so Cloak (1) cannot come
             // up. Their blocks only handle Disruptors, Launchers, Power, Sensors and Shields.
-            Value = math.RandomNumber(2, 7);
+            systemCode = math.RandomNumber(2, 7);
          }
 
          //CDN Allies
@@ -66,10 +66,10 @@ namespace OBNERIX
 
             // The same quarter rule applied to cdnShields: a full value of 600 would give a
             // threshold of 150.
-            Fraction = 0.25F * cdnShields;
+            shieldThreshold = 0.25F * cdnShields;
             // The upper bound is 8 here rather than 7, which keeps code 7 inside the draw for
             // ships whose blocks include a Warp case.
-            Value = math.RandomNumber(2, 8);
+            systemCode = math.RandomNumber(2, 8);
          }
 
          //Northern Kazon Allies
@@ -80,11 +80,11 @@ namespace OBNERIX
             Thread.Sleep(10);
 
             // The threshold comes from ksbShields. A ship whose shields already sit at 0 always
-            // passes the test, since 0 is at or below any non-negative Fraction.
-            Fraction = 0.25F * ksbShields;
+            // passes the test, since 0 is at or below any non-negative shieldThreshold.
+            shieldThreshold = 0.25F * ksbShields;
             // Same bounds as vessels 12 and 13. The blocks for 20 and 21 likewise have no Cloak or
             // Warp case.
-            Value = math.RandomNumber(2, 7);
+            systemCode = math.RandomNumber(2, 7);
          }
 
          //Southern Kazon Allies
@@ -93,12 +93,12 @@ namespace OBNERIX
             // Vessels 22 to 26 are the first group whose draw starts at 1.
             Thread.Sleep(10);
 
-            // With kgnShields at 200, Fraction is 50, so a ship reporting 50 shields loses a
+            // With kgnShields at 200, shieldThreshold is 50, so a ship reporting 50 shields loses a
             // system and one reporting 51 does not.
-            Fraction = 0.25F * kgnShields;
+            shieldThreshold = 0.25F * kgnShields;
             // A lower bound of 1 lets Cloak (1) be drawn, and the blocks for 22 to 26 are among
             // those that test it.
-            Value = math.RandomNumber(1, 8);
+            systemCode = math.RandomNumber(1, 8);
          }
 
          //Romulan Allies
@@ -109,9 +109,9 @@ namespace OBNERIX
 
             // The threshold is taken from rsbShields and compared with each ship's own GetShields
             // value, not with a running total.
-            Fraction = 0.25F * rsbShields;
+            shieldThreshold = 0.25F * rsbShields;
             // Same bounds as the other two-ship groups, so these blocks handle codes 2 to 6.
-            Value = math.RandomNumber(2, 7);
+            systemCode = math.RandomNumber(2, 7);
          }
 
          // Vessels 30 to 34 use rmnShields and the widest code bounds (1 and 8), like vessels 22
@@ -120,26 +120,26 @@ namespace OBNERIX
          {
             Thread.Sleep(10);
 
-            // Example: rmnShields of 1000 gives Fraction 250, so a ship at 240 shields qualifies.
-            Fraction = 0.25F * rmnShields;
+            // Example: rmnShields of 1000 gives shieldThreshold 250, so a ship at 240 shields qualifies.
+            shieldThreshold = 0.25F * rmnShields;
             // Cloak, Warp and the five shared systems can all be drawn for this group, and all
             // seven have blocks on these ships.
-            Value = math.RandomNumber(1, 8);
+            systemCode = math.RandomNumber(1, 8);
          }
 
          // This pause runs on every call, even for an unknown vessel number, before the repair
          // time is drawn.
          Thread.Sleep(10);
          // Drawn once per call, whether or not any ship qualifies, and shared by whichever system
-         // fails. With Time 3, a disruptor failure adds 3 to that timer. A Power failure never
-         // uses Time.
-         int Time = math.RandomNumber(1, 10);
+         // fails. With repairTime 3, a disruptor failure adds 3 to that timer. A Power failure never
+         // uses repairTime.
+         int repairTime = math.RandomNumber(1, 10);
 
          /****************************/
          /* Cardassian Vessel/Allies */
          /****************************/
          /*** Cardassia 1 ***/
-         if (vessel == 12 && cardassia1.GetKilled() == false && cardassia1.GetShields() <= Fraction)
+         if (vessel == 12 && cardassia1.GetKilled() == false && cardassia1.GetShields() <= shieldThreshold)
          {
             // Alarm 15 plays first. The loop waits for it to end while Application.DoEvents lets
             // queued form messages, including other event handlers, run before the next line.
@@ -150,14 +150,14 @@ namespace OBNERIX
             // overlap.
             SpeakName(vessel, false);
 
-            // At most one of the system blocks below runs, since Value holds a single code and
+            // At most one of the system blocks below runs, since systemCode holds a single code and
             // each block tests a different one.
-            if (Value == Disruptors)
+            if (systemCode == Disruptors)
             {
-               // Disruptors are zeroed and then given repair time from the shared draw. With Time
+               // Disruptors are zeroed and then given repair time from the shared draw. With repairTime
                // 4, four is passed to AddDisruptorRepairTime.
                cardassia1.SetDisruptors(0);
-               cardassia1.AddDisruptorRepairTime(Time);
+               cardassia1.AddDisruptorRepairTime(repairTime);
 
                // SpeechOpen loads the clip before SpeechPlay starts it. Swapping the two would
                // play whatever clip was loaded before.
@@ -168,17 +168,17 @@ namespace OBNERIX
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Launchers)
+            if (systemCode == Launchers)
             {
                // A launcher failure only adds repair time; no launcher value is changed here.
-               cardassia1.AddLauncherRepairTime(Time);
+               cardassia1.AddLauncherRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Launchers_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Power)
+            if (systemCode == Power)
             {
                // A Power failure zeroes disruptors, power and shields together and sets no repair
                // timer. On vessels 12, 13, 20, 21, 28 and 29 it leaves warp untouched.
@@ -191,23 +191,23 @@ namespace OBNERIX
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Sensors)
+            if (systemCode == Sensors)
             {
                // Sensors get their repair time through a Set call rather than an Add call, and
                // nothing else on the ship is changed.
-               cardassia1.SetSensorRepairTime(Time);
+               cardassia1.SetSensorRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Sensors_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Shields)
+            if (systemCode == Shields)
             {
-               // Shields are zeroed before their timer is set. With Time 7, seven is passed to
+               // Shields are zeroed before their timer is set. With repairTime 7, seven is passed to
                // SetShieldRepairTime.
                cardassia1.SetShields(0);
-               cardassia1.SetShieldRepairTime(Time);
+               cardassia1.SetShieldRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Shields_Off_Line.wav");
                audio.SpeechPlay();
@@ -216,7 +216,7 @@ namespace OBNERIX
          }
 
          /*** Cardassia 2 ***/
-         if (vessel == 13 && cardassia2.GetKilled() == false && cardassia2.GetShields() <= Fraction)
+         if (vessel == 13 && cardassia2.GetKilled() == false && cardassia2.GetShields() <= shieldThreshold)
          {
             // Vessel 13 runs the same sequence as vessel 12 against the same csbShields threshold,
             // acting on the cardassia2 object instead.
@@ -225,28 +225,28 @@ namespace OBNERIX
 
             SpeakName(vessel, false);
 
-            if (Value == Disruptors)
+            if (systemCode == Disruptors)
             {
                // Only cardassia2 changes here; a failure on one ship of a pair never touches the
                // other.
                cardassia2.SetDisruptors(0);
-               cardassia2.AddDisruptorRepairTime(Time);
+               cardassia2.AddDisruptorRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Disruptors_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Launchers)
+            if (systemCode == Launchers)
             {
-               cardassia2.AddLauncherRepairTime(Time);
+               cardassia2.AddLauncherRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Launchers_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Power)
+            if (systemCode == Power)
             {
                // As with vessel 12, losing power leaves warp and every repair timer as they were.
                cardassia2.SetDisruptors(0);
@@ -258,23 +258,23 @@ namespace OBNERIX
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Sensors)
+            if (systemCode == Sensors)
             {
-               // The Time used here is the same draw that any other system would have received
+               // The repairTime used here is the same draw that any other system would have received
                // this call.
-               cardassia2.SetSensorRepairTime(Time);
+               cardassia2.SetSensorRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Sensors_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Shields)
+            if (systemCode == Shields)
             {
                // The alarm, name and clip all play before this method returns, so the caller waits
                // for the full announcement.
                cardassia2.SetShields(0);
-               cardassia2.SetShieldRepairTime(Time);
+               cardassia2.SetShieldRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Shields_Off_Line.wav");
                audio.SpeechPlay();
@@ -283,7 +283,7 @@ namespace OBNERIX
          }
 
          /*** Kraxon ***/
-         if (vessel == 14 && kraxon.GetKilled() == false && kraxon.GetShields() <= Fraction)
+         if (vessel == 14 && kraxon.GetKilled() == false && kraxon.GetShields() <= shieldThreshold)
          {
             // Vessel 14 is the first ship with a Warp case. Its group's wider draw is what makes
             // code 7 reachable.
@@ -292,30 +292,30 @@ namespace OBNERIX
 
             SpeakName(vessel, false);
 
-            if (Value == Disruptors)
+            if (systemCode == Disruptors)
             {
                // The disruptor timer uses an Add call, while sensors, shields and warp use Set
                // calls.
                kraxon.SetDisruptors(0);
-               kraxon.AddDisruptorRepairTime(Time);
+               kraxon.AddDisruptorRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Disruptors_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Launchers)
+            if (systemCode == Launchers)
             {
                // Kraxon's launchers, like every ship's, keep their current value and only gain
                // time.
-               kraxon.AddLauncherRepairTime(Time);
+               kraxon.AddLauncherRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Launchers_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Power)
+            if (systemCode == Power)
             {
                // For this group, a Power failure also zeroes warp, the only difference from the
                // Power case of vessels 12 and 13.
@@ -329,35 +329,35 @@ namespace OBNERIX
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Sensors)
+            if (systemCode == Sensors)
             {
                // A sensor failure changes only the sensor repair time; shields and power stay as
                // they were.
-               kraxon.SetSensorRepairTime(Time);
+               kraxon.SetSensorRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Sensors_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Shields)
+            if (systemCode == Shields)
             {
                // Zeroing shields here means a later call for this ship will still find it at or
-               // below Fraction.
+               // below shieldThreshold.
                kraxon.SetShields(0);
-               kraxon.SetShieldRepairTime(Time);
+               kraxon.SetShieldRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Shields_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Warp)
+            if (systemCode == Warp)
             {
-               // Warp is zeroed and then timed from the shared draw. With Time 5, five is passed
+               // Warp is zeroed and then timed from the shared draw. With repairTime 5, five is passed
                // to SetWarpRepairTime.
                kraxon.SetWarp(0);
-               kraxon.SetWarpRepairTime(Time);
+               kraxon.SetWarpRepairTime(repairTime);
 
                // Each ship's block has its own copy of every announcement sequence, so a change to
                // one clip path has to be made in every block that plays it.
@@ -368,7 +368,7 @@ namespace OBNERIX
          }
 
          /*** Prakesh ***/
-         if (vessel == 15 && prakesh.GetKilled() == false && prakesh.GetShields() <= Fraction)
+         if (vessel == 15 && prakesh.GetKilled() == false && prakesh.GetShields() <= shieldThreshold)
          {
             // Vessel 15 runs the same checks as vessel 14 against the cdnShields threshold.
             audio.SoundPlay(15, false);
@@ -376,27 +376,27 @@ namespace OBNERIX
 
             SpeakName(vessel, false);
 
-            if (Value == Disruptors)
+            if (systemCode == Disruptors)
             {
                // Disruptors zeroed and timed, just as on the other ships of this group.
                prakesh.SetDisruptors(0);
-               prakesh.AddDisruptorRepairTime(Time);
+               prakesh.AddDisruptorRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Disruptors_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Launchers)
+            if (systemCode == Launchers)
             {
-               prakesh.AddLauncherRepairTime(Time);
+               prakesh.AddLauncherRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Launchers_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Power)
+            if (systemCode == Power)
             {
                // A Power failure on prakesh zeroes four values (disruptors, power, shields, warp)
                // and starts no timer.
@@ -410,33 +410,33 @@ namespace OBNERIX
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Sensors)
+            if (systemCode == Sensors)
             {
                // Only the sensor timer moves on this path.
-               prakesh.SetSensorRepairTime(Time);
+               prakesh.SetSensorRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Sensors_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Shields)
+            if (systemCode == Shields)
             {
-               // Shields reach 0, and the shield timer takes this call's single Time draw.
+               // Shields reach 0, and the shield timer takes this call's single repairTime draw.
                prakesh.SetShields(0);
-               prakesh.SetShieldRepairTime(Time);
+               prakesh.SetShieldRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Shields_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Warp)
+            if (systemCode == Warp)
             {
                // The warp case exists for vessels 14 to 18, matching their draw's upper bound of
                // 8.
                prakesh.SetWarp(0);
-               prakesh.SetWarpRepairTime(Time);
+               prakesh.SetWarpRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Warp_Off_Line.wav");
                audio.SpeechPlay();
@@ -446,7 +446,7 @@ namespace OBNERIX
 
 
          /*** Ravinok ***/
-         if (vessel == 16 && ravinok.GetKilled() == false && ravinok.GetShields() <= Fraction)
+         if (vessel == 16 && ravinok.GetKilled() == false && ravinok.GetShields() <= shieldThreshold)
          {
             // Vessel 16 follows the same alarm-then-name order, each step waiting on its own
             // playing check.
@@ -455,27 +455,27 @@ namespace OBNERIX
 
             SpeakName(vessel, false);
 
-            if (Value == Disruptors)
+            if (systemCode == Disruptors)
             {
                // Ravinok's disruptor block zeroes the weapon before adding repair time.
                ravinok.SetDisruptors(0);
-               ravinok.AddDisruptorRepairTime(Time);
+               ravinok.AddDisruptorRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Disruptors_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Launchers)
+            if (systemCode == Launchers)
             {
-               ravinok.AddLauncherRepairTime(Time);
+               ravinok.AddLauncherRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Launchers_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Power)
+            if (systemCode == Power)
             {
                // Power failure clears disruptors, power, shields and warp in one step.
                ravinok.SetDisruptors(0);
@@ -488,33 +488,33 @@ namespace OBNERIX
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Sensors)
+            if (systemCode == Sensors)
             {
                // Sensors: repair time only.
-               ravinok.SetSensorRepairTime(Time);
+               ravinok.SetSensorRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Sensors_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Shields)
+            if (systemCode == Shields)
             {
                // The shields are zeroed here and, separately, in the Power case, but only this
                // case gives them a repair time.
                ravinok.SetShields(0);
-               ravinok.SetShieldRepairTime(Time);
+               ravinok.SetShieldRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Shields_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Warp)
+            if (systemCode == Warp)
             {
                // Warp is zeroed and timed.
                ravinok.SetWarp(0);
-               ravinok.SetWarpRepairTime(Time);
+               ravinok.SetWarpRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Warp_Off_Line.wav");
                audio.SpeechPlay();
@@ -523,7 +523,7 @@ namespace OBNERIX
          }
 
          /*** Reklar ***/
-         if (vessel == 17 && reklar.GetKilled() == false && reklar.GetShields() <= Fraction)
+         if (vessel == 17 && reklar.GetKilled() == false && reklar.GetShields() <= shieldThreshold)
          {
             // Vessel 17 mirrors the other cdnShields ships.
             audio.SoundPlay(15, false);
@@ -531,27 +531,27 @@ namespace OBNERIX
 
             SpeakName(vessel, false);
 
-            if (Value == Disruptors)
+            if (systemCode == Disruptors)
             {
-               // Disruptor loss on reklar with Time 2 passes 2 to AddDisruptorRepairTime.
+               // Disruptor loss on reklar with repairTime 2 passes 2 to AddDisruptorRepairTime.
                reklar.SetDisruptors(0);
-               reklar.AddDisruptorRepairTime(Time);
+               reklar.AddDisruptorRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Disruptors_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Launchers)
+            if (systemCode == Launchers)
             {
-               reklar.AddLauncherRepairTime(Time);
+               reklar.AddLauncherRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Launchers_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Power)
+            if (systemCode == Power)
             {
                // Power failure zeroes all four values and leaves the timers unchanged.
                reklar.SetDisruptors(0);
@@ -564,32 +564,32 @@ namespace OBNERIX
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Sensors)
+            if (systemCode == Sensors)
             {
                // The sensor repair time is set from the shared draw.
-               reklar.SetSensorRepairTime(Time);
+               reklar.SetSensorRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Sensors_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Shields)
+            if (systemCode == Shields)
             {
                // The shields drop to 0 and the repair clock starts.
                reklar.SetShields(0);
-               reklar.SetShieldRepairTime(Time);
+               reklar.SetShieldRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Shields_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Warp)
+            if (systemCode == Warp)
             {
                // Warp zeroed and timed; this is the last case tested for reklar.
                reklar.SetWarp(0);
-               reklar.SetWarpRepairTime(Time);
+               reklar.SetWarpRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Warp_Off_Line.wav");
                audio.SpeechPlay();
@@ -598,7 +598,7 @@ namespace OBNERIX
          }
 
          /*** Trager ***/
-         if (vessel == 18 && trager.GetKilled() == false && trager.GetShields() <= Fraction)
+         if (vessel == 18 && trager.GetKilled() == false && trager.GetShields() <= shieldThreshold)
          {
             // Vessel 18 closes the cdnShields range of 14 to 18.
             audio.SoundPlay(15, false);
@@ -606,27 +606,27 @@ namespace OBNERIX
 
             SpeakName(vessel, false);
 
-            if (Value == Disruptors)
+            if (systemCode == Disruptors)
             {
                // Disruptor loss on trager.
                trager.SetDisruptors(0);
-               trager.AddDisruptorRepairTime(Time);
+               trager.AddDisruptorRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Disruptors_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Launchers)
+            if (systemCode == Launchers)
             {
-               trager.AddLauncherRepairTime(Time);
+               trager.AddLauncherRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Launchers_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Power)
+            if (systemCode == Power)
             {
                // The full Power set, warp included, as on the rest of this group.
                trager.SetDisruptors(0);
@@ -639,32 +639,32 @@ namespace OBNERIX
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Sensors)
+            if (systemCode == Sensors)
             {
                // Sensors: timer only.
-               trager.SetSensorRepairTime(Time);
+               trager.SetSensorRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Sensors_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Shields)
+            if (systemCode == Shields)
             {
                // Shields zeroed and timed.
                trager.SetShields(0);
-               trager.SetShieldRepairTime(Time);
+               trager.SetShieldRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Shields_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Warp)
+            if (systemCode == Warp)
             {
-               // Warp zeroed and timed from the same Time as any other case would have used.
+               // Warp zeroed and timed from the same repairTime as any other case would have used.
                trager.SetWarp(0);
-               trager.SetWarpRepairTime(Time);
+               trager.SetWarpRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Warp_Off_Line.wav");
                audio.SpeechPlay();
@@ -673,7 +673,7 @@ namespace OBNERIX
          }
 
          /*** Qonos 1 ***/
-         if (vessel == 20 && qonos1.GetKilled() == false && qonos1.GetShields() <= Fraction)
+         if (vessel == 20 && qonos1.GetKilled() == false && qonos1.GetShields() <= shieldThreshold)
          {
             // Vessel 20 is tested against the ksbShields threshold and, like 12 and 13, has no
             // Cloak or Warp case.
@@ -682,27 +682,27 @@ namespace OBNERIX
 
             SpeakName(vessel, false);
 
-            if (Value == Disruptors)
+            if (systemCode == Disruptors)
             {
                // Disruptors zeroed and timed on qonos1.
                qonos1.SetDisruptors(0);
-               qonos1.AddDisruptorRepairTime(Time);
+               qonos1.AddDisruptorRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Disruptors_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Launchers)
+            if (systemCode == Launchers)
             {
-               qonos1.AddLauncherRepairTime(Time);
+               qonos1.AddLauncherRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Launchers_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Power)
+            if (systemCode == Power)
             {
                // Power failure here clears three values; warp is not touched on this ship.
                qonos1.SetDisruptors(0);
@@ -714,21 +714,21 @@ namespace OBNERIX
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Sensors)
+            if (systemCode == Sensors)
             {
                // Sensor repair time set.
-               qonos1.SetSensorRepairTime(Time);
+               qonos1.SetSensorRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Sensors_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Shields)
+            if (systemCode == Shields)
             {
                // Shields zeroed and timed.
                qonos1.SetShields(0);
-               qonos1.SetShieldRepairTime(Time);
+               qonos1.SetShieldRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Shields_Off_Line.wav");
                audio.SpeechPlay();
@@ -737,7 +737,7 @@ namespace OBNERIX
          }
 
          /*** Qonos 2 ***/
-         if (vessel == 21 && qonos2.GetKilled() == false && qonos2.GetShields() <= Fraction)
+         if (vessel == 21 && qonos2.GetKilled() == false && qonos2.GetShields() <= shieldThreshold)
          {
             // Vessel 21 pairs with 20 under the same threshold and code bounds.
             audio.SoundPlay(15, false);
@@ -745,27 +745,27 @@ namespace OBNERIX
 
             SpeakName(vessel, false);
 
-            if (Value == Disruptors)
+            if (systemCode == Disruptors)
             {
                // Disruptor loss on qonos2.
                qonos2.SetDisruptors(0);
-               qonos2.AddDisruptorRepairTime(Time);
+               qonos2.AddDisruptorRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Disruptors_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Launchers)
+            if (systemCode == Launchers)
             {
-               qonos2.AddLauncherRepairTime(Time);
+               qonos2.AddLauncherRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Launchers_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Power)
+            if (systemCode == Power)
             {
                // Three values cleared on power loss, warp excluded.
                qonos2.SetDisruptors(0);
@@ -777,21 +777,21 @@ namespace OBNERIX
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Sensors)
+            if (systemCode == Sensors)
             {
                // Sensor timer set.
-               qonos2.SetSensorRepairTime(Time);
+               qonos2.SetSensorRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Sensors_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Shields)
+            if (systemCode == Shields)
             {
                // Shields zeroed and timed; this is the last case for this ship.
                qonos2.SetShields(0);
-               qonos2.SetShieldRepairTime(Time);
+               qonos2.SetShieldRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Shields_Off_Line.wav");
                audio.SpeechPlay();
@@ -804,7 +804,7 @@ namespace OBNERIX
          /* Klingon Vessel/Ally*/
          /**********************/
          /*** Bortas ***/
-         if (vessel == 22 && bortas.GetKilled() == false && bortas.GetShields() <= Fraction)
+         if (vessel == 22 && bortas.GetKilled() == false && bortas.GetShields() <= shieldThreshold)
          {
             // Vessel 22 is the first block with a Cloak case, reachable because its group's draw
             // starts at 1.
@@ -813,12 +813,12 @@ namespace OBNERIX
 
             SpeakName(vessel, false);
 
-            if (Value == Cloak)
+            if (systemCode == Cloak)
             {
-               // The cloak is switched off rather than zeroed, then given repair time. With Time
+               // The cloak is switched off rather than zeroed, then given repair time. With repairTime
                // 6, six is passed to AddCloakRepairTime.
                bortas.SetCloak(false);
-               bortas.AddCloakRepairTime(Time);
+               bortas.AddCloakRepairTime(repairTime);
 
                // Played only when code 1 was drawn; ships outside 22 to 26 and 30 to 34 have no
                // cloak clip.
@@ -827,27 +827,27 @@ namespace OBNERIX
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Disruptors)
+            if (systemCode == Disruptors)
             {
                // Disruptors zeroed and timed on bortas.
                bortas.SetDisruptors(0);
-               bortas.AddDisruptorRepairTime(Time);
+               bortas.AddDisruptorRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Disruptors_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Launchers)
+            if (systemCode == Launchers)
             {
-               bortas.AddLauncherRepairTime(Time);
+               bortas.AddLauncherRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Launchers_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Power)
+            if (systemCode == Power)
             {
                // A Power failure zeroes disruptors, power, shields and warp but leaves the cloak
                // setting alone.
@@ -861,32 +861,32 @@ namespace OBNERIX
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Sensors)
+            if (systemCode == Sensors)
             {
                // Sensor timer only.
-               bortas.SetSensorRepairTime(Time);
+               bortas.SetSensorRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Sensors_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Shields)
+            if (systemCode == Shields)
             {
                // Shields zeroed and timed.
                bortas.SetShields(0);
-               bortas.SetShieldRepairTime(Time);
+               bortas.SetShieldRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Shields_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Warp)
+            if (systemCode == Warp)
             {
                // Warp zeroed and timed.
                bortas.SetWarp(0);
-               bortas.SetWarpRepairTime(Time);
+               bortas.SetWarpRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Warp_Off_Line.wav");
                audio.SpeechPlay();
@@ -895,7 +895,7 @@ namespace OBNERIX
          }
 
          /*** Drovna ***/
-         if (vessel == 23 && drovna.GetKilled() == false && drovna.GetShields() <= Fraction)
+         if (vessel == 23 && drovna.GetKilled() == false && drovna.GetShields() <= shieldThreshold)
          {
             // Vessel 23 shares the kgnShields threshold and the full seven-case set.
             audio.SoundPlay(15, false);
@@ -903,38 +903,38 @@ namespace OBNERIX
 
             SpeakName(vessel, false);
 
-            if (Value == Cloak)
+            if (systemCode == Cloak)
             {
                // Cloak switched off and timed on drovna.
                drovna.SetCloak(false);
-               drovna.AddCloakRepairTime(Time);
+               drovna.AddCloakRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Cloak_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Disruptors)
+            if (systemCode == Disruptors)
             {
                // Disruptor loss.
                drovna.SetDisruptors(0);
-               drovna.AddDisruptorRepairTime(Time);
+               drovna.AddDisruptorRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Disruptors_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Launchers)
+            if (systemCode == Launchers)
             {
-               drovna.AddLauncherRepairTime(Time);
+               drovna.AddLauncherRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Launchers_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Power)
+            if (systemCode == Power)
             {
                // Power failure clears four values; the cloak is unaffected.
                drovna.SetDisruptors(0);
@@ -947,32 +947,32 @@ namespace OBNERIX
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Sensors)
+            if (systemCode == Sensors)
             {
                // Sensor timer set.
-               drovna.SetSensorRepairTime(Time);
+               drovna.SetSensorRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Sensors_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Shields)
+            if (systemCode == Shields)
             {
                // Shields zeroed and timed.
                drovna.SetShields(0);
-               drovna.SetShieldRepairTime(Time);
+               drovna.SetShieldRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Shields_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Warp)
+            if (systemCode == Warp)
             {
                // Warp zeroed and timed.
                drovna.SetWarp(0);
-               drovna.SetWarpRepairTime(Time);
+               drovna.SetWarpRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Warp_Off_Line.wav");
                audio.SpeechPlay();
@@ -981,7 +981,7 @@ namespace OBNERIX
          }
 
          /*** Quvat ***/
-         if (vessel == 24 && quvat.GetKilled() == false && quvat.GetShields() <= Fraction)
+         if (vessel == 24 && quvat.GetKilled() == false && quvat.GetShields() <= shieldThreshold)
          {
             // Vessel 24, tested against kgnShields.
             audio.SoundPlay(15, false);
@@ -989,38 +989,38 @@ namespace OBNERIX
 
             SpeakName(vessel, false);
 
-            if (Value == Cloak)
+            if (systemCode == Cloak)
             {
                // Cloak off and timed on quvat.
                quvat.SetCloak(false);
-               quvat.AddCloakRepairTime(Time);
+               quvat.AddCloakRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Cloak_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Disruptors)
+            if (systemCode == Disruptors)
             {
                // Disruptors zeroed and timed.
                quvat.SetDisruptors(0);
-               quvat.AddDisruptorRepairTime(Time);
+               quvat.AddDisruptorRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Disruptors_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Launchers)
+            if (systemCode == Launchers)
             {
-               quvat.AddLauncherRepairTime(Time);
+               quvat.AddLauncherRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Launchers_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Power)
+            if (systemCode == Power)
             {
                // The four-value power loss, as for the rest of this group.
                quvat.SetDisruptors(0);
@@ -1033,32 +1033,32 @@ namespace OBNERIX
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Sensors)
+            if (systemCode == Sensors)
             {
                // Sensor timer set.
-               quvat.SetSensorRepairTime(Time);
+               quvat.SetSensorRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Sensors_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Shields)
+            if (systemCode == Shields)
             {
                // Shields zeroed and timed.
                quvat.SetShields(0);
-               quvat.SetShieldRepairTime(Time);
+               quvat.SetShieldRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Shields_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Warp)
+            if (systemCode == Warp)
             {
                // Warp zeroed and timed.
                quvat.SetWarp(0);
-               quvat.SetWarpRepairTime(Time);
+               quvat.SetWarpRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Warp_Off_Line.wav");
                audio.SpeechPlay();
@@ -1067,7 +1067,7 @@ namespace OBNERIX
          }
 
          /*** Tohkaht ***/
-         if (vessel == 25 && tohkaht.GetKilled() == false && tohkaht.GetShields() <= Fraction)
+         if (vessel == 25 && tohkaht.GetKilled() == false && tohkaht.GetShields() <= shieldThreshold)
          {
             // Vessel 25, same threshold and cases.
             audio.SoundPlay(15, false);
@@ -1075,38 +1075,38 @@ namespace OBNERIX
 
             SpeakName(vessel, false);
 
-            if (Value == Cloak)
+            if (systemCode == Cloak)
             {
                // Cloak off and timed on tohkaht.
                tohkaht.SetCloak(false);
-               tohkaht.AddCloakRepairTime(Time);
+               tohkaht.AddCloakRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Cloak_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Disruptors)
+            if (systemCode == Disruptors)
             {
                // Disruptor loss.
                tohkaht.SetDisruptors(0);
-               tohkaht.AddDisruptorRepairTime(Time);
+               tohkaht.AddDisruptorRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Disruptors_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Launchers)
+            if (systemCode == Launchers)
             {
-               tohkaht.AddLauncherRepairTime(Time);
+               tohkaht.AddLauncherRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Launchers_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Power)
+            if (systemCode == Power)
             {
                // Power failure zeroes four values.
                tohkaht.SetDisruptors(0);
@@ -1119,32 +1119,32 @@ namespace OBNERIX
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Sensors)
+            if (systemCode == Sensors)
             {
                // Sensor timer set.
-               tohkaht.SetSensorRepairTime(Time);
+               tohkaht.SetSensorRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Sensors_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Shields)
+            if (systemCode == Shields)
             {
                // Shields zeroed and timed.
                tohkaht.SetShields(0);
-               tohkaht.SetShieldRepairTime(Time);
+               tohkaht.SetShieldRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Shields_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Warp)
+            if (systemCode == Warp)
             {
                // Warp zeroed and timed.
                tohkaht.SetWarp(0);
-               tohkaht.SetWarpRepairTime(Time);
+               tohkaht.SetWarpRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Warp_Off_Line.wav");
                audio.SpeechPlay();
@@ -1153,7 +1153,7 @@ namespace OBNERIX
          }
 
          /*** Vornak ***/
-         if (vessel == 26 && vornak.GetKilled() == false && vornak.GetShields() <= Fraction)
+         if (vessel == 26 && vornak.GetKilled() == false && vornak.GetShields() <= shieldThreshold)
          {
             // Vessel 26 ends the 22 to 26 range.
             audio.SoundPlay(15, false);
@@ -1161,38 +1161,38 @@ namespace OBNERIX
 
             SpeakName(vessel, false);
 
-            if (Value == Cloak)
+            if (systemCode == Cloak)
             {
                // Cloak off and timed on vornak.
                vornak.SetCloak(false);
-               vornak.AddCloakRepairTime(Time);
+               vornak.AddCloakRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Cloak_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Disruptors)
+            if (systemCode == Disruptors)
             {
                // Disruptors zeroed and timed.
                vornak.SetDisruptors(0);
-               vornak.AddDisruptorRepairTime(Time);
+               vornak.AddDisruptorRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Disruptors_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Launchers)
+            if (systemCode == Launchers)
             {
-               vornak.AddLauncherRepairTime(Time);
+               vornak.AddLauncherRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Launchers_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Power)
+            if (systemCode == Power)
             {
                // Power failure zeroes four values.
                vornak.SetDisruptors(0);
@@ -1205,32 +1205,32 @@ namespace OBNERIX
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Sensors)
+            if (systemCode == Sensors)
             {
                // Sensor timer set.
-               vornak.SetSensorRepairTime(Time);
+               vornak.SetSensorRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Sensors_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Shields)
+            if (systemCode == Shields)
             {
                // Shields zeroed and timed.
                vornak.SetShields(0);
-               vornak.SetShieldRepairTime(Time);
+               vornak.SetShieldRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Shields_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Warp)
+            if (systemCode == Warp)
             {
                // Warp zeroed and timed.
                vornak.SetWarp(0);
-               vornak.SetWarpRepairTime(Time);
+               vornak.SetWarpRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Warp_Off_Line.wav");
                audio.SpeechPlay();
@@ -1243,7 +1243,7 @@ namespace OBNERIX
          /* Romulan Vessel/Allies*/
          /************************/
          /*** Romulus 1 ***/
-         if (vessel == 28 && romulus1.GetKilled() == false && romulus1.GetShields() <= Fraction)
+         if (vessel == 28 && romulus1.GetKilled() == false && romulus1.GetShields() <= shieldThreshold)
          {
             // Vessel 28 uses the rsbShields threshold and, like the other two-ship groups, has
             // five cases.
@@ -1252,27 +1252,27 @@ namespace OBNERIX
 
             SpeakName(vessel, false);
 
-            if (Value == Disruptors)
+            if (systemCode == Disruptors)
             {
                // Disruptor loss on romulus1.
                romulus1.SetDisruptors(0);
-               romulus1.AddDisruptorRepairTime(Time);
+               romulus1.AddDisruptorRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Disruptors_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Launchers)
+            if (systemCode == Launchers)
             {
-               romulus1.AddLauncherRepairTime(Time);
+               romulus1.AddLauncherRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Launchers_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Power)
+            if (systemCode == Power)
             {
                // Power failure clears disruptors, power and shields only.
                romulus1.SetDisruptors(0);
@@ -1284,21 +1284,21 @@ namespace OBNERIX
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Sensors)
+            if (systemCode == Sensors)
             {
                // Sensor timer set.
-               romulus1.SetSensorRepairTime(Time);
+               romulus1.SetSensorRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Sensors_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Shields)
+            if (systemCode == Shields)
             {
                // Shields zeroed and timed.
                romulus1.SetShields(0);
-               romulus1.SetShieldRepairTime(Time);
+               romulus1.SetShieldRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Shields_Off_Line.wav");
                audio.SpeechPlay();
@@ -1307,7 +1307,7 @@ namespace OBNERIX
          }
 
          /*** Romulus 2 ***/
-         if (vessel == 29 && romulus2.GetKilled() == false && romulus2.GetShields() <= Fraction)
+         if (vessel == 29 && romulus2.GetKilled() == false && romulus2.GetShields() <= shieldThreshold)
          {
             // Vessel 29, the second ship of the rsbShields pair.
             audio.SoundPlay(15, false);
@@ -1315,27 +1315,27 @@ namespace OBNERIX
 
             SpeakName(vessel, false);
 
-            if (Value == Disruptors)
+            if (systemCode == Disruptors)
             {
                // Disruptor loss on romulus2.
                romulus2.SetDisruptors(0);
-               romulus2.AddDisruptorRepairTime(Time);
+               romulus2.AddDisruptorRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Disruptors_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Launchers)
+            if (systemCode == Launchers)
             {
-               romulus2.AddLauncherRepairTime(Time);
+               romulus2.AddLauncherRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Launchers_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Power)
+            if (systemCode == Power)
             {
                // Three values cleared on power loss, warp excluded.
                romulus2.SetDisruptors(0);
@@ -1347,21 +1347,21 @@ namespace OBNERIX
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Sensors)
+            if (systemCode == Sensors)
             {
                // Sensor timer set.
-               romulus2.SetSensorRepairTime(Time);
+               romulus2.SetSensorRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Sensors_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Shields)
+            if (systemCode == Shields)
             {
                // Shields zeroed and timed.
                romulus2.SetShields(0);
-               romulus2.SetShieldRepairTime(Time);
+               romulus2.SetShieldRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Shields_Off_Line.wav");
                audio.SpeechPlay();
@@ -1374,7 +1374,7 @@ namespace OBNERIX
          /* Ferengi Vessel/Ally */
          /***********************/
          /*** Deranas ***/
-         if (vessel == 30 && deranas.GetKilled() == false && deranas.GetShields() <= Fraction)
+         if (vessel == 30 && deranas.GetKilled() == false && deranas.GetShields() <= shieldThreshold)
          {
             // Vessel 30 begins the rmnShields range and, like 22 to 26, has all seven cases.
             audio.SoundPlay(15, false);
@@ -1382,38 +1382,38 @@ namespace OBNERIX
 
             SpeakName(vessel, false);
 
-            if (Value == Cloak)
+            if (systemCode == Cloak)
             {
                // Cloak off and timed on deranas.
                deranas.SetCloak(false);
-               deranas.AddCloakRepairTime(Time);
+               deranas.AddCloakRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Cloak_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Disruptors)
+            if (systemCode == Disruptors)
             {
                // Disruptor loss.
                deranas.SetDisruptors(0);
-               deranas.AddDisruptorRepairTime(Time);
+               deranas.AddDisruptorRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Disruptors_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Launchers)
+            if (systemCode == Launchers)
             {
-               deranas.AddLauncherRepairTime(Time);
+               deranas.AddLauncherRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Launchers_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Power)
+            if (systemCode == Power)
             {
                // Four values zeroed on power loss.
                deranas.SetDisruptors(0);
@@ -1426,32 +1426,32 @@ namespace OBNERIX
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Sensors)
+            if (systemCode == Sensors)
             {
                // Sensor timer set.
-               deranas.SetSensorRepairTime(Time);
+               deranas.SetSensorRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Sensors_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Shields)
+            if (systemCode == Shields)
             {
                // Shields zeroed and timed.
                deranas.SetShields(0);
-               deranas.SetShieldRepairTime(Time);
+               deranas.SetShieldRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Shields_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Warp)
+            if (systemCode == Warp)
             {
                // Warp zeroed and timed.
                deranas.SetWarp(0);
-               deranas.SetWarpRepairTime(Time);
+               deranas.SetWarpRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Warp_Off_Line.wav");
                audio.SpeechPlay();
@@ -1460,7 +1460,7 @@ namespace OBNERIX
          }
 
          /*** Devoras ***/
-         if (vessel == 31 && devoras.GetKilled() == false && devoras.GetShields() <= Fraction)
+         if (vessel == 31 && devoras.GetKilled() == false && devoras.GetShields() <= shieldThreshold)
          {
             // Vessel 31, same threshold and cases as 30.
             audio.SoundPlay(15, false);
@@ -1468,38 +1468,38 @@ namespace OBNERIX
 
             SpeakName(vessel, false);
 
-            if (Value == Cloak)
+            if (systemCode == Cloak)
             {
                // Cloak off and timed on devoras.
                devoras.SetCloak(false);
-               devoras.AddCloakRepairTime(Time);
+               devoras.AddCloakRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Cloak_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Disruptors)
+            if (systemCode == Disruptors)
             {
                // Disruptors zeroed and timed.
                devoras.SetDisruptors(0);
-               devoras.AddDisruptorRepairTime(Time);
+               devoras.AddDisruptorRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Disruptors_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Launchers)
+            if (systemCode == Launchers)
             {
-               devoras.AddLauncherRepairTime(Time);
+               devoras.AddLauncherRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Launchers_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Power)
+            if (systemCode == Power)
             {
                // Four values zeroed on power loss.
                devoras.SetDisruptors(0);
@@ -1512,32 +1512,32 @@ namespace OBNERIX
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Sensors)
+            if (systemCode == Sensors)
             {
                // Sensor timer set.
-               devoras.SetSensorRepairTime(Time);
+               devoras.SetSensorRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Sensors_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Shields)
+            if (systemCode == Shields)
             {
                // Shields zeroed and timed.
                devoras.SetShields(0);
-               devoras.SetShieldRepairTime(Time);
+               devoras.SetShieldRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Shields_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Warp)
+            if (systemCode == Warp)
             {
                // Warp zeroed and timed.
                devoras.SetWarp(0);
-               devoras.SetWarpRepairTime(Time);
+               devoras.SetWarpRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Warp_Off_Line.wav");
                audio.SpeechPlay();
@@ -1546,7 +1546,7 @@ namespace OBNERIX
          }
 
          /*** Goraxus ***/
-         if (vessel == 32 && goraxus.GetKilled() == false && goraxus.GetShields() <= Fraction)
+         if (vessel == 32 && goraxus.GetKilled() == false && goraxus.GetShields() <= shieldThreshold)
          {
             // Vessel 32, tested against rmnShields.
             audio.SoundPlay(15, false);
@@ -1554,38 +1554,38 @@ namespace OBNERIX
 
             SpeakName(vessel, false);
 
-            if (Value == Cloak)
+            if (systemCode == Cloak)
             {
                // Cloak off and timed on goraxus.
                goraxus.SetCloak(false);
-               goraxus.AddCloakRepairTime(Time);
+               goraxus.AddCloakRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Cloak_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Disruptors)
+            if (systemCode == Disruptors)
             {
                // Disruptor loss.
                goraxus.SetDisruptors(0);
-               goraxus.AddDisruptorRepairTime(Time);
+               goraxus.AddDisruptorRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Disruptors_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Launchers)
+            if (systemCode == Launchers)
             {
-               goraxus.AddLauncherRepairTime(Time);
+               goraxus.AddLauncherRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Launchers_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Power)
+            if (systemCode == Power)
             {
                // Power failure zeroes four values.
                goraxus.SetDisruptors(0);
@@ -1598,32 +1598,32 @@ namespace OBNERIX
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Sensors)
+            if (systemCode == Sensors)
             {
                // Sensor timer set.
-               goraxus.SetSensorRepairTime(Time);
+               goraxus.SetSensorRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Sensors_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Shields)
+            if (systemCode == Shields)
             {
                // Shields zeroed and timed.
                goraxus.SetShields(0);
-               goraxus.SetShieldRepairTime(Time);
+               goraxus.SetShieldRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Shields_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Warp)
+            if (systemCode == Warp)
             {
                // Warp zeroed and timed.
                goraxus.SetWarp(0);
-               goraxus.SetWarpRepairTime(Time);
+               goraxus.SetWarpRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Warp_Off_Line.wav");
                audio.SpeechPlay();
@@ -1636,7 +1636,7 @@ namespace OBNERIX
          /* Orion Vessel/Allies   */
          /*************************/
          /*** Kazara ***/
-         if (vessel == 33 && kazara.GetKilled() == false && kazara.GetShields() <= Fraction)
+         if (vessel == 33 && kazara.GetKilled() == false && kazara.GetShields() <= shieldThreshold)
          {
             // Vessel 33 still falls in the 30 to 34 range, so it uses the rmnShields threshold and
             // the 1 and 8 bounds.
@@ -1645,38 +1645,38 @@ namespace OBNERIX
 
             SpeakName(vessel, false);
 
-            if (Value == Cloak)
+            if (systemCode == Cloak)
             {
                // Cloak off and timed on kazara.
                kazara.SetCloak(false);
-               kazara.AddCloakRepairTime(Time);
+               kazara.AddCloakRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Cloak_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Disruptors)
+            if (systemCode == Disruptors)
             {
                // Disruptors zeroed and timed.
                kazara.SetDisruptors(0);
-               kazara.AddDisruptorRepairTime(Time);
+               kazara.AddDisruptorRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Disruptors_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Launchers)
+            if (systemCode == Launchers)
             {
-               kazara.AddLauncherRepairTime(Time);
+               kazara.AddLauncherRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Launchers_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Power)
+            if (systemCode == Power)
             {
                // Power failure zeroes four values.
                kazara.SetDisruptors(0);
@@ -1689,32 +1689,32 @@ namespace OBNERIX
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Sensors)
+            if (systemCode == Sensors)
             {
                // Sensor timer set.
-               kazara.SetSensorRepairTime(Time);
+               kazara.SetSensorRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Sensors_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Shields)
+            if (systemCode == Shields)
             {
                // Shields zeroed and timed.
                kazara.SetShields(0);
-               kazara.SetShieldRepairTime(Time);
+               kazara.SetShieldRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Shields_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Warp)
+            if (systemCode == Warp)
             {
                // Warp zeroed and timed.
                kazara.SetWarp(0);
-               kazara.SetWarpRepairTime(Time);
+               kazara.SetWarpRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Warp_Off_Line.wav");
                audio.SpeechPlay();
@@ -1723,7 +1723,7 @@ namespace OBNERIX
          }
 
          /*** Terix ***/
-         if (vessel == 34 && terix.GetKilled() == false && terix.GetShields() <= Fraction)
+         if (vessel == 34 && terix.GetKilled() == false && terix.GetShields() <= shieldThreshold)
          {
             // Vessel 34 is the highest number handled; anything above it matches no block.
             audio.SoundPlay(15, false);
@@ -1731,38 +1731,38 @@ namespace OBNERIX
 
             SpeakName(vessel, false);
 
-            if (Value == Cloak)
+            if (systemCode == Cloak)
             {
                // Cloak off and timed on terix.
                terix.SetCloak(false);
-               terix.AddCloakRepairTime(Time);
+               terix.AddCloakRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Cloak_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Disruptors)
+            if (systemCode == Disruptors)
             {
                // Disruptor loss.
                terix.SetDisruptors(0);
-               terix.AddDisruptorRepairTime(Time);
+               terix.AddDisruptorRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Disruptors_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Launchers)
+            if (systemCode == Launchers)
             {
-               terix.AddLauncherRepairTime(Time);
+               terix.AddLauncherRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Launchers_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Power)
+            if (systemCode == Power)
             {
                // Power failure zeroes four values.
                terix.SetDisruptors(0);
@@ -1775,33 +1775,33 @@ namespace OBNERIX
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Sensors)
+            if (systemCode == Sensors)
             {
                // Sensor timer set.
-               terix.SetSensorRepairTime(Time);
+               terix.SetSensorRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Sensors_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Shields)
+            if (systemCode == Shields)
             {
                // Shields zeroed and timed.
                terix.SetShields(0);
-               terix.SetShieldRepairTime(Time);
+               terix.SetShieldRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Shields_Off_Line.wav");
                audio.SpeechPlay();
                while (audio.SpeechPlaying()) { Application.DoEvents(); }
             }
 
-            if (Value == Warp)
+            if (systemCode == Warp)
             {
                // Warp zeroed and timed. After this clip finishes the method returns, with no value
                // reporting whether a system failed.
                terix.SetWarp(0);
-               terix.SetWarpRepairTime(Time);
+               terix.SetWarpRepairTime(repairTime);
 
                audio.SpeechOpen("System\\Warp_Off_Line.wav");
                audio.SpeechPlay();
