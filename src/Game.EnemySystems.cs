@@ -132,7 +132,7 @@ namespace OBNERIX
                             Application.DoEvents();
                         }
                         Thread.Sleep(10);
-                        disruptorAmount = math.RandomNumber(0x7d0, (int)rmnDisruptors);
+                        disruptorAmount = math.RandomNumber(2000, (int)rmnDisruptors);
                         terix.SubtractDisruptors(disruptorAmount);
                         AttackFederationVessel(target, disruptorAmount);
                     }
