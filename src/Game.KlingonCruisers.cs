@@ -13,42 +13,42 @@ namespace OBNERIX
 			if(!drovna.GetKilled() && starships != 0)
 			{
 				bool removeCloak = true;
-				float kemsToRepair = 0;
-				float damage = 0;
+				float powerToTopUp = 0;
+				float disruptorEnergy = 0;
 				float torpedoesDamage = 0;
-				int qty = 0;
+				int photons = 0;
 
-				int origVessel = 23;
-				int selVessel = SelectEnemyTarget(origVessel);
+				int ownVessel = 23;
+				int target = SelectEnemyTarget(ownVessel);
 
 				float warpToMove = 0;
-				float x1 = drovna.GetX();
-				float z1 = drovna.GetZ();
-				float x2 = GetXState(selVessel); 
-				float z2 = GetZState(selVessel);
-				float enemyCourse = GetCourseState(selVessel);
-				float bearingToTarget = math.Direction(x2, z2, x1, z1);
-				float distanceToTarget = math.Distance(x1, 0, z1, x2, 0, z2);
+				float ownX = drovna.GetX();
+				float ownZ = drovna.GetZ();
+				float targetX = GetXState(target); 
+				float targetZ = GetZState(target);
+				float targetCourse = GetCourseState(target);
+				float bearingFromTarget = math.Direction(targetX, targetZ, ownX, ownZ);
+				float distanceToTarget = math.Distance(ownX, 0, ownZ, targetX, 0, targetZ);
 
-				audio.SoundPosition(7, enemyCourse, bearingToTarget, 0);
-				audio.SoundPosition(20, enemyCourse, bearingToTarget, 0);
-				audio.SoundPosition(21, enemyCourse, bearingToTarget, 0);
+				audio.SoundPosition(7, targetCourse, bearingFromTarget, 0);
+				audio.SoundPosition(20, targetCourse, bearingFromTarget, 0);
+				audio.SoundPosition(21, targetCourse, bearingFromTarget, 0);
 
 				if(drovna.GetDisruptors() < kgnDisruptors && drovna.GetDisruptorRepairTime() == 0
 					&& drovna.GetPower() == kgnPower && drovna.GetPowerRepairTime() == 0
 					&& drovna.GetShields() == kgnShields)
 				{
-					kemsToRepair = kgnDisruptors - drovna.GetDisruptors();
-					drovna.SubtractPower(kemsToRepair);
-					drovna.AddDisruptors(kemsToRepair);
+					powerToTopUp = kgnDisruptors - drovna.GetDisruptors();
+					drovna.SubtractPower(powerToTopUp);
+					drovna.AddDisruptors(powerToTopUp);
 				}
 
 				if(drovna.GetPower() == kgnPower && drovna.GetPowerRepairTime() == 0
 					&& drovna.GetShields() < kgnShields && drovna.GetShieldRepairTime() == 0)
 				{
-					kemsToRepair = kgnShields - drovna.GetShields();
-					drovna.SubtractPower(kemsToRepair);
-					drovna.AddShields(kemsToRepair);
+					powerToTopUp = kgnShields - drovna.GetShields();
+					drovna.SubtractPower(powerToTopUp);
+					drovna.AddShields(powerToTopUp);
 				}
 
 				if(drovna.GetCloakRepairTime() == 0 && drovna.GetDisruptorRepairTime() == 0
@@ -56,7 +56,7 @@ namespace OBNERIX
 					&& drovna.GetSensorRepairTime() == 0 && drovna.GetShields() > 2000
 					&& drovna.GetShieldRepairTime() == 0)
 				{
-					warpToMove = math.Direction(x1, z1, x2, z2);
+					warpToMove = math.Direction(ownX, ownZ, targetX, targetZ);
 					drovna.SetCourse(warpToMove);
 
 					if(distanceToTarget > shortRange && drovna.GetWarpRepairTime() == 0)
@@ -67,23 +67,23 @@ namespace OBNERIX
 
 					if(distanceToTarget < shortRange && drovna.GetWarpRepairTime() == 0)
 					{
-						warpToMove = GetWarpState(selVessel);
+						warpToMove = GetWarpState(target);
 						drovna.SetWarp(warpToMove);
 					}
 
-					if(selVessel == 5 && !defiant.GetCloak())
+					if(target == 5 && !defiant.GetCloak())
 					{
 						removeCloak = true;
 					}
 
-					if(selVessel == 5 && defiant.GetCloak())
+					if(target == 5 && defiant.GetCloak())
 					{
 						removeCloak = false;
 					}
 
 					if(removeCloak && distanceToTarget < shortRange && drovna.GetCloak())
 					{
-						SpeakName(origVessel,false);
+						SpeakName(ownVessel,false);
 						audio.SpeechOpen("System\\Status_Decloaking.wav");
 						audio.SpeechPlay();
 						while(audio.SpeechPlaying())
@@ -102,7 +102,7 @@ namespace OBNERIX
 					
 					if(!removeCloak && !drovna.GetCloak() || distanceToTarget > shortRange && !drovna.GetCloak())
 					{
-						SpeakName(origVessel,false);
+						SpeakName(ownVessel,false);
 						audio.SpeechOpen("System\\Status_Cloaking.wav");
 						audio.SpeechPlay();
 						while(audio.SpeechPlaying())
@@ -130,20 +130,20 @@ namespace OBNERIX
 
 					if(removeCloak && distanceToTarget < shortRange)
 					{
-						SpeakName(origVessel,false);
+						SpeakName(ownVessel,false);
 						audio.SpeechOpen("System\\Status_Attacking.wav");
 						audio.SpeechPlay();
 						while(audio.SpeechPlaying())
 						{
 							Application.DoEvents();
 						}
-						SpeakName(selVessel,false);
+						SpeakName(target,false);
 					}
 
 					if(removeCloak && distanceToTarget < shortRange && drovna.GetDisruptors() == kgnDisruptors
-						&& !GetKilledState(selVessel))
+						&& !GetKilledState(target))
 					{
-						SpeakName(origVessel,false);
+						SpeakName(ownVessel,false);
 						audio.SpeechOpen("System\\Firing_Disruptors.wav");
 						audio.SpeechPlay();
 						while(audio.SpeechPlaying())
@@ -158,15 +158,15 @@ namespace OBNERIX
 						}
 
 						Thread.Sleep(10);
-						damage = math.RandomNumber(1500, (int) kgnDisruptors);
-						drovna.SubtractDisruptors(damage);
-						AttackFederationVessel(selVessel, damage);
+						disruptorEnergy = math.RandomNumber(1500, (int) kgnDisruptors);
+						drovna.SubtractDisruptors(disruptorEnergy);
+						AttackFederationVessel(target, disruptorEnergy);
 					}
 
 					if(removeCloak && distanceToTarget < shortRange && drovna.GetPhotons() > 60
-						&& !GetKilledState(selVessel))
+						&& !GetKilledState(target))
 					{
-						SpeakName(origVessel,false);
+						SpeakName(ownVessel,false);
 						audio.SpeechOpen("System\\Firing_Photons.wav");
 						audio.SpeechPlay();
 						while(audio.SpeechPlaying())
@@ -180,10 +180,10 @@ namespace OBNERIX
 							Application.DoEvents();
 						}
 
-						qty = math.RandomNumber(30,60);
-						torpedoesDamage = qty * photonYield;
-						drovna.SubtractPhotons(qty);
-						AttackFederationVessel(selVessel,torpedoesDamage);
+						photons = math.RandomNumber(30,60);
+						torpedoesDamage = photons * photonYield;
+						drovna.SubtractPhotons(photons);
+						AttackFederationVessel(target,torpedoesDamage);
 					}
 				}
 
@@ -196,7 +196,7 @@ namespace OBNERIX
 				{
 					if(distanceToTarget < shortRange)
 					{
-						SpeakName(origVessel,false);
+						SpeakName(ownVessel,false);
 						audio.SpeechOpen("System\\Status_Retreating.wav");
 						audio.SpeechPlay();
 						while(audio.SpeechPlaying())
@@ -205,10 +205,10 @@ namespace OBNERIX
 						}
 					}
 
-					selVessel = 38; ///This is the risa location for the Drovna to retreat.
-					x2 = GetXState(selVessel); 
-					z2 = GetZState(selVessel);
-					warpToMove = math.Direction(x1, z1, x2, z2);
+					target = 38; ///This is the risa location for the Drovna to retreat.
+					targetX = GetXState(target); 
+					targetZ = GetZState(target);
+					warpToMove = math.Direction(ownX, ownZ, targetX, targetZ);
 					drovna.SetCourse(warpToMove);
 
 					if(drovna.GetPowerRepairTime() == 0 && drovna.GetWarpRepairTime() != 0)
@@ -229,28 +229,28 @@ namespace OBNERIX
 
 				if(drovna.GetPhotons() < 60 && !qonos1.GetKilled() || drovna.GetPhotons() < 60 && !qonos2.GetKilled())
 				{
-					float x11 = qonos1.GetX();
-					float z11 = qonos1.GetZ();
-					float x21 = qonos2.GetX();
-					float z21 = qonos2.GetZ();
-					float distance1 = math.Distance(x1,0,z1,x11,0,z11);
-					float distance2 = math.Distance(x1,0,z1,x21,0,z21);
+					float qonos1X = qonos1.GetX();
+					float qonos1Z = qonos1.GetZ();
+					float qonos2X = qonos2.GetX();
+					float qonos2Z = qonos2.GetZ();
+					float qonos1Distance = math.Distance(ownX,0,ownZ,qonos1X,0,qonos1Z);
+					float qonos2Distance = math.Distance(ownX,0,ownZ,qonos2X,0,qonos2Z);
 
-					if(distance1 < distance2 && !qonos1.GetKilled() || qonos2.GetKilled())
+					if(qonos1Distance < qonos2Distance && !qonos1.GetKilled() || qonos2.GetKilled())
 					{
-						distanceToTarget = distance1;
+						distanceToTarget = qonos1Distance;
 
-						selVessel = 20; ///This is for a standby location for the Drovna to go for resupply.
-						warpToMove = math.Direction(x1, z1, x11, z11);
+						target = 20; ///This is for a standby location for the Drovna to go for resupply.
+						warpToMove = math.Direction(ownX, ownZ, qonos1X, qonos1Z);
 						drovna.SetCourse(warpToMove);
 					}
 
-					if(distance2 < distance1 && !qonos2.GetKilled() || qonos1.GetKilled())
+					if(qonos2Distance < qonos1Distance && !qonos2.GetKilled() || qonos1.GetKilled())
 					{
-						distanceToTarget = distance2;
+						distanceToTarget = qonos2Distance;
 
-						selVessel = 21; ///This is for a standby location for the Drovna to go for resupply.
-						warpToMove = math.Direction(x1, z1, x21, z21);
+						target = 21; ///This is for a standby location for the Drovna to go for resupply.
+						warpToMove = math.Direction(ownX, ownZ, qonos2X, qonos2Z);
 						drovna.SetCourse(warpToMove);
 					}
 
@@ -266,29 +266,29 @@ namespace OBNERIX
 						drovna.SetWarp(warpToMove);
 					}
 
-					kemsToRepair = kgnPower - drovna.GetPower();
-					damage = kgnDisruptors - drovna.GetDisruptors();
-					qty = kgnPhotons - drovna.GetPhotons();
+					powerToTopUp = kgnPower - drovna.GetPower();
+					disruptorEnergy = kgnDisruptors - drovna.GetDisruptors();
+					photons = kgnPhotons - drovna.GetPhotons();
 
-					if(selVessel == 20 && distanceToTarget < 1)
+					if(target == 20 && distanceToTarget < 1)
 					{
-						qonos1.SubtractPower(kemsToRepair);
-						qonos1.SubtractPower(damage);
-						qonos1.SubtractPhotons(qty);
+						qonos1.SubtractPower(powerToTopUp);
+						qonos1.SubtractPower(disruptorEnergy);
+						qonos1.SubtractPhotons(photons);
 					}
 
-					if(selVessel == 21 && distanceToTarget < 1)
+					if(target == 21 && distanceToTarget < 1)
 					{
-						qonos2.SubtractPower(kemsToRepair);
-						qonos2.SubtractPower(damage);
-						qonos2.SubtractPhotons(qty);
+						qonos2.SubtractPower(powerToTopUp);
+						qonos2.SubtractPower(disruptorEnergy);
+						qonos2.SubtractPhotons(photons);
 					}
 
 					if(distanceToTarget < 1)
 					{
-						drovna.AddPower(kemsToRepair);
-						drovna.AddDisruptors(damage);
-						drovna.AddPhotons(qty);
+						drovna.AddPower(powerToTopUp);
+						drovna.AddDisruptors(disruptorEnergy);
+						drovna.AddPhotons(photons);
 						drovna.SetWarp(0);
 					}
 				}
@@ -300,41 +300,41 @@ namespace OBNERIX
 			if(!quvat.GetKilled() && starships != 0)
 			{
 				bool removeCloak = true;
-				float kemsToRepair = 0;
-				float damage = 0;
+				float powerToTopUp = 0;
+				float disruptorEnergy = 0;
 				float torpedoesDamage = 0;
-				int qty = 0;
+				int photons = 0;
 
-				int origVessel = 24;
-				int selVessel = SelectEnemyTarget(origVessel);
+				int ownVessel = 24;
+				int target = SelectEnemyTarget(ownVessel);
 
 				float warpToMove = 0;
-				float x1 = quvat.GetX();
-				float z1 = quvat.GetZ();
-				float x2 = GetXState(selVessel); 
-				float z2 = GetZState(selVessel);
-				float enemyCourse = GetCourseState(selVessel);
-				float bearingToTarget = math.Direction(x2, z2, x1, z1);
-				float distanceToTarget = math.Distance(x1, 0, z1, x2, 0, z2);
-				audio.SoundPosition(7, enemyCourse, bearingToTarget, 0);
-				audio.SoundPosition(20, enemyCourse, bearingToTarget, 0);
-				audio.SoundPosition(21, enemyCourse, bearingToTarget, 0);
+				float ownX = quvat.GetX();
+				float ownZ = quvat.GetZ();
+				float targetX = GetXState(target); 
+				float targetZ = GetZState(target);
+				float targetCourse = GetCourseState(target);
+				float bearingFromTarget = math.Direction(targetX, targetZ, ownX, ownZ);
+				float distanceToTarget = math.Distance(ownX, 0, ownZ, targetX, 0, targetZ);
+				audio.SoundPosition(7, targetCourse, bearingFromTarget, 0);
+				audio.SoundPosition(20, targetCourse, bearingFromTarget, 0);
+				audio.SoundPosition(21, targetCourse, bearingFromTarget, 0);
 
 				if(quvat.GetDisruptors() < kgnDisruptors && quvat.GetDisruptorRepairTime() == 0
 					&& quvat.GetPower() == kgnPower && quvat.GetPowerRepairTime() == 0
 					&& quvat.GetShields() == kgnShields)
 				{
-					kemsToRepair = kgnDisruptors - quvat.GetDisruptors();
-					quvat.SubtractPower(kemsToRepair);
-					quvat.AddDisruptors(kemsToRepair);
+					powerToTopUp = kgnDisruptors - quvat.GetDisruptors();
+					quvat.SubtractPower(powerToTopUp);
+					quvat.AddDisruptors(powerToTopUp);
 				}
 
 				if(quvat.GetPower() == kgnPower && quvat.GetPowerRepairTime() == 0
 					&& quvat.GetShields() < kgnShields && quvat.GetShieldRepairTime() == 0)
 				{
-					kemsToRepair = kgnShields - quvat.GetShields();
-					quvat.SubtractPower(kemsToRepair);
-					quvat.AddShields(kemsToRepair);
+					powerToTopUp = kgnShields - quvat.GetShields();
+					quvat.SubtractPower(powerToTopUp);
+					quvat.AddShields(powerToTopUp);
 				}
 
 				if(quvat.GetCloakRepairTime() == 0 && quvat.GetDisruptorRepairTime() == 0
@@ -342,7 +342,7 @@ namespace OBNERIX
 					&& quvat.GetSensorRepairTime() == 0 && quvat.GetShields() > 2000
 					&& quvat.GetShieldRepairTime() == 0)
 				{
-					warpToMove = math.Direction(x1, z1, x2, z2);
+					warpToMove = math.Direction(ownX, ownZ, targetX, targetZ);
 					quvat.SetCourse(warpToMove);
 
 					if(distanceToTarget > shortRange && quvat.GetWarpRepairTime() == 0)
@@ -353,23 +353,23 @@ namespace OBNERIX
 
 					if(distanceToTarget < shortRange && quvat.GetWarpRepairTime() == 0)
 					{
-						warpToMove = GetWarpState(selVessel);
+						warpToMove = GetWarpState(target);
 						quvat.SetWarp(warpToMove);
 					}
 
-					if(selVessel == 5 && !defiant.GetCloak())
+					if(target == 5 && !defiant.GetCloak())
 					{
 						removeCloak = true;
 					}
 
-					if(selVessel == 5 && defiant.GetCloak())
+					if(target == 5 && defiant.GetCloak())
 					{
 						removeCloak = false;
 					}
 
 					if(removeCloak && distanceToTarget < shortRange && quvat.GetCloak())
 					{
-						SpeakName(origVessel,false);
+						SpeakName(ownVessel,false);
 						audio.SpeechOpen("System\\Status_Decloaking.wav");
 						audio.SpeechPlay();
 						while(audio.SpeechPlaying())
@@ -388,7 +388,7 @@ namespace OBNERIX
 					
 					if(!removeCloak && !quvat.GetCloak() || distanceToTarget > shortRange && !quvat.GetCloak())
 					{
-						SpeakName(origVessel,false);
+						SpeakName(ownVessel,false);
 						audio.SpeechOpen("System\\Status_Cloaking.wav");
 						audio.SpeechPlay();
 						while(audio.SpeechPlaying())
@@ -416,20 +416,20 @@ namespace OBNERIX
 
 					if(removeCloak && distanceToTarget < shortRange)
 					{
-						SpeakName(origVessel,false);
+						SpeakName(ownVessel,false);
 						audio.SpeechOpen("System\\Status_Attacking.wav");
 						audio.SpeechPlay();
 						while(audio.SpeechPlaying())
 						{
 							Application.DoEvents();
 						}
-						SpeakName(selVessel,false);
+						SpeakName(target,false);
 					}
 
 					if(removeCloak && distanceToTarget < shortRange && quvat.GetDisruptors() == kgnDisruptors
-						&& !GetKilledState(selVessel))
+						&& !GetKilledState(target))
 					{
-						SpeakName(origVessel,false);
+						SpeakName(ownVessel,false);
 						audio.SpeechOpen("System\\Firing_Disruptors.wav");
 						audio.SpeechPlay();
 						while(audio.SpeechPlaying())
@@ -444,15 +444,15 @@ namespace OBNERIX
 						}
 
 						Thread.Sleep(10);
-						damage = math.RandomNumber(1500, (int) kgnDisruptors);
-						quvat.SubtractDisruptors(damage);
-						AttackFederationVessel(selVessel,damage);
+						disruptorEnergy = math.RandomNumber(1500, (int) kgnDisruptors);
+						quvat.SubtractDisruptors(disruptorEnergy);
+						AttackFederationVessel(target,disruptorEnergy);
 					}
 
 					if(removeCloak && distanceToTarget < shortRange && quvat.GetPhotons() > 60
-						&& !GetKilledState(selVessel))
+						&& !GetKilledState(target))
 					{
-						SpeakName(origVessel,false);
+						SpeakName(ownVessel,false);
 						audio.SpeechOpen("System\\Firing_Photons.wav");
 						audio.SpeechPlay();
 						while(audio.SpeechPlaying())
@@ -466,10 +466,10 @@ namespace OBNERIX
 							Application.DoEvents();
 						}
 
-						qty = math.RandomNumber(30,60);
-						torpedoesDamage = qty * photonYield;
-						quvat.SubtractPhotons(qty);
-						AttackFederationVessel(selVessel,torpedoesDamage);
+						photons = math.RandomNumber(30,60);
+						torpedoesDamage = photons * photonYield;
+						quvat.SubtractPhotons(photons);
+						AttackFederationVessel(target,torpedoesDamage);
 					}
 				}
 
@@ -482,7 +482,7 @@ namespace OBNERIX
 				{
 					if(distanceToTarget < shortRange)
 					{
-						SpeakName(origVessel,false);
+						SpeakName(ownVessel,false);
 						audio.SpeechOpen("System\\Status_Retreating.wav");
 						audio.SpeechPlay();
 						while(audio.SpeechPlaying())
@@ -491,10 +491,10 @@ namespace OBNERIX
 						}
 					}
 
-					selVessel = 38; ///This is the risa location for the Quvat to retreat.
-					x2 = GetXState(selVessel); 
-					z2 = GetZState(selVessel);
-					warpToMove = math.Direction(x1, z1, x2, z2);
+					target = 38; ///This is the risa location for the Quvat to retreat.
+					targetX = GetXState(target); 
+					targetZ = GetZState(target);
+					warpToMove = math.Direction(ownX, ownZ, targetX, targetZ);
 					quvat.SetCourse(warpToMove);
 
 					if(quvat.GetPowerRepairTime() == 0 && quvat.GetWarpRepairTime() != 0)
@@ -515,28 +515,28 @@ namespace OBNERIX
 
 				if(quvat.GetPhotons() < 60 && !qonos1.GetKilled() || quvat.GetPhotons() < 60 && !qonos2.GetKilled())
 				{
-					float x11 = qonos1.GetX();
-					float z11 = qonos1.GetZ();
-					float x21 = qonos2.GetX();
-					float z21 = qonos2.GetZ();
-					float distance1 = math.Distance(x1,0,z1,x11,0,z11);
-					float distance2 = math.Distance(x1,0,z1,x21,0,z21);
+					float qonos1X = qonos1.GetX();
+					float qonos1Z = qonos1.GetZ();
+					float qonos2X = qonos2.GetX();
+					float qonos2Z = qonos2.GetZ();
+					float qonos1Distance = math.Distance(ownX,0,ownZ,qonos1X,0,qonos1Z);
+					float qonos2Distance = math.Distance(ownX,0,ownZ,qonos2X,0,qonos2Z);
 
-					if(distance1 < distance2 && !qonos1.GetKilled() || qonos2.GetKilled())
+					if(qonos1Distance < qonos2Distance && !qonos1.GetKilled() || qonos2.GetKilled())
 					{
-						distanceToTarget = distance1;
+						distanceToTarget = qonos1Distance;
 
-						selVessel = 20; ///This is for a standby location for the Quvat to go for resupply.
-						warpToMove = math.Direction(x1, z1, x11, z11);
+						target = 20; ///This is for a standby location for the Quvat to go for resupply.
+						warpToMove = math.Direction(ownX, ownZ, qonos1X, qonos1Z);
 						quvat.SetCourse(warpToMove);
 					}
 
-					if(distance2 < distance1 && !qonos2.GetKilled() || qonos1.GetKilled())
+					if(qonos2Distance < qonos1Distance && !qonos2.GetKilled() || qonos1.GetKilled())
 					{
-						distanceToTarget = distance2;
+						distanceToTarget = qonos2Distance;
 
-						selVessel = 21; ///This is for a standby location for the Quvat to go for resupply.
-						warpToMove = math.Direction(x1, z1, x21, z21);
+						target = 21; ///This is for a standby location for the Quvat to go for resupply.
+						warpToMove = math.Direction(ownX, ownZ, qonos2X, qonos2Z);
 						quvat.SetCourse(warpToMove);
 					}
 
@@ -552,29 +552,29 @@ namespace OBNERIX
 						quvat.SetWarp(warpToMove);
 					}
 
-					kemsToRepair = kgnPower - quvat.GetPower();
-					damage = kgnDisruptors - quvat.GetDisruptors();
-					qty = kgnPhotons - quvat.GetPhotons();
+					powerToTopUp = kgnPower - quvat.GetPower();
+					disruptorEnergy = kgnDisruptors - quvat.GetDisruptors();
+					photons = kgnPhotons - quvat.GetPhotons();
 
-					if(selVessel == 20 && distanceToTarget < 1)
+					if(target == 20 && distanceToTarget < 1)
 					{
-						qonos1.SubtractPower(kemsToRepair);
-						qonos1.SubtractPower(damage);
-						qonos1.SubtractPhotons(qty);
+						qonos1.SubtractPower(powerToTopUp);
+						qonos1.SubtractPower(disruptorEnergy);
+						qonos1.SubtractPhotons(photons);
 					}
 
-					if(selVessel == 21 && distanceToTarget < 1)
+					if(target == 21 && distanceToTarget < 1)
 					{
-						qonos2.SubtractPower(kemsToRepair);
-						qonos2.SubtractPower(damage);
-						qonos2.SubtractPhotons(qty);
+						qonos2.SubtractPower(powerToTopUp);
+						qonos2.SubtractPower(disruptorEnergy);
+						qonos2.SubtractPhotons(photons);
 					}
 
 					if(distanceToTarget < 1)
 					{
-						quvat.AddPower(kemsToRepair);
-						quvat.AddDisruptors(damage);
-						quvat.AddPhotons(qty);
+						quvat.AddPower(powerToTopUp);
+						quvat.AddDisruptors(disruptorEnergy);
+						quvat.AddPhotons(photons);
 						quvat.SetWarp(0);
 					}
 				}
@@ -586,41 +586,41 @@ namespace OBNERIX
 			if(!tohkaht.GetKilled() && starships != 0)
 			{
 				bool removeCloak = true;
-				float kemsToRepair = 0;
-				float damage = 0;
+				float powerToTopUp = 0;
+				float disruptorEnergy = 0;
 				float torpedoesDamage = 0;
-				int qty = 0;
+				int photons = 0;
 
-				int origVessel = 25;
-				int selVessel = SelectEnemyTarget(origVessel);
+				int ownVessel = 25;
+				int target = SelectEnemyTarget(ownVessel);
 
 				float warpToMove = 0;
-				float x1 = tohkaht.GetX();
-				float z1 = tohkaht.GetZ();
-				float x2 = GetXState(selVessel); 
-				float z2 = GetZState(selVessel);
-				float enemyCourse = GetCourseState(selVessel);
-				float bearingToTarget = math.Direction(x2, z2, x1, z1);
-				float distanceToTarget = math.Distance(x1, 0, z1, x2, 0, z2);
-				audio.SoundPosition(7, enemyCourse, bearingToTarget, 0);
-				audio.SoundPosition(20, enemyCourse, bearingToTarget, 0);
-				audio.SoundPosition(21, enemyCourse, bearingToTarget, 0);
+				float ownX = tohkaht.GetX();
+				float ownZ = tohkaht.GetZ();
+				float targetX = GetXState(target); 
+				float targetZ = GetZState(target);
+				float targetCourse = GetCourseState(target);
+				float bearingFromTarget = math.Direction(targetX, targetZ, ownX, ownZ);
+				float distanceToTarget = math.Distance(ownX, 0, ownZ, targetX, 0, targetZ);
+				audio.SoundPosition(7, targetCourse, bearingFromTarget, 0);
+				audio.SoundPosition(20, targetCourse, bearingFromTarget, 0);
+				audio.SoundPosition(21, targetCourse, bearingFromTarget, 0);
 
 				if(tohkaht.GetDisruptors() < kgnDisruptors && tohkaht.GetDisruptorRepairTime() == 0
 					&& tohkaht.GetPower() == kgnPower && tohkaht.GetPowerRepairTime() == 0
 					&& tohkaht.GetShields() == kgnShields)
 				{
-					kemsToRepair = kgnDisruptors - tohkaht.GetDisruptors();
-					tohkaht.SubtractPower(kemsToRepair);
-					tohkaht.AddDisruptors(kemsToRepair);
+					powerToTopUp = kgnDisruptors - tohkaht.GetDisruptors();
+					tohkaht.SubtractPower(powerToTopUp);
+					tohkaht.AddDisruptors(powerToTopUp);
 				}
 
 				if(tohkaht.GetPower() == kgnPower && tohkaht.GetPowerRepairTime() == 0
 					&& tohkaht.GetShields() < kgnShields && tohkaht.GetShieldRepairTime() == 0)
 				{
-					kemsToRepair = kgnShields - tohkaht.GetShields();
-					tohkaht.SubtractPower(kemsToRepair);
-					tohkaht.AddShields(kemsToRepair);
+					powerToTopUp = kgnShields - tohkaht.GetShields();
+					tohkaht.SubtractPower(powerToTopUp);
+					tohkaht.AddShields(powerToTopUp);
 				}
 
 				if(tohkaht.GetCloakRepairTime() == 0 && tohkaht.GetDisruptorRepairTime() == 0
@@ -628,7 +628,7 @@ namespace OBNERIX
 					&& tohkaht.GetSensorRepairTime() == 0 && tohkaht.GetShields() > 2000
 					&& tohkaht.GetShieldRepairTime() == 0)
 				{
-					warpToMove = math.Direction(x1, z1, x2, z2);
+					warpToMove = math.Direction(ownX, ownZ, targetX, targetZ);
 					tohkaht.SetCourse(warpToMove);
 
 					if(distanceToTarget > shortRange && tohkaht.GetWarpRepairTime() == 0)
@@ -639,23 +639,23 @@ namespace OBNERIX
 
 					if(distanceToTarget < shortRange && tohkaht.GetWarpRepairTime() == 0)
 					{
-						warpToMove = GetWarpState(selVessel);
+						warpToMove = GetWarpState(target);
 						tohkaht.SetWarp(warpToMove);
 					}
 
-					if(selVessel == 5 && !defiant.GetCloak())
+					if(target == 5 && !defiant.GetCloak())
 					{
 						removeCloak = true;
 					}
 
-					if(selVessel == 5 && defiant.GetCloak())
+					if(target == 5 && defiant.GetCloak())
 					{
 						removeCloak = false;
 					}
 
 					if(removeCloak && distanceToTarget < shortRange && tohkaht.GetCloak())
 					{
-						SpeakName(origVessel,false);
+						SpeakName(ownVessel,false);
 						audio.SpeechOpen("System\\Status_Decloaking.wav");
 						audio.SpeechPlay();
 						while(audio.SpeechPlaying())
@@ -674,7 +674,7 @@ namespace OBNERIX
 					
 					if(!removeCloak && !tohkaht.GetCloak() || distanceToTarget > shortRange && !tohkaht.GetCloak())
 					{
-						SpeakName(origVessel,false);
+						SpeakName(ownVessel,false);
 						audio.SpeechOpen("System\\Status_Cloaking.wav");
 						audio.SpeechPlay();
 						while(audio.SpeechPlaying())
@@ -702,20 +702,20 @@ namespace OBNERIX
 
 					if(removeCloak && distanceToTarget < shortRange)
 					{
-						SpeakName(origVessel,false);
+						SpeakName(ownVessel,false);
 						audio.SpeechOpen("System\\Status_Attacking.wav");
 						audio.SpeechPlay();
 						while(audio.SpeechPlaying())
 						{
 							Application.DoEvents();
 						}
-						SpeakName(selVessel,false);
+						SpeakName(target,false);
 					}
 
 					if(removeCloak && distanceToTarget < shortRange && tohkaht.GetDisruptors() == kgnDisruptors
-						&& !GetKilledState(selVessel))
+						&& !GetKilledState(target))
 					{
-						SpeakName(origVessel,false);
+						SpeakName(ownVessel,false);
 						audio.SpeechOpen("System\\Firing_Disruptors.wav");
 						audio.SpeechPlay();
 						while(audio.SpeechPlaying())
@@ -730,15 +730,15 @@ namespace OBNERIX
 						}
 
 						Thread.Sleep(10);
-						damage = math.RandomNumber(1500, (int) kgnDisruptors);
-						tohkaht.SubtractDisruptors(damage);
-						AttackFederationVessel(selVessel,damage);
+						disruptorEnergy = math.RandomNumber(1500, (int) kgnDisruptors);
+						tohkaht.SubtractDisruptors(disruptorEnergy);
+						AttackFederationVessel(target,disruptorEnergy);
 					}
 
 					if(removeCloak && distanceToTarget < shortRange && tohkaht.GetPhotons() > 60
-						&& !GetKilledState(selVessel))
+						&& !GetKilledState(target))
 					{
-						SpeakName(origVessel,false);
+						SpeakName(ownVessel,false);
 						audio.SpeechOpen("System\\Firing_Photons.wav");
 						audio.SpeechPlay();
 						while(audio.SpeechPlaying())
@@ -752,10 +752,10 @@ namespace OBNERIX
 							Application.DoEvents();
 						}
 
-						qty = math.RandomNumber(30,60);
-						torpedoesDamage = qty * photonYield;
-						tohkaht.SubtractPhotons(qty);
-						AttackFederationVessel(selVessel,torpedoesDamage);
+						photons = math.RandomNumber(30,60);
+						torpedoesDamage = photons * photonYield;
+						tohkaht.SubtractPhotons(photons);
+						AttackFederationVessel(target,torpedoesDamage);
 					}
 				}
 
@@ -768,7 +768,7 @@ namespace OBNERIX
 				{
 					if(distanceToTarget < shortRange)
 					{
-						SpeakName(origVessel,false);
+						SpeakName(ownVessel,false);
 						audio.SpeechOpen("System\\Status_Retreating.wav");
 						audio.SpeechPlay();
 						while(audio.SpeechPlaying())
@@ -777,10 +777,10 @@ namespace OBNERIX
 						}
 					}
 
-					selVessel = 38; ///This is the risa location for the Tok'kaht to retreat.
-					x2 = GetXState(selVessel); 
-					z2 = GetZState(selVessel);
-					warpToMove = math.Direction(x1, z1, x2, z2);
+					target = 38; ///This is the risa location for the Tok'kaht to retreat.
+					targetX = GetXState(target); 
+					targetZ = GetZState(target);
+					warpToMove = math.Direction(ownX, ownZ, targetX, targetZ);
 					tohkaht.SetCourse(warpToMove);
 
 					if(tohkaht.GetPowerRepairTime() == 0 && tohkaht.GetWarpRepairTime() != 0)
@@ -801,28 +801,28 @@ namespace OBNERIX
 
 				if(tohkaht.GetPhotons() < 60 && !qonos1.GetKilled() || tohkaht.GetPhotons() < 60 && !qonos2.GetKilled())
 				{
-					float x11 = qonos1.GetX();
-					float z11 = qonos1.GetZ();
-					float x21 = qonos2.GetX();
-					float z21 = qonos2.GetZ();
-					float distance1 = math.Distance(x1,0,z1,x11,0,z11);
-					float distance2 = math.Distance(x1,0,z1,x21,0,z21);
+					float qonos1X = qonos1.GetX();
+					float qonos1Z = qonos1.GetZ();
+					float qonos2X = qonos2.GetX();
+					float qonos2Z = qonos2.GetZ();
+					float qonos1Distance = math.Distance(ownX,0,ownZ,qonos1X,0,qonos1Z);
+					float qonos2Distance = math.Distance(ownX,0,ownZ,qonos2X,0,qonos2Z);
 
-					if(distance1 < distance2 && !qonos1.GetKilled() || qonos2.GetKilled())
+					if(qonos1Distance < qonos2Distance && !qonos1.GetKilled() || qonos2.GetKilled())
 					{
-						distanceToTarget = distance1;
+						distanceToTarget = qonos1Distance;
 
-						selVessel = 20; ///This is for a standby location for the Tok'kaht to go for resupply.
-						warpToMove = math.Direction(x1, z1, x11, z11);
+						target = 20; ///This is for a standby location for the Tok'kaht to go for resupply.
+						warpToMove = math.Direction(ownX, ownZ, qonos1X, qonos1Z);
 						tohkaht.SetCourse(warpToMove);
 					}
 
-					if(distance2 < distance1 && !qonos2.GetKilled() || qonos1.GetKilled())
+					if(qonos2Distance < qonos1Distance && !qonos2.GetKilled() || qonos1.GetKilled())
 					{
-						distanceToTarget = distance2;
+						distanceToTarget = qonos2Distance;
 
-						selVessel = 21; ///This is for a standby location for the Tok'kaht to go for resupply.
-						warpToMove = math.Direction(x1, z1, x21, z21);
+						target = 21; ///This is for a standby location for the Tok'kaht to go for resupply.
+						warpToMove = math.Direction(ownX, ownZ, qonos2X, qonos2Z);
 						tohkaht.SetCourse(warpToMove);
 					}
 
@@ -838,29 +838,29 @@ namespace OBNERIX
 						tohkaht.SetWarp(warpToMove);
 					}
 
-					kemsToRepair = kgnPower - tohkaht.GetPower();
-					damage = kgnDisruptors - tohkaht.GetDisruptors();
-					qty = kgnPhotons - tohkaht.GetPhotons();
+					powerToTopUp = kgnPower - tohkaht.GetPower();
+					disruptorEnergy = kgnDisruptors - tohkaht.GetDisruptors();
+					photons = kgnPhotons - tohkaht.GetPhotons();
 
-					if(selVessel == 20 && distanceToTarget < 1)
+					if(target == 20 && distanceToTarget < 1)
 					{
-						qonos1.SubtractPower(kemsToRepair);
-						qonos1.SubtractPower(damage);
-						qonos1.SubtractPhotons(qty);
+						qonos1.SubtractPower(powerToTopUp);
+						qonos1.SubtractPower(disruptorEnergy);
+						qonos1.SubtractPhotons(photons);
 					}
 
-					if(selVessel == 21 && distanceToTarget < 1)
+					if(target == 21 && distanceToTarget < 1)
 					{
-						qonos2.SubtractPower(kemsToRepair);
-						qonos2.SubtractPower(damage);
-						qonos2.SubtractPhotons(qty);
+						qonos2.SubtractPower(powerToTopUp);
+						qonos2.SubtractPower(disruptorEnergy);
+						qonos2.SubtractPhotons(photons);
 					}
 
 					if(distanceToTarget < 1)
 					{
-						tohkaht.AddPower(kemsToRepair);
-						tohkaht.AddDisruptors(damage);
-						tohkaht.AddPhotons(qty);
+						tohkaht.AddPower(powerToTopUp);
+						tohkaht.AddDisruptors(disruptorEnergy);
+						tohkaht.AddPhotons(photons);
 						tohkaht.SetWarp(0);
 					}
 				}
