@@ -10,36 +10,36 @@ namespace OBNERIX {
 
             if (!devoras.GetKilled() && starships != 0) {
 
-                bool attackDefiant = true;
+                bool targetVisible = true;
 
                 float disruptorsReplenished = 0;
-                float energyBanked = 0;
+                float disruptorDamage = 0;
                 float powerReplenished = 0;
                 float shieldsReplenished = 0;
-                float torpedoLoaded = 0;
+                float photonDamage = 0;
                 float warpSpeed = 0;
 
                 int photons = 0;
 
-                int playerTag = 31;
-                int target = SelectEnemyTarget(playerTag);
+                int ownVessel = 31;
+                int target = SelectEnemyTarget(ownVessel);
 
                 float courseAngle = 0;
-                float turnAngle = 0;
+                float approachWarp = 0;
 
-                float playerX = devoras.GetX();
-                float playerZ = devoras.GetZ();
+                float ownX = devoras.GetX();
+                float ownZ = devoras.GetZ();
 
                 float targetX = GetXState(target);
                 float targetZ = GetZState(target);
                 float targetCourse = GetCourseState(target);
 
-                float targetAngle = math.Direction(targetX , targetZ , playerX , playerZ);
-                float targetDistance = math.Distance(playerX , 0 , playerZ , targetX , 0 , targetZ);
+                float bearingFromTarget = math.Direction(targetX , targetZ , ownX , ownZ);
+                float targetDistance = math.Distance(ownX , 0 , ownZ , targetX , 0 , targetZ);
 
-                audio.SoundPosition(7 , targetCourse , targetAngle , 0);
-                audio.SoundPosition(22 , targetCourse , targetAngle , 0);
-                audio.SoundPosition(23 , targetCourse , targetAngle , 0);
+                audio.SoundPosition(7 , targetCourse , bearingFromTarget , 0);
+                audio.SoundPosition(22 , targetCourse , bearingFromTarget , 0);
+                audio.SoundPosition(23 , targetCourse , bearingFromTarget , 0);
 
                 if (
                     (devoras.GetDisruptors() < rmnDisruptors) &&
@@ -77,7 +77,7 @@ namespace OBNERIX {
                    )
                 {
 
-                    courseAngle = math.Direction(playerX , playerZ , targetX , targetZ);
+                    courseAngle = math.Direction(ownX , ownZ , targetX , targetZ);
                     devoras.SetCourse(courseAngle);
 
                     if (
@@ -103,7 +103,7 @@ namespace OBNERIX {
                         (!defiant.GetCloak())
                        )
                     {
-                        attackDefiant = true;
+                        targetVisible = true;
                     }
 
                     if (
@@ -111,16 +111,16 @@ namespace OBNERIX {
                         (defiant.GetCloak())
                        )
                     {
-                        attackDefiant = false;
+                        targetVisible = false;
                     }
 
                     if (
-                        (attackDefiant) &&
+                        (targetVisible) &&
                         (targetDistance < shortRange) &&
                         (devoras.GetCloak())
                        )
                     {
-                        SpeakName(playerTag , false);
+                        SpeakName(ownVessel , false);
                         audio.SpeechOpen("System\\Status_Decloaking.wav");
                         audio.SpeechPlay();
                         while (audio.SpeechPlaying()) {
@@ -136,11 +136,11 @@ namespace OBNERIX {
                     }
 
                     if (
-                        ((!attackDefiant) && (!devoras.GetCloak())) ||
+                        ((!targetVisible) && (!devoras.GetCloak())) ||
                         ((targetDistance > shortRange) && (!devoras.GetCloak()))
                        )
                     {
-                        SpeakName(playerTag , false);
+                        SpeakName(ownVessel , false);
                         audio.SpeechOpen("System\\Status_Cloaking.wav");
                         audio.SpeechPlay();
                         while (audio.SpeechPlaying()) {
@@ -156,7 +156,7 @@ namespace OBNERIX {
                     }
 
                     if (
-                        (attackDefiant) &&
+                        (targetVisible) &&
                         (targetDistance < shortRange)
                        )
                     {
@@ -167,11 +167,11 @@ namespace OBNERIX {
                     }
 
                     if (
-                        (attackDefiant) &&
+                        (targetVisible) &&
                         (targetDistance < shortRange)
                        ) 
                     {
-                        SpeakName(playerTag , false);
+                        SpeakName(ownVessel , false);
                         audio.SpeechOpen("System\\Status_Attacking.wav");
                         audio.SpeechPlay();
                         while (audio.SpeechPlaying()) {
@@ -181,13 +181,13 @@ namespace OBNERIX {
                     }
 
                     if (
-                        (attackDefiant) &&
+                        (targetVisible) &&
                         (targetDistance < shortRange) &&
                         (devoras.GetDisruptors() == rmnDisruptors) &&
                         (!GetKilledState(target))
                        )
                     {
-                        SpeakName(playerTag , false);
+                        SpeakName(ownVessel , false);
                         audio.SpeechOpen("System\\Firing_Disruptors.wav");
                         audio.SpeechPlay();
                         while (audio.SpeechPlaying()) {
@@ -200,19 +200,19 @@ namespace OBNERIX {
                         }
                         Thread.Sleep(10);
 
-                        energyBanked = math.RandomNumber(2000 , (int)rmnDisruptors);
-                        devoras.SubtractDisruptors(energyBanked);
-                        AttackFederationVessel(target , energyBanked);
+                        disruptorDamage = math.RandomNumber(2000 , (int)rmnDisruptors);
+                        devoras.SubtractDisruptors(disruptorDamage);
+                        AttackFederationVessel(target , disruptorDamage);
                     }
 
                     if (
-                        (attackDefiant) &&
+                        (targetVisible) &&
                         (targetDistance < shortRange) &&
                         (devoras.GetPhotons() > 60) &&
                         (!GetKilledState(target))
                        ) 
                     {
-                        SpeakName(playerTag , false);
+                        SpeakName(ownVessel , false);
                         audio.SpeechOpen("System\\Firing_Photons.wav");
                         audio.SpeechPlay();
                         while (audio.SpeechPlaying()) {
@@ -225,9 +225,9 @@ namespace OBNERIX {
                         }
 
                         photons = math.RandomNumber(30 , 60);
-                        torpedoLoaded = (float)photons * photonYield;
+                        photonDamage = photons * photonYield;
                         devoras.SubtractPhotons(photons);
-                        AttackFederationVessel(target , torpedoLoaded);
+                        AttackFederationVessel(target , photonDamage);
                     }
                 }
 
@@ -241,7 +241,7 @@ namespace OBNERIX {
                    )
                 {
                     if (targetDistance < shortRange) {
-                        SpeakName(playerTag , false);
+                        SpeakName(ownVessel , false);
                         audio.SpeechOpen("System\\Status_Retreating.wav");
                         audio.SpeechPlay();
                         while (audio.SpeechPlaying()) {
@@ -254,7 +254,7 @@ namespace OBNERIX {
                     targetX = GetXState(target);
                     targetZ = GetZState(target);
 
-                    courseAngle = math.Direction(playerX , playerZ , targetX , targetZ);
+                    courseAngle = math.Direction(ownX , ownZ , targetX , targetZ);
                     devoras.SetCourse(courseAngle);
 
                     if (
@@ -292,8 +292,8 @@ namespace OBNERIX {
                     float r2x = romulus2.GetX();
                     float r2z = romulus2.GetZ();
 
-                    float r1Distance = math.Distance(playerX , 0 , playerZ , r1x , 0 , r1z);
-                    float r2Distance = math.Distance(playerX , 0 , playerZ , r2x , 0 , r2z);
+                    float r1Distance = math.Distance(ownX , 0 , ownZ , r1x , 0 , r1z);
+                    float r2Distance = math.Distance(ownX , 0 , ownZ , r2x , 0 , r2z);
 
                     if (
                         ((r1Distance < r2Distance) && (!romulus1.GetKilled())) ||
@@ -302,7 +302,7 @@ namespace OBNERIX {
                     {
                         targetDistance = r1Distance;
                         target = 28;
-                        courseAngle = math.Direction(playerX , playerZ , r1x , r1z);
+                        courseAngle = math.Direction(ownX , ownZ , r1x , r1z);
                         devoras.SetCourse(courseAngle);
                     }
 
@@ -313,7 +313,7 @@ namespace OBNERIX {
                     {
                         targetDistance = r2Distance;
                         target = 29;
-                        courseAngle = math.Direction(playerX , playerZ , r2x , r2z);
+                        courseAngle = math.Direction(ownX , ownZ , r2x , r2z);
                         devoras.SetCourse(courseAngle);
                     }
 
@@ -331,8 +331,8 @@ namespace OBNERIX {
                         (targetDistance >= 1)
                        )
                     {
-                        turnAngle = targetDistance - 0.5f;
-                        devoras.SetWarp(turnAngle);
+                        approachWarp = targetDistance - 0.5f;
+                        devoras.SetWarp(approachWarp);
                     }
 
                     powerReplenished = rmnPower - devoras.GetPower();
@@ -373,36 +373,36 @@ namespace OBNERIX {
 
             if (!goraxus.GetKilled() && starships != 0) {
 
-                bool attackDefiant = true;
+                bool targetVisible = true;
 
                 float disruptorsReplenished = 0;
-                float energyBanked = 0;
+                float disruptorDamage = 0;
                 float powerReplenished = 0;
                 float shieldsReplenished = 0;
-                float torpedoLoaded = 0;
+                float photonDamage = 0;
                 float warpSpeed = 0;
 
                 int photons = 0;
 
-                int playerTag = 32;
-                int target = SelectEnemyTarget(playerTag);
+                int ownVessel = 32;
+                int target = SelectEnemyTarget(ownVessel);
 
                 float courseAngle = 0;
-                float turnAngle = 0;
+                float approachWarp = 0;
 
-                float playerX = goraxus.GetX();
-                float playerZ = goraxus.GetZ();
+                float ownX = goraxus.GetX();
+                float ownZ = goraxus.GetZ();
 
                 float targetX = GetXState(target);
                 float targetZ = GetZState(target);
                 float targetCourse = GetCourseState(target);
 
-                float targetAngle = math.Direction(targetX , targetZ , playerX , playerZ);
-                float targetDistance = math.Distance(playerX , 0 , playerZ , targetX , 0 , targetZ);
+                float bearingFromTarget = math.Direction(targetX , targetZ , ownX , ownZ);
+                float targetDistance = math.Distance(ownX , 0 , ownZ , targetX , 0 , targetZ);
 
-                audio.SoundPosition(7 , targetCourse , targetAngle , 0);
-                audio.SoundPosition(22 , targetCourse , targetAngle , 0);
-                audio.SoundPosition(23 , targetCourse , targetAngle , 0);
+                audio.SoundPosition(7 , targetCourse , bearingFromTarget , 0);
+                audio.SoundPosition(22 , targetCourse , bearingFromTarget , 0);
+                audio.SoundPosition(23 , targetCourse , bearingFromTarget , 0);
 
                 if (
                     (goraxus.GetDisruptors() < rmnDisruptors) &&
@@ -440,7 +440,7 @@ namespace OBNERIX {
                    )
                 {
 
-                    courseAngle = math.Direction(playerX , playerZ , targetX , targetZ);
+                    courseAngle = math.Direction(ownX , ownZ , targetX , targetZ);
                     goraxus.SetCourse(courseAngle);
 
                     if (
@@ -466,7 +466,7 @@ namespace OBNERIX {
                         (!defiant.GetCloak())
                        )
                     {
-                        attackDefiant = true;
+                        targetVisible = true;
                     }
 
                     if (
@@ -474,16 +474,16 @@ namespace OBNERIX {
                         (defiant.GetCloak())
                        )
                     {
-                        attackDefiant = false;
+                        targetVisible = false;
                     }
 
                     if (
-                        (attackDefiant) &&
+                        (targetVisible) &&
                         (targetDistance < shortRange) &&
                         (goraxus.GetCloak())
                        )
                     {
-                        SpeakName(playerTag , false);
+                        SpeakName(ownVessel , false);
                         audio.SpeechOpen("System\\Status_Decloaking.wav");
                         audio.SpeechPlay();
                         while (audio.SpeechPlaying()) {
@@ -499,11 +499,11 @@ namespace OBNERIX {
                     }
 
                     if (
-                        ((!attackDefiant) && (!goraxus.GetCloak())) ||
+                        ((!targetVisible) && (!goraxus.GetCloak())) ||
                         ((targetDistance > shortRange) && (!goraxus.GetCloak()))
                        )
                     {
-                        SpeakName(playerTag , false);
+                        SpeakName(ownVessel , false);
                         audio.SpeechOpen("System\\Status_Cloaking.wav");
                         audio.SpeechPlay();
                         while (audio.SpeechPlaying()) {
@@ -519,7 +519,7 @@ namespace OBNERIX {
                     }
 
                     if (
-                        (attackDefiant) &&
+                        (targetVisible) &&
                         (targetDistance < shortRange)
                        )
                     {
@@ -530,11 +530,11 @@ namespace OBNERIX {
                     }
 
                     if (
-                        (attackDefiant) &&
+                        (targetVisible) &&
                         (targetDistance < shortRange)
                        ) 
                     {
-                        SpeakName(playerTag , false);
+                        SpeakName(ownVessel , false);
                         audio.SpeechOpen("System\\Status_Attacking.wav");
                         audio.SpeechPlay();
                         while (audio.SpeechPlaying()) {
@@ -544,13 +544,13 @@ namespace OBNERIX {
                     }
 
                     if (
-                        (attackDefiant) &&
+                        (targetVisible) &&
                         (targetDistance < shortRange) &&
                         (goraxus.GetDisruptors() == rmnDisruptors) &&
                         (!GetKilledState(target))
                        )
                     {
-                        SpeakName(playerTag , false);
+                        SpeakName(ownVessel , false);
                         audio.SpeechOpen("System\\Firing_Disruptors.wav");
                         audio.SpeechPlay();
                         while (audio.SpeechPlaying()) {
@@ -563,19 +563,19 @@ namespace OBNERIX {
                         }
                         Thread.Sleep(10);
 
-                        energyBanked = math.RandomNumber(2000 , (int)rmnDisruptors);
-                        goraxus.SubtractDisruptors(energyBanked);
-                        AttackFederationVessel(target , energyBanked);
+                        disruptorDamage = math.RandomNumber(2000 , (int)rmnDisruptors);
+                        goraxus.SubtractDisruptors(disruptorDamage);
+                        AttackFederationVessel(target , disruptorDamage);
                     }
 
                     if (
-                        (attackDefiant) &&
+                        (targetVisible) &&
                         (targetDistance < shortRange) &&
                         (goraxus.GetPhotons() > 60) &&
                         (!GetKilledState(target))
                        ) 
                     {
-                        SpeakName(playerTag , false);
+                        SpeakName(ownVessel , false);
                         audio.SpeechOpen("System\\Firing_Photons.wav");
                         audio.SpeechPlay();
                         while (audio.SpeechPlaying()) {
@@ -588,9 +588,9 @@ namespace OBNERIX {
                         }
 
                         photons = math.RandomNumber(30 , 60);
-                        torpedoLoaded = (float)photons * photonYield;
+                        photonDamage = photons * photonYield;
                         goraxus.SubtractPhotons(photons);
-                        AttackFederationVessel(target , torpedoLoaded);
+                        AttackFederationVessel(target , photonDamage);
                     }
                 }
 
@@ -604,7 +604,7 @@ namespace OBNERIX {
                    )
                 {
                     if (targetDistance < shortRange) {
-                        SpeakName(playerTag , false);
+                        SpeakName(ownVessel , false);
                         audio.SpeechOpen("System\\Status_Retreating.wav");
                         audio.SpeechPlay();
                         while (audio.SpeechPlaying()) {
@@ -617,7 +617,7 @@ namespace OBNERIX {
                     targetX = GetXState(target);
                     targetZ = GetZState(target);
 
-                    courseAngle = math.Direction(playerX , playerZ , targetX , targetZ);
+                    courseAngle = math.Direction(ownX , ownZ , targetX , targetZ);
                     goraxus.SetCourse(courseAngle);
 
                     if (
@@ -655,8 +655,8 @@ namespace OBNERIX {
                     float r2x = romulus2.GetX();
                     float r2z = romulus2.GetZ();
 
-                    float r1Distance = math.Distance(playerX , 0 , playerZ , r1x , 0 , r1z);
-                    float r2Distance = math.Distance(playerX , 0 , playerZ , r2x , 0 , r2z);
+                    float r1Distance = math.Distance(ownX , 0 , ownZ , r1x , 0 , r1z);
+                    float r2Distance = math.Distance(ownX , 0 , ownZ , r2x , 0 , r2z);
 
                     if (
                         ((r1Distance < r2Distance) && (!romulus1.GetKilled())) ||
@@ -665,7 +665,7 @@ namespace OBNERIX {
                     {
                         targetDistance = r1Distance;
                         target = 28;
-                        courseAngle = math.Direction(playerX , playerZ , r1x , r1z);
+                        courseAngle = math.Direction(ownX , ownZ , r1x , r1z);
                         goraxus.SetCourse(courseAngle);
                     }
 
@@ -676,7 +676,7 @@ namespace OBNERIX {
                     {
                         targetDistance = r2Distance;
                         target = 29;
-                        courseAngle = math.Direction(playerX , playerZ , r2x , r2z);
+                        courseAngle = math.Direction(ownX , ownZ , r2x , r2z);
                         goraxus.SetCourse(courseAngle);
                     }
 
@@ -694,8 +694,8 @@ namespace OBNERIX {
                         (targetDistance >= 1)
                        )
                     {
-                        turnAngle = targetDistance - 0.5f;
-                        goraxus.SetWarp(turnAngle);
+                        approachWarp = targetDistance - 0.5f;
+                        goraxus.SetWarp(approachWarp);
                     }
 
                     powerReplenished = rmnPower - goraxus.GetPower();
@@ -736,36 +736,36 @@ namespace OBNERIX {
 
             if (!kazara.GetKilled() && starships != 0) {
 
-                bool attackDefiant = true;
+                bool targetVisible = true;
 
                 float disruptorsReplenished = 0;
-                float energyBanked = 0;
+                float disruptorDamage = 0;
                 float powerReplenished = 0;
                 float shieldsReplenished = 0;
-                float torpedoLoaded = 0;
+                float photonDamage = 0;
                 float warpSpeed = 0;
 
                 int photons = 0;
 
-                int playerTag = 33;
-                int target = SelectEnemyTarget(playerTag);
+                int ownVessel = 33;
+                int target = SelectEnemyTarget(ownVessel);
 
                 float courseAngle = 0;
-                float turnAngle = 0;
+                float approachWarp = 0;
 
-                float playerX = kazara.GetX();
-                float playerZ = kazara.GetZ();
+                float ownX = kazara.GetX();
+                float ownZ = kazara.GetZ();
 
                 float targetX = GetXState(target);
                 float targetZ = GetZState(target);
                 float targetCourse = GetCourseState(target);
 
-                float targetAngle = math.Direction(targetX , targetZ , playerX , playerZ);
-                float targetDistance = math.Distance(playerX , 0 , playerZ , targetX , 0 , targetZ);
+                float bearingFromTarget = math.Direction(targetX , targetZ , ownX , ownZ);
+                float targetDistance = math.Distance(ownX , 0 , ownZ , targetX , 0 , targetZ);
 
-                audio.SoundPosition(7 , targetCourse , targetAngle , 0);
-                audio.SoundPosition(22 , targetCourse , targetAngle , 0);
-                audio.SoundPosition(23 , targetCourse , targetAngle , 0);
+                audio.SoundPosition(7 , targetCourse , bearingFromTarget , 0);
+                audio.SoundPosition(22 , targetCourse , bearingFromTarget , 0);
+                audio.SoundPosition(23 , targetCourse , bearingFromTarget , 0);
 
                 if (
                     (kazara.GetDisruptors() < rmnDisruptors) &&
@@ -803,7 +803,7 @@ namespace OBNERIX {
                    )
                 {
 
-                    courseAngle = math.Direction(playerX , playerZ , targetX , targetZ);
+                    courseAngle = math.Direction(ownX , ownZ , targetX , targetZ);
                     kazara.SetCourse(courseAngle);
 
                     if (
@@ -829,7 +829,7 @@ namespace OBNERIX {
                         (!defiant.GetCloak())
                        )
                     {
-                        attackDefiant = true;
+                        targetVisible = true;
                     }
 
                     if (
@@ -837,16 +837,16 @@ namespace OBNERIX {
                         (defiant.GetCloak())
                        )
                     {
-                        attackDefiant = false;
+                        targetVisible = false;
                     }
 
                     if (
-                        (attackDefiant) &&
+                        (targetVisible) &&
                         (targetDistance < shortRange) &&
                         (kazara.GetCloak())
                        )
                     {
-                        SpeakName(playerTag , false);
+                        SpeakName(ownVessel , false);
                         audio.SpeechOpen("System\\Status_Decloaking.wav");
                         audio.SpeechPlay();
                         while (audio.SpeechPlaying()) {
@@ -862,11 +862,11 @@ namespace OBNERIX {
                     }
 
                     if (
-                        ((!attackDefiant) && (!kazara.GetCloak())) ||
+                        ((!targetVisible) && (!kazara.GetCloak())) ||
                         ((targetDistance > shortRange) && (!kazara.GetCloak()))
                        )
                     {
-                        SpeakName(playerTag , false);
+                        SpeakName(ownVessel , false);
                         audio.SpeechOpen("System\\Status_Cloaking.wav");
                         audio.SpeechPlay();
                         while (audio.SpeechPlaying()) {
@@ -882,7 +882,7 @@ namespace OBNERIX {
                     }
 
                     if (
-                        (attackDefiant) &&
+                        (targetVisible) &&
                         (targetDistance < shortRange)
                        )
                     {
@@ -893,11 +893,11 @@ namespace OBNERIX {
                     }
 
                     if (
-                        (attackDefiant) &&
+                        (targetVisible) &&
                         (targetDistance < shortRange)
                        ) 
                     {
-                        SpeakName(playerTag , false);
+                        SpeakName(ownVessel , false);
                         audio.SpeechOpen("System\\Status_Attacking.wav");
                         audio.SpeechPlay();
                         while (audio.SpeechPlaying()) {
@@ -907,13 +907,13 @@ namespace OBNERIX {
                     }
 
                     if (
-                        (attackDefiant) &&
+                        (targetVisible) &&
                         (targetDistance < shortRange) &&
                         (kazara.GetDisruptors() == rmnDisruptors) &&
                         (!GetKilledState(target))
                        )
                     {
-                        SpeakName(playerTag , false);
+                        SpeakName(ownVessel , false);
                         audio.SpeechOpen("System\\Firing_Disruptors.wav");
                         audio.SpeechPlay();
                         while (audio.SpeechPlaying()) {
@@ -926,19 +926,19 @@ namespace OBNERIX {
                         }
                         Thread.Sleep(10);
 
-                        energyBanked = math.RandomNumber(2000 , (int)rmnDisruptors);
-                        kazara.SubtractDisruptors(energyBanked);
-                        AttackFederationVessel(target , energyBanked);
+                        disruptorDamage = math.RandomNumber(2000 , (int)rmnDisruptors);
+                        kazara.SubtractDisruptors(disruptorDamage);
+                        AttackFederationVessel(target , disruptorDamage);
                     }
 
                     if (
-                        (attackDefiant) &&
+                        (targetVisible) &&
                         (targetDistance < shortRange) &&
                         (kazara.GetPhotons() > 60) &&
                         (!GetKilledState(target))
                        ) 
                     {
-                        SpeakName(playerTag , false);
+                        SpeakName(ownVessel , false);
                         audio.SpeechOpen("System\\Firing_Photons.wav");
                         audio.SpeechPlay();
                         while (audio.SpeechPlaying()) {
@@ -951,9 +951,9 @@ namespace OBNERIX {
                         }
 
                         photons = math.RandomNumber(30 , 60);
-                        torpedoLoaded = (float)photons * photonYield;
+                        photonDamage = photons * photonYield;
                         kazara.SubtractPhotons(photons);
-                        AttackFederationVessel(target , torpedoLoaded);
+                        AttackFederationVessel(target , photonDamage);
                     }
                 }
 
@@ -967,7 +967,7 @@ namespace OBNERIX {
                    )
                 {
                     if (targetDistance < shortRange) {
-                        SpeakName(playerTag , false);
+                        SpeakName(ownVessel , false);
                         audio.SpeechOpen("System\\Status_Retreating.wav");
                         audio.SpeechPlay();
                         while (audio.SpeechPlaying()) {
@@ -980,7 +980,7 @@ namespace OBNERIX {
                     targetX = GetXState(target);
                     targetZ = GetZState(target);
 
-                    courseAngle = math.Direction(playerX , playerZ , targetX , targetZ);
+                    courseAngle = math.Direction(ownX , ownZ , targetX , targetZ);
                     kazara.SetCourse(courseAngle);
 
                     if (
@@ -1018,8 +1018,8 @@ namespace OBNERIX {
                     float r2x = romulus2.GetX();
                     float r2z = romulus2.GetZ();
 
-                    float r1Distance = math.Distance(playerX , 0 , playerZ , r1x , 0 , r1z);
-                    float r2Distance = math.Distance(playerX , 0 , playerZ , r2x , 0 , r2z);
+                    float r1Distance = math.Distance(ownX , 0 , ownZ , r1x , 0 , r1z);
+                    float r2Distance = math.Distance(ownX , 0 , ownZ , r2x , 0 , r2z);
 
                     if (
                         ((r1Distance < r2Distance) && (!romulus1.GetKilled())) ||
@@ -1028,7 +1028,7 @@ namespace OBNERIX {
                     {
                         targetDistance = r1Distance;
                         target = 28;
-                        courseAngle = math.Direction(playerX , playerZ , r1x , r1z);
+                        courseAngle = math.Direction(ownX , ownZ , r1x , r1z);
                         kazara.SetCourse(courseAngle);
                     }
 
@@ -1039,7 +1039,7 @@ namespace OBNERIX {
                     {
                         targetDistance = r2Distance;
                         target = 29;
-                        courseAngle = math.Direction(playerX , playerZ , r2x , r2z);
+                        courseAngle = math.Direction(ownX , ownZ , r2x , r2z);
                         kazara.SetCourse(courseAngle);
                     }
 
@@ -1057,8 +1057,8 @@ namespace OBNERIX {
                         (targetDistance >= 1)
                        )
                     {
-                        turnAngle = targetDistance - 0.5f;
-                        kazara.SetWarp(turnAngle);
+                        approachWarp = targetDistance - 0.5f;
+                        kazara.SetWarp(approachWarp);
                     }
 
                     powerReplenished = rmnPower - kazara.GetPower();
