@@ -10,35 +10,35 @@ namespace OBNERIX
 			if (!trager.GetKilled() && starships != 0)
 			{
 				bool attack = true;
-				float addition = 0, angle = 0, damage = 0, photonDamage = 0;
-				int fire = 0, numTarget = 18, pickStarship = SelectEnemyTarget(numTarget);
-				float subtraction = 0, warpFactor = 0;
+				float powerToTopUp = 0, courseAngle = 0, damage = 0, photonDamage = 0;
+				int photons = 0, ownVessel = 18, target = SelectEnemyTarget(ownVessel);
+				float disruptorsToTopUp = 0, warpFactor = 0;
 
-				float traX = trager.GetX(), traZ = trager.GetZ();
-				float xState = GetXState(pickStarship), zState = GetZState(pickStarship), courseState = GetCourseState(pickStarship);
-				float angle1 = math.Direction(xState, zState, traX, traZ), range = math.Distance(traX, 0, traZ, xState, 0, zState);
+				float ownX = trager.GetX(), ownZ = trager.GetZ();
+				float targetX = GetXState(target), targetZ = GetZState(target), targetCourse = GetCourseState(target);
+				float bearingFromTarget = math.Direction(targetX, targetZ, ownX, ownZ), range = math.Distance(ownX, 0, ownZ, targetX, 0, targetZ);
 
-				audio.SoundPosition(5, courseState, angle1, 0);
-				audio.SoundPosition(6, courseState, angle1, 0);
+				audio.SoundPosition(5, targetCourse, bearingFromTarget, 0);
+				audio.SoundPosition(6, targetCourse, bearingFromTarget, 0);
 
 				if (trager.GetDisruptors() < cdnDisruptors && trager.GetDisruptorRepairTime() == 0 && trager.GetPower() == cdnPower && trager.GetPowerRepairTime() == 0 && trager.GetShields() == cdnShields)
 				{
-					addition = cdnDisruptors - trager.GetDisruptors();
-					trager.SubtractPower(addition);
-					trager.AddDisruptors(addition);
+					powerToTopUp = cdnDisruptors - trager.GetDisruptors();
+					trager.SubtractPower(powerToTopUp);
+					trager.AddDisruptors(powerToTopUp);
 				}
 
 				if (trager.GetPower() == cdnPower && trager.GetPowerRepairTime() == 0 && trager.GetShields() < cdnShields && trager.GetShieldRepairTime() == 0)
 				{
-					addition = cdnShields - trager.GetShields();
-					trager.SubtractPower(addition);
-					trager.AddShields(addition);
+					powerToTopUp = cdnShields - trager.GetShields();
+					trager.SubtractPower(powerToTopUp);
+					trager.AddShields(powerToTopUp);
 				}
 
 				if (trager.GetDisruptorRepairTime() == 0 && trager.GetLauncherRepairTime() == 0 && trager.GetPowerRepairTime() == 0 && trager.GetSensorRepairTime() == 0 && trager.GetShields() > 2000 && trager.GetShieldRepairTime() == 0)
 				{
-					angle = math.Direction(traX, traZ, xState, zState);
-					trager.SetCourse(angle);
+					courseAngle = math.Direction(ownX, ownZ, targetX, targetZ);
+					trager.SetCourse(courseAngle);
 
 					if (range > shortRange && trager.GetWarpRepairTime() == 0) 
 					{
@@ -48,14 +48,14 @@ namespace OBNERIX
 
 					if (range < shortRange && trager.GetWarpRepairTime() == 0)
 					{
-						warpFactor = GetWarpState(pickStarship);
+						warpFactor = GetWarpState(target);
 						trager.SetWarp(warpFactor);
 					}
 
-					if (pickStarship == 5 && defiant.GetCloak() == false)
+					if (target == 5 && defiant.GetCloak() == false)
 						attack = true;
 
-					if (pickStarship == 5 && defiant.GetCloak() == true)
+					if (target == 5 && defiant.GetCloak() == true)
 						attack = false;
 
 					if (attack && range < shortRange)
@@ -68,17 +68,17 @@ namespace OBNERIX
 
 					if (attack && range < shortRange)
 					{
-						SpeakName(numTarget, false);
+						SpeakName(ownVessel, false);
 						audio.SpeechOpen("System\\Status_Attacking.wav");
 						audio.SpeechPlay();
 						while (audio.SpeechPlaying())
 							Application.DoEvents();
-						SpeakName(pickStarship, false);
+						SpeakName(target, false);
 					}
 
-					if (attack && range < shortRange && trager.GetDisruptors() == cdnDisruptors && !GetKilledState(pickStarship))
+					if (attack && range < shortRange && trager.GetDisruptors() == cdnDisruptors && !GetKilledState(target))
 					{
-						SpeakName(numTarget, false);
+						SpeakName(ownVessel, false);
 						audio.SpeechOpen("System\\Firing_Disruptors.wav");
 						audio.SpeechPlay();
 
@@ -93,12 +93,12 @@ namespace OBNERIX
 						System.Threading.Thread.Sleep(10);
 						damage = math.RandomNumber(1000, (int)cdnDisruptors);
 						trager.SubtractDisruptors(damage);
-						AttackFederationVessel(pickStarship, damage);
+						AttackFederationVessel(target, damage);
 					}
 
-					if (attack && range < shortRange && trager.GetPhotons() > 60 && !GetKilledState(pickStarship))
+					if (attack && range < shortRange && trager.GetPhotons() > 60 && !GetKilledState(target))
 					{
-						SpeakName(numTarget, false);
+						SpeakName(ownVessel, false);
 						audio.SpeechOpen("System\\Firing_Photons.wav");
 						audio.SpeechPlay();
 
@@ -110,10 +110,10 @@ namespace OBNERIX
 						while (audio.SoundPlaying(6))
 							Application.DoEvents();
 
-						fire = math.RandomNumber(30, 60);
-						photonDamage = fire * photonYield;
-						trager.SubtractPhotons(fire);
-						AttackFederationVessel(pickStarship, photonDamage);
+						photons = math.RandomNumber(30, 60);
+						photonDamage = photons * photonYield;
+						trager.SubtractPhotons(photons);
+						AttackFederationVessel(target, photonDamage);
 					}
 				}
 
@@ -121,18 +121,18 @@ namespace OBNERIX
 				{
 					if (range < shortRange)
 					{
-						SpeakName(numTarget, false);
+						SpeakName(ownVessel, false);
 						audio.SpeechOpen("System\\Status_Retreating.wav");
 						audio.SpeechPlay();
 						while (audio.SpeechPlaying())
 							Application.DoEvents();
 					}
 
-					pickStarship = 38;
-					xState = GetXState(pickStarship);
-					zState = GetZState(pickStarship);
-					angle = math.Direction(traX, traZ, xState, zState);
-					trager.SetCourse(angle);
+					target = 38;
+					targetX = GetXState(target);
+					targetZ = GetZState(target);
+					courseAngle = math.Direction(ownX, ownZ, targetX, targetZ);
+					trager.SetCourse(courseAngle);
 
 					if (trager.GetPowerRepairTime() == 0 && trager.GetWarpRepairTime() != 0)
 						trager.SetWarp(impulse4);
@@ -143,25 +143,25 @@ namespace OBNERIX
 
 				if (trager.GetPhotons() < 60 && !cardassia1.GetKilled() || trager.GetPhotons() < 60 && !cardassia2.GetKilled())
 				{
-					float c1X = cardassia1.GetX(), c1Z = cardassia1.GetZ();
-					float c2X = cardassia2.GetX(), c2Z = cardassia2.GetZ();
-					float range1 = math.Distance(traX, 0, traZ, c1X, 0, c1Z);
-					float range2 = math.Distance(traX, 0, traZ, c2X, 0, c2Z);
+					float cardassia1X = cardassia1.GetX(), cardassia1Z = cardassia1.GetZ();
+					float cardassia2X = cardassia2.GetX(), cardassia2Z = cardassia2.GetZ();
+					float range1 = math.Distance(ownX, 0, ownZ, cardassia1X, 0, cardassia1Z);
+					float range2 = math.Distance(ownX, 0, ownZ, cardassia2X, 0, cardassia2Z);
 
 					if (range1 < range2 && !cardassia1.GetKilled() || cardassia2.GetKilled())
 					{
 						range = range1;
-						pickStarship = 12;
-						angle = math.Direction(traX, traZ, c1X, c1Z);
-						trager.SetCourse(angle);
+						target = 12;
+						courseAngle = math.Direction(ownX, ownZ, cardassia1X, cardassia1Z);
+						trager.SetCourse(courseAngle);
 					}
 
 					if (range2< range1 && !cardassia2.GetKilled() || cardassia1.GetKilled())
 					{
 						range = range2;
-						pickStarship = 13;
-						angle = math.Direction(traX, traZ, c2X, c2Z);
-						trager.SetCourse(angle);
+						target = 13;
+						courseAngle = math.Direction(ownX, ownZ, cardassia2X, cardassia2Z);
+						trager.SetCourse(courseAngle);
 					}
 
 					if (range > shortRange && trager.GetPowerRepairTime() == 0 && trager.GetWarpRepairTime() == 0) 
@@ -173,29 +173,29 @@ namespace OBNERIX
 						trager.SetWarp(warpFactor);
 					}
 
-					addition = cdnPower - trager.GetPower();
-					subtraction = cdnDisruptors - trager.GetDisruptors();
-					fire = cdnPhotons - trager.GetPhotons();
+					powerToTopUp = cdnPower - trager.GetPower();
+					disruptorsToTopUp = cdnDisruptors - trager.GetDisruptors();
+					photons = cdnPhotons - trager.GetPhotons();
 
-					if (pickStarship == 12 && range < 1)
+					if (target == 12 && range < 1)
 					{
-						cardassia1.SubtractPower(addition);
-						cardassia1.SubtractPower(subtraction);
-						cardassia1.SubtractPhotons(fire);
+						cardassia1.SubtractPower(powerToTopUp);
+						cardassia1.SubtractPower(disruptorsToTopUp);
+						cardassia1.SubtractPhotons(photons);
 					}
 
-					if (pickStarship == 13 && range < 1)
+					if (target == 13 && range < 1)
 					{
-						cardassia2.SubtractPower(addition);
-						cardassia2.SubtractPower(subtraction);
-						cardassia2.SubtractPhotons(fire);
+						cardassia2.SubtractPower(powerToTopUp);
+						cardassia2.SubtractPower(disruptorsToTopUp);
+						cardassia2.SubtractPhotons(photons);
 					}
 
 					if (range < 1)
 					{
-						trager.AddPower(addition);
-						trager.AddDisruptors(subtraction);
-						trager.AddPhotons(fire);
+						trager.AddPower(powerToTopUp);
+						trager.AddDisruptors(disruptorsToTopUp);
+						trager.AddPhotons(photons);
 						trager.SetWarp(0);
 					}
 				}
@@ -207,35 +207,35 @@ namespace OBNERIX
 			if (!qonos1.GetKilled() && starships != 0)
 			{
 				bool attack = true;
-				float addition = 0, damage = 0, photonDamage = 0;
-				int fire = 0, numTarget = 20, pickStarship = SelectEnemyTarget(numTarget);
-				float qgOX = qonos1.GetX(), qgOZ = qonos1.GetZ();
-				float xState = GetXState(pickStarship), zState = GetZState(pickStarship), courseState = GetCourseState(pickStarship);
-				float angle = math.Direction(xState, zState, qgOX, qgOZ), range = math.Distance(qgOX, 0, qgOZ, xState, 0, zState);
+				float powerToTopUp = 0, damage = 0, photonDamage = 0;
+				int photons = 0, ownVessel = 20, target = SelectEnemyTarget(ownVessel);
+				float ownX = qonos1.GetX(), ownZ = qonos1.GetZ();
+				float targetX = GetXState(target), targetZ = GetZState(target), targetCourse = GetCourseState(target);
+				float bearingFromTarget = math.Direction(targetX, targetZ, ownX, ownZ), range = math.Distance(ownX, 0, ownZ, targetX, 0, targetZ);
 
-				audio.SoundPosition(20, courseState, angle, 0);
-				audio.SoundPosition(21, courseState, angle, 0);
+				audio.SoundPosition(20, targetCourse, bearingFromTarget, 0);
+				audio.SoundPosition(21, targetCourse, bearingFromTarget, 0);
 
 				if (qonos1.GetDisruptors() < kgnDisruptors && qonos1.GetDisruptorRepairTime() == 0 && qonos1.GetPower() == ksbPower && qonos1.GetPowerRepairTime() == 0 && qonos1.GetShields() == ksbShields)
 				{
-					addition = kgnDisruptors - qonos1.GetDisruptors();
-					qonos1.SubtractPower(addition);
-					qonos1.AddDisruptors(addition);
+					powerToTopUp = kgnDisruptors - qonos1.GetDisruptors();
+					qonos1.SubtractPower(powerToTopUp);
+					qonos1.AddDisruptors(powerToTopUp);
 				}
 
 				if (qonos1.GetPower() == ksbPower && qonos1.GetPowerRepairTime() == 0 && qonos1.GetShields() < ksbShields && qonos1.GetShieldRepairTime() == 0)
 				{
-					addition = ksbShields - qonos1.GetShields();
-					qonos1.SubtractPower(addition);
-					qonos1.AddShields(addition);
+					powerToTopUp = ksbShields - qonos1.GetShields();
+					qonos1.SubtractPower(powerToTopUp);
+					qonos1.AddShields(powerToTopUp);
 				}
 
 				if (qonos1.GetDisruptorRepairTime() == 0 && qonos1.GetLauncherRepairTime() == 0 && qonos1.GetPowerRepairTime() == 0 && qonos1.GetSensorRepairTime() == 0)
 				{
-					if (pickStarship == 5 && defiant.GetCloak() == false)
+					if (target == 5 && defiant.GetCloak() == false)
 						attack = true;
 
-					if (pickStarship == 5 && defiant.GetCloak() == true)
+					if (target == 5 && defiant.GetCloak() == true)
 						attack = false;
 
 					if (attack && range < shortRange)
@@ -247,17 +247,17 @@ namespace OBNERIX
 
 					if (attack && range < shortRange)
 					{
-						SpeakName(numTarget, false);
+						SpeakName(ownVessel, false);
 						audio.SpeechOpen("System\\Status_Attacking.wav");
 						audio.SpeechPlay();
 						while (audio.SpeechPlaying())
 							Application.DoEvents();
-						SpeakName(pickStarship, false);
+						SpeakName(target, false);
 					}
 
-					if (attack && range < shortRange && qonos1.GetDisruptors() == kgnDisruptors && !GetKilledState(pickStarship))
+					if (attack && range < shortRange && qonos1.GetDisruptors() == kgnDisruptors && !GetKilledState(target))
 					{
-						SpeakName(numTarget, false);
+						SpeakName(ownVessel, false);
 						audio.SpeechOpen("System\\Firing_Disruptors.wav");
 						audio.SpeechPlay();
 
@@ -272,12 +272,12 @@ namespace OBNERIX
 						System.Threading.Thread.Sleep(10);
 						damage = math.RandomNumber(1500, (int)kgnDisruptors);
 						qonos1.SubtractDisruptors(damage);
-						AttackFederationVessel(pickStarship, damage);
+						AttackFederationVessel(target, damage);
 					}
 
-					if (attack && range < shortRange && qonos1.GetPhotons() > 60 && !GetKilledState(pickStarship))
+					if (attack && range < shortRange && qonos1.GetPhotons() > 60 && !GetKilledState(target))
 					{
-						SpeakName(numTarget, false);
+						SpeakName(ownVessel, false);
 						audio.SpeechOpen("System\\Firing_Photons.wav");
 						audio.SpeechPlay();
 
@@ -289,10 +289,10 @@ namespace OBNERIX
 						while (audio.SoundPlaying(21))
 							Application.DoEvents();
 
-						fire = math.RandomNumber(30, 60);
-						photonDamage = fire * photonYield;
-						qonos1.SubtractPhotons(fire);
-						AttackFederationVessel(pickStarship, photonDamage);
+						photons = math.RandomNumber(30, 60);
+						photonDamage = photons * photonYield;
+						qonos1.SubtractPhotons(photons);
+						AttackFederationVessel(target, photonDamage);
 					}
 				}
 			}
@@ -303,35 +303,35 @@ namespace OBNERIX
 			if (!qonos2.GetKilled() && starships != 0)
 			{
 				bool attack = true;
-				float addition = 0, damage = 0, photonDamage = 0;
-				int fire = 0, numTarget = 21, pickStarship = SelectEnemyTarget(numTarget);
-				float qgX = qonos2.GetX(), qgZ = qonos2.GetZ();
-				float xState = GetXState(pickStarship), zState = GetZState(pickStarship), courseState = GetCourseState(pickStarship);
-				float angle = math.Direction(xState, zState, qgX, qgZ), range = math.Distance(qgX, 0, qgZ, xState, 0, zState);
+				float powerToTopUp = 0, damage = 0, photonDamage = 0;
+				int photons = 0, ownVessel = 21, target = SelectEnemyTarget(ownVessel);
+				float ownX = qonos2.GetX(), ownZ = qonos2.GetZ();
+				float targetX = GetXState(target), targetZ = GetZState(target), targetCourse = GetCourseState(target);
+				float bearingFromTarget = math.Direction(targetX, targetZ, ownX, ownZ), range = math.Distance(ownX, 0, ownZ, targetX, 0, targetZ);
 
-				audio.SoundPosition(20, courseState, angle, 0);
-				audio.SoundPosition(21, courseState, angle, 0);
+				audio.SoundPosition(20, targetCourse, bearingFromTarget, 0);
+				audio.SoundPosition(21, targetCourse, bearingFromTarget, 0);
 
 				if (qonos2.GetDisruptors() < kgnDisruptors && qonos2.GetDisruptorRepairTime() == 0 && qonos2.GetPower() == ksbPower && qonos2.GetPowerRepairTime() == 0 && qonos2.GetShields() == ksbShields)
 				{
-					addition = kgnDisruptors - qonos2.GetDisruptors();
-					qonos2.SubtractPower(addition);
-					qonos2.AddDisruptors(addition);
+					powerToTopUp = kgnDisruptors - qonos2.GetDisruptors();
+					qonos2.SubtractPower(powerToTopUp);
+					qonos2.AddDisruptors(powerToTopUp);
 				}
 
 				if (qonos2.GetPower() == ksbPower && qonos2.GetPowerRepairTime() == 0 && qonos2.GetShields() < ksbShields && qonos2.GetShieldRepairTime() == 0)
 				{
-					addition = ksbShields - qonos2.GetShields();
-					qonos2.SubtractPower(addition);
-					qonos2.AddShields(addition);
+					powerToTopUp = ksbShields - qonos2.GetShields();
+					qonos2.SubtractPower(powerToTopUp);
+					qonos2.AddShields(powerToTopUp);
 				}
 
 				if (qonos2.GetDisruptorRepairTime() == 0 && qonos2.GetLauncherRepairTime() == 0 && qonos2.GetPowerRepairTime() == 0 && qonos2.GetSensorRepairTime() == 0)
 				{
-					if (pickStarship == 5 && defiant.GetCloak() == false)
+					if (target == 5 && defiant.GetCloak() == false)
 						attack = true;
 
-					if (pickStarship == 5 && defiant.GetCloak() == true)
+					if (target == 5 && defiant.GetCloak() == true)
 						attack = false;
 
 					if (attack && range < shortRange)
@@ -343,17 +343,17 @@ namespace OBNERIX
 
 					if (attack && range < shortRange)
 					{
-						SpeakName(numTarget, false);
+						SpeakName(ownVessel, false);
 						audio.SpeechOpen("System\\Status_Attacking.wav");
 						audio.SpeechPlay();
 						while (audio.SpeechPlaying())
 							Application.DoEvents();
-						SpeakName(pickStarship, false);
+						SpeakName(target, false);
 					}
 
-					if (attack && range < shortRange && qonos2.GetDisruptors() == kgnDisruptors && !GetKilledState(pickStarship))
+					if (attack && range < shortRange && qonos2.GetDisruptors() == kgnDisruptors && !GetKilledState(target))
 					{
-						SpeakName(numTarget, false);
+						SpeakName(ownVessel, false);
 						audio.SpeechOpen("System\\Firing_Disruptors.wav");
 						audio.SpeechPlay();
 
@@ -368,12 +368,12 @@ namespace OBNERIX
 						System.Threading.Thread.Sleep(10);
 						damage = math.RandomNumber(1500, (int)kgnDisruptors);
 						qonos2.SubtractDisruptors(damage);
-						AttackFederationVessel(pickStarship, damage);
+						AttackFederationVessel(target, damage);
 					}
 
-					if (attack && range < shortRange && qonos2.GetPhotons() > 60 && !GetKilledState(pickStarship))
+					if (attack && range < shortRange && qonos2.GetPhotons() > 60 && !GetKilledState(target))
 					{
-						SpeakName(numTarget, false);
+						SpeakName(ownVessel, false);
 						audio.SpeechOpen("System\\Firing_Photons.wav");
 						audio.SpeechPlay();
 
@@ -385,10 +385,10 @@ namespace OBNERIX
 						while (audio.SoundPlaying(21))
 							Application.DoEvents();
 
-						fire = math.RandomNumber(30, 60);
-						photonDamage = fire * photonYield;
-						qonos2.SubtractPhotons(fire);
-						AttackFederationVessel(pickStarship, photonDamage);
+						photons = math.RandomNumber(30, 60);
+						photonDamage = photons * photonYield;
+						qonos2.SubtractPhotons(photons);
+						AttackFederationVessel(target, photonDamage);
 					}
 				}
 			}
@@ -399,36 +399,36 @@ namespace OBNERIX
 			if (!bortas.GetKilled() && starships != 0)
 			{
 				bool attack = true;
-				float addition = 0, angle = 0, damage = 0, photonDamage = 0;
-				int fire = 0, numTarget = 22, pickStarship = SelectEnemyTarget(numTarget);
-				float subtraction = 0, warpFactor = 0;
+				float powerToTopUp = 0, courseAngle = 0, damage = 0, photonDamage = 0;
+				int photons = 0, ownVessel = 22, target = SelectEnemyTarget(ownVessel);
+				float disruptorsToTopUp = 0, warpFactor = 0;
 
-				float borX = bortas.GetX(), borZ = bortas.GetZ();
-				float xState = GetXState(pickStarship), zState = GetZState(pickStarship), courseState = GetCourseState(pickStarship);
-				float angle1 = math.Direction(xState, zState, borX, borZ), range = math.Distance(borX, 0, borZ, xState, 0, zState);
+				float ownX = bortas.GetX(), ownZ = bortas.GetZ();
+				float targetX = GetXState(target), targetZ = GetZState(target), targetCourse = GetCourseState(target);
+				float bearingFromTarget = math.Direction(targetX, targetZ, ownX, ownZ), range = math.Distance(ownX, 0, ownZ, targetX, 0, targetZ);
 
-				audio.SoundPosition(7, courseState, angle1, 0);
-				audio.SoundPosition(20, courseState, angle1, 0);
-				audio.SoundPosition(21, courseState, angle1, 0);
+				audio.SoundPosition(7, targetCourse, bearingFromTarget, 0);
+				audio.SoundPosition(20, targetCourse, bearingFromTarget, 0);
+				audio.SoundPosition(21, targetCourse, bearingFromTarget, 0);
 
 				if (bortas.GetDisruptors() < kgnDisruptors && bortas.GetDisruptorRepairTime() == 0 && bortas.GetPower() == kgnPower && bortas.GetPowerRepairTime() == 0 && bortas.GetShields() == kgnShields)
 				{
-					addition = kgnDisruptors - bortas.GetDisruptors();
-					bortas.SubtractPower(addition);
-					bortas.AddDisruptors(addition);
+					powerToTopUp = kgnDisruptors - bortas.GetDisruptors();
+					bortas.SubtractPower(powerToTopUp);
+					bortas.AddDisruptors(powerToTopUp);
 				}
 
 				if (bortas.GetPower() == kgnPower && bortas.GetPowerRepairTime() == 0 && bortas.GetShields() < kgnShields && bortas.GetShieldRepairTime() == 0)
 				{
-					addition = kgnShields - bortas.GetShields();
-					bortas.SubtractPower(addition);
-					bortas.AddShields(addition);
+					powerToTopUp = kgnShields - bortas.GetShields();
+					bortas.SubtractPower(powerToTopUp);
+					bortas.AddShields(powerToTopUp);
 				}
 
 				if (bortas.GetCloakRepairTime() == 0 && bortas.GetDisruptorRepairTime() == 0 && bortas.GetLauncherRepairTime() == 0 && bortas.GetPowerRepairTime() == 0 && bortas.GetSensorRepairTime() == 0 && bortas.GetShields() > 2000 && bortas.GetShieldRepairTime() == 0)
 				{
-					angle = math.Direction(borX, borZ, xState, zState);
-					bortas.SetCourse(angle);
+					courseAngle = math.Direction(ownX, ownZ, targetX, targetZ);
+					bortas.SetCourse(courseAngle);
 
 					if (range > shortRange && bortas.GetWarpRepairTime() == 0) 
 					{
@@ -438,19 +438,19 @@ namespace OBNERIX
 
 					if (range < shortRange && bortas.GetWarpRepairTime() == 0)
 					{
-						warpFactor = GetWarpState(pickStarship);
+						warpFactor = GetWarpState(target);
 						bortas.SetWarp(warpFactor);
 					}
 
-					if (pickStarship == 5 && defiant.GetCloak() == false)
+					if (target == 5 && defiant.GetCloak() == false)
 						attack = true;
 
-					if (pickStarship == 5 && defiant.GetCloak() == true)
+					if (target == 5 && defiant.GetCloak() == true)
 						attack = false;
 
 					if (attack && range < shortRange && bortas.GetCloak() == true)
 					{
-						SpeakName(numTarget, false);
+						SpeakName(ownVessel, false);
 						audio.SpeechOpen("System\\Status_Decloaking.wav");
 						audio.SpeechPlay();
 						while (audio.SpeechPlaying())
@@ -464,7 +464,7 @@ namespace OBNERIX
 
 					if (attack == false && bortas.GetCloak() == false || range > shortRange && bortas.GetCloak() == false)
 					{
-						SpeakName(numTarget, false);
+						SpeakName(ownVessel, false);
 						audio.SpeechOpen("System\\Status_Cloaking.wav"); 
 						audio.SpeechPlay();
 						while (audio.SpeechPlaying())
@@ -485,17 +485,17 @@ namespace OBNERIX
 
 					if (attack && range < shortRange)
 					{
-						SpeakName(numTarget, false);
+						SpeakName(ownVessel, false);
 						audio.SpeechOpen("System\\Status_Attacking.wav");
 						audio.SpeechPlay();
 						while (audio.SpeechPlaying())
 							Application.DoEvents();
-						SpeakName(pickStarship, false);
+						SpeakName(target, false);
 					}
 
-					if (attack && range < shortRange && bortas.GetDisruptors() == kgnDisruptors && !GetKilledState(pickStarship))
+					if (attack && range < shortRange && bortas.GetDisruptors() == kgnDisruptors && !GetKilledState(target))
 					{
-						SpeakName(numTarget, false);
+						SpeakName(ownVessel, false);
 						audio.SpeechOpen("System\\Firing_Disruptors.wav");
 						audio.SpeechPlay();
 
@@ -510,12 +510,12 @@ namespace OBNERIX
 						System.Threading.Thread.Sleep(10);
 						damage = math.RandomNumber(1500, (int)kgnDisruptors);
 						bortas.SubtractDisruptors(damage);
-						AttackFederationVessel(pickStarship, damage);
+						AttackFederationVessel(target, damage);
 					}
 
-					if (attack && range < shortRange && bortas.GetPhotons() > 60 && !GetKilledState(pickStarship))
+					if (attack && range < shortRange && bortas.GetPhotons() > 60 && !GetKilledState(target))
 					{
-						SpeakName(numTarget, false);
+						SpeakName(ownVessel, false);
 						audio.SpeechOpen("System\\Firing_Photons.wav");
 						audio.SpeechPlay();
 
@@ -527,10 +527,10 @@ namespace OBNERIX
 						while (audio.SoundPlaying(21))
 							Application.DoEvents();
 
-						fire = math.RandomNumber(30, 60);
-						photonDamage = fire * photonYield;
-						bortas.SubtractPhotons(fire);
-						AttackFederationVessel(pickStarship, photonDamage);
+						photons = math.RandomNumber(30, 60);
+						photonDamage = photons * photonYield;
+						bortas.SubtractPhotons(photons);
+						AttackFederationVessel(target, photonDamage);
 					}
 				}
 
@@ -538,18 +538,18 @@ namespace OBNERIX
 				{
 					if (range < shortRange)
 					{
-						SpeakName(numTarget, false);
+						SpeakName(ownVessel, false);
 						audio.SpeechOpen("System\\Status_Retreating.wav");
 						audio.SpeechPlay();
 						while (audio.SpeechPlaying())
 							Application.DoEvents();
 					}
 
-					pickStarship = 38;
-					xState = GetXState(pickStarship);
-					zState = GetZState(pickStarship);
-					angle = math.Direction(borX, borZ, xState, zState);
-					bortas.SetCourse(angle);
+					target = 38;
+					targetX = GetXState(target);
+					targetZ = GetZState(target);
+					courseAngle = math.Direction(ownX, ownZ, targetX, targetZ);
+					bortas.SetCourse(courseAngle);
 
 					if (bortas.GetPowerRepairTime() == 0 && bortas.GetWarpRepairTime() != 0)
 						bortas.SetWarp(impulse4);
@@ -563,23 +563,23 @@ namespace OBNERIX
 
 				if (bortas.GetPhotons() < 60 && !qonos1.GetKilled() || bortas.GetPhotons() < 60 && !qonos2.GetKilled())
 				{
-					float q1X = qonos1.GetX(), q1Z = qonos1.GetZ(), q2X = qonos2.GetX(), q2Z = qonos2.GetZ();
-					float range1 = math.Distance(borX, 0, borZ, q1X, 0, q1Z) , range2 = math.Distance(borX, 0, borZ, q2X, 0, q2Z);
+					float qonos1X = qonos1.GetX(), qonos1Z = qonos1.GetZ(), qonos2X = qonos2.GetX(), qonos2Z = qonos2.GetZ();
+					float range1 = math.Distance(ownX, 0, ownZ, qonos1X, 0, qonos1Z) , range2 = math.Distance(ownX, 0, ownZ, qonos2X, 0, qonos2Z);
 
 					if (range1 < range2 && !qonos1.GetKilled() || qonos2.GetKilled())
 					{
 						range = range1;
-						pickStarship = 20;
-						angle = math.Direction(borX, borZ, q1X, q1Z);
-						bortas.SetCourse(angle);
+						target = 20;
+						courseAngle = math.Direction(ownX, ownZ, qonos1X, qonos1Z);
+						bortas.SetCourse(courseAngle);
 					}
 
 					if (range2 < range1 && !qonos2.GetKilled() || qonos1.GetKilled())
 					{
 						range = range2;
-						pickStarship = 21;
-						angle = math.Direction(borX, borZ, q2X, q2Z);
-						bortas.SetCourse(angle);
+						target = 21;
+						courseAngle = math.Direction(ownX, ownZ, qonos2X, qonos2Z);
+						bortas.SetCourse(courseAngle);
 					}
 
 					if (range > shortRange && bortas.GetPowerRepairTime() == 0 && bortas.GetWarpRepairTime() == 0) 
@@ -591,29 +591,29 @@ namespace OBNERIX
 						bortas.SetWarp(warpFactor);
 					}
 
-					addition = kgnPower - bortas.GetPower();
-					subtraction = kgnDisruptors - bortas.GetDisruptors();
-					fire = kgnPhotons - bortas.GetPhotons();
+					powerToTopUp = kgnPower - bortas.GetPower();
+					disruptorsToTopUp = kgnDisruptors - bortas.GetDisruptors();
+					photons = kgnPhotons - bortas.GetPhotons();
 
-					if (pickStarship == 20 && range < 1)
+					if (target == 20 && range < 1)
 					{
-						qonos1.SubtractPower(addition);
-						qonos1.SubtractPower(subtraction);
-						qonos1.SubtractPhotons(fire);
+						qonos1.SubtractPower(powerToTopUp);
+						qonos1.SubtractPower(disruptorsToTopUp);
+						qonos1.SubtractPhotons(photons);
 					}
 
-					if (pickStarship == 21 && range < 1)
+					if (target == 21 && range < 1)
 					{
-						qonos2.SubtractPower(addition);
-						qonos2.SubtractPower(subtraction);
-						qonos2.SubtractPhotons(fire);
+						qonos2.SubtractPower(powerToTopUp);
+						qonos2.SubtractPower(disruptorsToTopUp);
+						qonos2.SubtractPhotons(photons);
 					}
 
 					if (range < 1)
 					{
-						bortas.AddPower(addition);
-						bortas.AddDisruptors(subtraction);
-						bortas.AddPhotons(fire);
+						bortas.AddPower(powerToTopUp);
+						bortas.AddDisruptors(disruptorsToTopUp);
+						bortas.AddPhotons(photons);
 						bortas.SetWarp(0);
 					}
 				}
