@@ -27,6 +27,21 @@ namespace OBNERIX.Tests
             d.Clear();
         }
 
+        /// <summary>The Enterprise alone at 50,50, out of every other vessel's way; the enemy five light years off.</summary>
+        public static Driver Engage(string enemy, Keys level = Keys.B)
+        {
+            var d = new Driver().Start(level);
+            foreach (var f in new[] { "ds9", "mckinley", "defiant", "monarchy", "seleya", "sovereign" })
+                d.Place(f, 190, 190);
+            d.Place("enterprise", 50, 50);
+            d.Get<Starship>("enterprise").SetShields(1000000);
+            d.Place(enemy, 50, 55);
+            d.Get<Starship>(enemy).SetPhotons(1000);
+            d.Get<Starship>(enemy).SetPower(100000);
+            d.Clear();
+            return d;
+        }
+
         /// <summary>True when the list holds the items one after another.</summary>
         public static bool Says(this Driver d, params string[] clips)
         {
@@ -96,21 +111,6 @@ namespace OBNERIX.Tests
             }
         }
 
-        /// <summary>The Enterprise alone at 50,50, out of every other vessel's way; the enemy five light years off.</summary>
-        static Driver Engage(string enemy, Keys level = Keys.B)
-        {
-            var d = new Driver().Start(level);
-            foreach (var f in new[] { "ds9", "mckinley", "defiant", "monarchy", "seleya", "sovereign" })
-                d.Place(f, 190, 190);
-            d.Place("enterprise", 50, 50);
-            d.Get<Starship>("enterprise").SetShields(1000000);
-            d.Place(enemy, 50, 55);
-            d.Get<Starship>(enemy).SetPhotons(1000);
-            d.Get<Starship>(enemy).SetPower(100000);
-            d.Clear();
-            return d;
-        }
-
         [Theory]
         [InlineData("UpdateBorg", "borg", Keys.O)]
         [InlineData("UpdateKraxon", "kraxon", Keys.B)]
@@ -121,7 +121,7 @@ namespace OBNERIX.Tests
         [InlineData("UpdateVornak", "vornak", Keys.B)]
         public void AnEnemyInShortRangeMatchesItsTargetsWarp(string update, string enemy, Keys level)
         {
-            using (var d = Engage(enemy, level))
+            using (var d = Space.Engage(enemy, level))
             {
                 d.Get<Starship>("enterprise").SetWarp(2);
                 d.Get<Starship>(enemy).SetWarp(9);
@@ -138,7 +138,7 @@ namespace OBNERIX.Tests
         [InlineData("UpdateVornak", "vornak")]
         public void AnUndamagedEnemyWithLowShieldsRetreats(string update, string enemy)
         {
-            using (var d = Engage(enemy))
+            using (var d = Space.Engage(enemy))
             {
                 d.Get<Starship>(enemy).SetShields(1500);
                 d.Call(update);

@@ -72,14 +72,8 @@ namespace OBNERIX.Tests
         [InlineData("UpdateBortas", "bortas", 21)]
         public void EnemyPhotonVolleyIsHeardOutBeforeTheTurnGoesOn(string update, string name, int sound)
         {
-            using (var d = new Driver().Start())
+            using (var d = Space.Engage(name))
             {
-                foreach (var f in new[] { "ds9", "mckinley", "defiant", "monarchy", "seleya", "sovereign" })
-                    d.Place(f, 190, 190);
-                d.Place("enterprise", 50, 50);
-                d.Place(name, 50, 55);
-                d.Get<Starship>("enterprise").SetShields(1000000);
-                d.Get<Starship>(name).SetPhotons(100);
                 d.Call(update);
                 Assert.Contains(@"System\Firing_Photons.wav", d.Speech);
                 Assert.False(d.Get<Audio>("audio").SoundPlaying(sound));
